@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no members; attaching it adds no behaviour.
+/// </summary>
+public class BotonesDesplazar : MonoBehaviour 
+{
+
+
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour of its own.
+/// </summary>
+public class CambioColor : MonoBehaviour {
+	
+	
+	public CambioColor()
+	{
+	
+	}
+	
+	
+
+}

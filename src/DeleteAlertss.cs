@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class DeleteAlertss : MonoBehaviour {
+
+    /// <summary>
+    /// Closes an alert, re-enabling the library or clearing the capture message flag depending on
+    /// the current screen.
+    /// </summary>
+    void DeleteAlerts() {
+        if (JuegoManager.Pantalla == JuegoManager.IntBiblioteca) {
+            BiblioManager.HabilitarBiblioteca ();
+        }
+        else if (JuegoManager.Pantalla == JuegoManager.IntCaptura) {
+            CaptureManager.OcarinaMsgT = false;
+        }
+        Destroy (transform.parent.gameObject);
+    }
+}

@@ -1,0 +1,69 @@
+using System.Collections;
+using UnityEngine;
+
+public class DesafiosManager : MonoBehaviour
+{
+	public static Hashtable ArrayArchievement = new Hashtable();
+
+	private static DesafiosManager desafiosmanager = null;
+
+	private static Desafio[] Desafios = new Desafio[100];
+
+	public static void LoadDesafiosManager()
+	{
+		for (int i = 0; i < Desafios.Length; i++)
+		{
+			Desafios[i] = new Desafio();
+		}
+	}
+
+	public static DesafiosManager getDesafiosManager()
+	{
+		if (desafiosmanager == null)
+		{
+			ArrayArchievement = LoadXml.LeerXML2("Desafios");
+			desafiosmanager = new DesafiosManager();
+		}
+		return desafiosmanager;
+	}
+
+	public static void LoadDesafios()
+	{
+		LoadDesafiosManager();
+		// Slots 1 to Count are replaced with empty challenges whose Id is 0, so the checks below
+		// never match them. More than 99 entries would overflow the array.
+		for (int i = 1; i <= ArrayArchievement.Count; i++)
+		{
+			Desafio desafio = new Desafio();
+			Desafios[i] = desafio;
+		}
+	}
+
+	/// <summary>
+	/// Only the first challenge whose amount equals the count exactly is announced.
+	/// </summary>
+	public static void CheckCapture(int Distpets)
+	{
+		for (int i = 0; i < Desafios.Length; i++)
+		{
+			if (Desafios[i].Id != 0 && Desafios[i].Tipo == "Capturar" && Distpets == Desafios[i].Cantidad)
+			{
+				Alert.showAlertDesafio(IdiomaManager.GetText("terapetscatched"), Desafios[i].Titulo, " +" + Desafios[i].Puntos);
+				break;
+			}
+		}
+	}
+
+	public static void CheckVictorias(int victorias)
+	{
+		for (int i = 0; i < Desafios.Length; i++)
+		{
+			if (Desafios[i].Id != 0 && Desafios[i].Tipo == "Victoria" && victorias == Desafios[i].Cantidad)
+			{
+				// The victory alert reuses the capture title key and adds the points label.
+				Alert.showAlertDesafio(IdiomaManager.GetText("terapetscatched"), Desafios[i].Titulo, " +" + Desafios[i].Puntos, IdiomaManager.GetText("Puntos"));
+				break;
+			}
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members; it only exists as a type.
+/// </summary>
+public class Equipo : Behaviour
+{
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class GuiText : MonoBehaviour
+{
+	private int Idioma;
+
+	private int Size = 12;
+
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+		// Runs every frame: the text, the font size and the colour are all set again on each
+		// Update.
+		Debug.Log("UPDATE GuiText");
+		GetLenguage();
+		gameObject.GetComponent<TextMesh>().fontSize = Size;
+		renderer.material.color = Color.black;
+	}
+
+	private void GetLenguage()
+	{
+		// Idioma is never assigned here, so it stays 0 and the Spanish text is always used.
+		if (Idioma == 0)
+		{
+			gameObject.GetComponent<TextMesh>().text = (string)IdiomaManager.ArrayManager["IdiomaEs"];
+		}
+		if (Idioma == 1)
+		{
+			gameObject.GetComponent<TextMesh>().text = (string)IdiomaManager.ArrayManager["IdiomaEn"];
+		}
+		if (Idioma == 2)
+		{
+			gameObject.GetComponent<TextMesh>().text = (string)IdiomaManager.ArrayManager["IdiomaFr"];
+		}
+	}
+}

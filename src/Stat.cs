@@ -1,0 +1,36 @@
+/// <summary>
+/// Status effect data; the pos_ fields are chances that Stat itself never reads.
+/// </summary>
+public class Stat
+{
+	public int id;
+
+	public string namee;
+
+	public int damage;
+
+	public int pos_damage;
+
+	public int pos_cure;
+
+	public int pos_attack;
+
+	public Stat()
+	{
+	}
+
+	public Stat(int id, string namee, int damage, int pos_damage, int pos_cure, int pos_attack)
+	{
+		this.id = id;
+		this.namee = namee;
+		this.damage = damage;
+		this.pos_damage = pos_damage;
+		this.pos_cure = pos_cure;
+		this.pos_attack = pos_attack;
+	}
+
+	private void Debugstat()
+	{
+		UnityEngine.Debug.Log("--->STAT CON ID:" + id + " con nombre:" + namee);
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ZonaBak : Mapas
+{
+		
+	public ZonaBak () : base()
+	{			
+	}
+	
+	public static void CargarMapas()
+	{
+
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+using System.Net.Sockets;    
+
+
+public class clicktomove : MonoBehaviour {
+
+}
