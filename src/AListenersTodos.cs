@@ -264,11 +264,11 @@ public class AListenersTodos : MonoBehaviour {
 			}
 		}else if( Tipo=="PRICEDROP DIAMONDS" ){
 
-			if(JuegoManager.Amazon){
+			if(Configuration.Amazon){
 
 				AmazonIAP.initiatePurchaseRequest(UrlWeb);
 				
-			}else if(JuegoManager.Samsung){
+			}else if(Configuration.Samsung){
 				
 				SamsungIAP.Instance().Purchase(UrlWeb);	
 				
@@ -283,8 +283,8 @@ public class AListenersTodos : MonoBehaviour {
 			
 		}else if(Tipo=="MAIL GIFT"){
 
-			string AppAndroid="https://market.android.com/details?id="+JuegoManager.appAndroidTHISAPP;
-			string AppIOS="http://itunes.apple.com/app/adventure-terapets-crazy-scientist/id"+JuegoManager.appItunesTHISAPP+"?mt=8";
+			string AppAndroid="https://market.android.com/details?id="+Configuration.appAndroidTHISAPP;
+			string AppIOS="http://itunes.apple.com/app/adventure-terapets-crazy-scientist/id"+Configuration.appItunesTHISAPP+"?mt=8";
 			
 			string subj=WWW.EscapeURL("NEW MONSTERS GAME").Replace("+","%20");
 			string body=WWW.EscapeURL(("<img src=\"http://www.studio.example/imagesiphone/2Terapets3.png\"> <img src=\"http://www.studio.example/imagesiphone/2Terapets4.png\">"+

@@ -293,7 +293,7 @@ public class AccionesBotones : MonoBehaviour {
                 // With the first-save key present, a save costs diamonds: the player must hold at
                 // least the customize price and the change-colour price, otherwise the get-coins
                 // alert opens and a Flurry event is logged.
-                if (UsersManager.Player.Fichas < JuegoManager.PrecioDiamantesCustomize&&PlayerPrefs.HasKey("AdventuresOfTerapetsPrimeraVezCustomize"))
+                if (UsersManager.Player.Fichas < Configuration.PrecioDiamantesCustomize&&PlayerPrefs.HasKey("AdventuresOfTerapetsPrimeraVezCustomize"))
                 {
                     Alert.showAlertObtenerTeraCoins();
                     Dictionary<string, string> Datos = new Dictionary<string, string>();
@@ -302,7 +302,7 @@ public class AccionesBotones : MonoBehaviour {
                 }
                 else if (PlayerPrefs.HasKey("AdventuresOfTerapetsPrimeraVezCustomize"))
                 {
-                    if (UsersManager.Player.Fichas < JuegoManager.PrecioDiamantesCambiarColor)
+                    if (UsersManager.Player.Fichas < Configuration.PrecioDiamantesCambiarColor)
                     {
                         Alert.showAlertObtenerTeraCoins();
                         Dictionary<string, string> Datos = new Dictionary<string, string>();
@@ -358,11 +358,11 @@ public class AccionesBotones : MonoBehaviour {
         BtnEstasSeguro.tipoSG = 1;
         // The alert text replaces the #TipoCompra# and #NumeroDiamantes# placeholders of the
         // localized template, then wraps it at 19 via GetTextMultiConString.
-        AlertaSG = (GameObject)Instantiate(Resources.Load("Alertas/AlertasEstasSeguro"), JuegoManager.Customize_Position, Quaternion.Euler(0, 0, 0));
+        AlertaSG = (GameObject)Instantiate(Resources.Load("Alertas/AlertasEstasSeguro"), Configuration.Customize_Position, Quaternion.Euler(0, 0, 0));
         AlertaSG.transform.Find("AlertRect/AlertBtnTextCoint").GetComponent<TextMesh>().text = IdiomaManager.GetText("Aceptar");
         string CompraEstilo = IdiomaManager.GetText("CompraEstilo");
         CompraEstilo = CompraEstilo.Replace("#TipoCompra#", IdiomaManager.GetText("CambioPersonaje"));
-        CompraEstilo = CompraEstilo.Replace("#NumeroDiamantes#", JuegoManager.PrecioDiamantesCustomize.ToString());
+        CompraEstilo = CompraEstilo.Replace("#NumeroDiamantes#", Configuration.PrecioDiamantesCustomize.ToString());
         AlertaSG.transform.Find("AlertRect/AlertTextTeraCoint").GetComponent<TextMesh>().text = IdiomaManager.GetTextMultiConString(CompraEstilo,19);
         AlertaSG.transform.Find("AlertRect/CancelTxtTeraCoint").GetComponent<TextMesh>().text = IdiomaManager.GetText("Cancelar");
         AlertaSG.transform.Find("AlertRect").animation.Play("EnterNewAlerts");
@@ -375,11 +375,11 @@ public class AccionesBotones : MonoBehaviour {
 	public static void GuardarCustomize(){
         if (PlayerPrefs.HasKey("AdventuresOfTerapetsPrimeraVezCustomize"))
         {
-            UsersManager.Player.RestarDiamantes(JuegoManager.PrecioDiamantesCustomize);
+            UsersManager.Player.RestarDiamantes(Configuration.PrecioDiamantesCustomize);
             Dictionary<string, string> Datos = new Dictionary<string, string>();
             Datos.Add("Donde", "Customize");
             Datos.Add("Que", "Customize");
-            Datos.Add("Cuanto", JuegoManager.PrecioDiamantesCustomize.ToString());
+            Datos.Add("Cuanto", Configuration.PrecioDiamantesCustomize.ToString());
             FlurryAndroid.logEvent("GastarDiamantes", Datos, false);
         }
         else

@@ -60,7 +60,7 @@ public class Afinidad : MonoBehaviour {
 		
 		// Only play sessions longer than the minimum time change affinity, and only when the
 		// player has at least one pet.
-		if(UsersManager.getPlayer().getnumberTotalPets() > 0 && TiempoJuego > JuegoManager.TiempoMinimoAfinidad){
+		if(UsersManager.getPlayer().getnumberTotalPets() > 0 && TiempoJuego > Configuration.TiempoMinimoAfinidad){
 		
 			GameObject MainCamera = GameObject.Find("Main Camera");
 			Vector3 LugarInstanciarNuevo = MainCamera.transform.position;
@@ -98,7 +98,7 @@ public class Afinidad : MonoBehaviour {
 			}
 			
 			// Example: a time 2 over the minimum with a rate of 3 gives a loss of 6.
-			float CuantoSumarAfinidad = Mathf.Round((TiempoJuego - JuegoManager.TiempoMinimoAfinidad) * JuegoManager.CuantoBajamosPorHoraAlSegundoDia);
+			float CuantoSumarAfinidad = Mathf.Round((TiempoJuego - Configuration.TiempoMinimoAfinidad) * Configuration.CuantoBajamosPorHoraAlSegundoDia);
 			
 			for(int i = 0; i < 6; i++){
 				if(UsersManager.getPlayer().Pets[i].id_pet != 0){

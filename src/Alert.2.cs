@@ -54,6 +54,12 @@ public partial class Alert : MonoBehaviour
 		}
 	}
 
+	// Back from the shop during a capture: the same dialog again for the pet being captured.
+	public static void showAlertChooseCaptureAmuletos()
+	{
+		showAlertChooseCapture(CaptureManager.PetCapture);
+	}
+
 
 	public static void showAlertComprarTienda(string Text_2, string Coste, int IdObject, string Type, int Valor = 2, string Descripcion = "")
 	{
@@ -146,7 +152,7 @@ public partial class Alert : MonoBehaviour
 				
 				// The prompt is placed at the adventure position rather than at the camera like
 				// the other dialogs, with z fixed at 2.
-				Vector3 t = JuegoManager.Aventura_Position;
+				Vector3 t = Configuration.Aventura_Position;
 
 				GameObject RateApp = (GameObject)Instantiate(Resources.Load("RateAppP"), new Vector3(t.x, t.y, 2), Quaternion.Euler(0, 0, 0));
 				// The instance is renamed to match the Find lookup above. Without this the guard

@@ -296,7 +296,7 @@ public partial class Alert : MonoBehaviour
 	/// </summary>
 	public static void showAlertCapture()
 	{
-		JuegoManager.Pantalla = JuegoManager.IntCaptura;
+		JuegoManager.Pantalla = Configuration.IntCaptura;
 		CaptureManager.AlertPanelOut=false;
 		CaptureManager.PetCapture = PetsManager.CopiaMascota(BattleManager.Player2.getCurrentPet());
 		CaptureManager.InitCaptura();
@@ -330,7 +330,7 @@ public partial class Alert : MonoBehaviour
 		else  /// esto entra en la nueva versión
 		{
 			Debug.Log("ES EL NUEVO Y MOVEMOS LA CAMARA AL COMBATES PARTIDO");
-			JuegoManager.Pantalla = JuegoManager.IntBatalla;
+			JuegoManager.Pantalla = Configuration.IntBatalla;
 			JuegoManager.Camdrag = false;
 			Camera.main.transform.position=new Vector3(AlertCobatesPartido.transform.position.x,AlertCobatesPartido.transform.position.y,Camera.main.transform.position.z);
 		}

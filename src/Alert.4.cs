@@ -71,7 +71,7 @@ public partial class Alert : MonoBehaviour {
 		Vector3 Posicion=AlertCobatesPartido.transform.Find("Player1/Personaje1").position;
 		// Above the quality threshold the full customised character is built; otherwise a single
 		// low-detail model is used.
-		if (JuegoManager.Calidad>=JuegoManager.MinimoPersonalizar) {
+		if (JuegoManager.Calidad>=Configuration.MinimoPersonalizar) {
 			GameObject Personaje=CrearPersonaje.CargarMiPersonajeHistoria(Posicion);
 			// The part animations are stopped so the portrait stays still on this screen.
 			Personaje.transform.Find("Cara").animation.Stop();

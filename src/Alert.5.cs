@@ -38,7 +38,7 @@ public partial class Alert : MonoBehaviour
 
         // Above the quality threshold the full custom avatar is built. Otherwise a low-detail
         // prefab with one fixed texture is used.
-        if (JuegoManager.Calidad >= JuegoManager.MinimoPersonalizar)
+        if (JuegoManager.Calidad >= Configuration.MinimoPersonalizar)
         {
             GameObject Personaje = CrearPersonaje.CargarMiPersonajeHistoria(PosPersonaje);
             Personaje.transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);
@@ -297,7 +297,7 @@ public partial class Alert : MonoBehaviour
 
         // Uses the same quality threshold to choose between the full avatar and the low-detail
         // one.
-        if (JuegoManager.Calidad >= JuegoManager.MinimoPersonalizar)
+        if (JuegoManager.Calidad >= Configuration.MinimoPersonalizar)
         {
             GameObject Personaje = CrearPersonaje.CargarMiPersonajeHistoria(PosPersonaje);
             Personaje.transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);

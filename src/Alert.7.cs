@@ -407,12 +407,12 @@ public partial class Alert : MonoBehaviour
         return alert;
     }
     /// <summary>
-    /// Same as AlertNewObject, but placed at JuegoManager.Aventura_Position instead of the camera.
+    /// Same as AlertNewObject, but placed at Configuration.Aventura_Position instead of the camera.
     /// </summary>
     public static GameObject AlertNewObjectHistoria(int IdObject, float PosZ, int NumeroPanel)
     {
         GameObject alert = (GameObject)GameObject.Instantiate(Resources.Load("Batalla/NewObjectHistoria"),
-            new Vector3(JuegoManager.Aventura_Position.x, JuegoManager.Aventura_Position.y, PosZ),
+            new Vector3(Configuration.Aventura_Position.x, Configuration.Aventura_Position.y, PosZ),
             Quaternion.identity);
         alert.transform.Find("Alert").GetComponent<MiPanel>().APanels = NumeroPanel;
         alert.transform.Find("Alert/Titulo").GetComponent<TextMesh>().text = IdiomaManager.GetText("NewObjectTitulo");

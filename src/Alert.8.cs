@@ -446,7 +446,7 @@ public static GameObject AlertFbInicio(int tipo,Vector3 Pos,bool ConTexto=false,
 		// depending on quality. Either way the player's first pet is read, so Pets must not be
 		// empty.
 		if(CargoMiPersonaje){
-			if(JuegoManager.Calidad >=JuegoManager.MinimoPersonalizar){
+			if(JuegoManager.Calidad >=Configuration.MinimoPersonalizar){
 				Vector3 PosPersonaje=PanelFb.transform.Find("AlertaFb/Personaje").position;
 				GameObject Personaje=CrearPersonaje.CargarMiPersonajeHistoria(PosPersonaje);
 				Personaje.transform.parent=PanelFb.transform.Find("AlertaFb").transform;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Alert : MonoBehaviour
+public partial class Alert : MonoBehaviour
 {
 	/// <summary>
 	/// Builds the share prompt from the "FaceBook/PublicarFB" prefab and fills it according to
@@ -15,7 +15,7 @@ public class Alert : MonoBehaviour
 		PublicarFB.transform.name = "PublicarFB";
 		PublicarFB.transform.Find("AlertaFB/Cancelar").GetComponent<TextMesh>().text = IdiomaManager.GetText("PFBNo");
 		PublicarFB.transform.Find("AlertaFB/Publicar").GetComponent<TextMesh>().text = IdiomaManager.GetText("PFBSi");
-		PublicarFB.transform.Find("AlertaFB/Money").GetComponent<TextMesh>().text = "+" + JuegoManager.DineroPorPublicar;
+		PublicarFB.transform.Find("AlertaFB/Money").GetComponent<TextMesh>().text = "+" + Configuration.DineroPorPublicar;
 		if (tipo == "Objeto")
 		{
 			PublicarFB.transform.Find("AlertaFB/FBTxt").GetComponent<TextMesh>().text = IdiomaManager.GetTextMulti("PublicarObjeto", 30);

@@ -248,7 +248,7 @@ public partial class Alert : MonoBehaviour {
 			((cma25.transform.Find("AlertRect/AlertTextTeraCoint").GetComponent("TextMesh")) as TextMesh).text  = Text;
 			((cma25.transform.Find("AlertRect/AlertBtnTextCoint").GetComponent("TextMesh")) as TextMesh).text  = Text_2;
 			((cma25.transform.Find("AlertRect/CancelTxtTeraCoint").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("Cancelar");			
-			((cma25.transform.Find("AlertRect")).animation.Play("EnterNewAlerts"));
+			(cma25.transform.Find("AlertRect")).animation.Play("EnterNewAlerts");
 		}
 	}
 	
@@ -275,13 +275,13 @@ public partial class Alert : MonoBehaviour {
 			((cma25.transform.Find("AlertRect/Hoy").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("HoyDia")+" "+Dia;			
 			if(Tipo=="Item")
 			{
-				((cma25.transform.Find("AlertRect/ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+IdObject));	
+				(cma25.transform.Find("AlertRect/ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+IdObject);	
 				((cma25.transform.Find("AlertRect/DescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetTextMulti("OBJECT_DESCRIPTION_"+IdObject,31);
 				((cma25.transform.Find("AlertRect/TituloObjeto").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("OBJECT_TITLE_"+IdObject);	
 			}
 			else if(Tipo=="Diamantes")
 			{
-				((cma25.transform.Find("AlertRect/ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Batalla/diamantes"));	
+				(cma25.transform.Find("AlertRect/ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Batalla/diamantes");	
 				((cma25.transform.Find("AlertRect/DescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = IdObject+" "+IdiomaManager.GetText("Diamantes");	
 				((cma25.transform.Find("AlertRect/TituloObjeto").GetComponent("TextMesh")) as TextMesh).text  = IdObject+" "+IdiomaManager.GetText("Diamantes");	
 	
@@ -297,11 +297,11 @@ public partial class Alert : MonoBehaviour {
 			{
 			((cma25.transform.Find("AlertRect/NextHoy").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("Dia")+" 7";
 			((cma25.transform.Find("AlertRect/NextDescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = ""+IdiomaManager.GetText("OBJECT_TITLE_23");
-			((cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23));		
+			(cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23);		
 			
 			((cma25.transform.Find("AlertRect/Next2Hoy").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("Dia")+" 14";
 			((cma25.transform.Find("AlertRect/Next2DescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = ""+IdiomaManager.GetText("OBJECT_TITLE_23");
-			((cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23));		
+			(cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23);		
 			
 			}
 			
@@ -309,11 +309,11 @@ public partial class Alert : MonoBehaviour {
 			{
 			((cma25.transform.Find("AlertRect/NextHoy").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("Dia")+" 14";
 			((cma25.transform.Find("AlertRect/NextDescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = ""+IdiomaManager.GetText("OBJECT_TITLE_23");
-			((cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23));		
+			(cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23);		
 			
 			((cma25.transform.Find("AlertRect/Next2Hoy").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("Dia")+" 21";
 			((cma25.transform.Find("AlertRect/Next2DescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = ""+IdiomaManager.GetText("OBJECT_TITLE_23");
-			((cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23));		
+			(cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23);		
 			
 			}
 			
@@ -321,11 +321,11 @@ public partial class Alert : MonoBehaviour {
 			{
 			((cma25.transform.Find("AlertRect/NextHoy").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("Dia")+" 21";
 			((cma25.transform.Find("AlertRect/NextDescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = ""+IdiomaManager.GetText("OBJECT_TITLE_23");
-			((cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23));		
+			(cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23);		
 			
 			((cma25.transform.Find("AlertRect/Next2Hoy").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("Dia")+" 30";
 			((cma25.transform.Find("AlertRect/Next2DescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = "30"+" "+IdiomaManager.GetText("Diamantes");
-			((cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Batalla/diamantes"));		
+			(cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Batalla/diamantes");		
 			
 			}
 			
@@ -333,22 +333,22 @@ public partial class Alert : MonoBehaviour {
 			{
 			((cma25.transform.Find("AlertRect/NextHoy").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("Dia")+" 30";
 			((cma25.transform.Find("AlertRect/NextDescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = "30"+" "+IdiomaManager.GetText("Diamantes");
-			((cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Batalla/diamantes"));		
+			(cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Batalla/diamantes");		
 			
 			((cma25.transform.Find("AlertRect/Next2Hoy").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("Dia")+" 60";
 			((cma25.transform.Find("AlertRect/Next2DescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = ""+IdiomaManager.GetText("OBJECT_TITLE_23");
-			((cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23));		
+			(cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23);		
 			
 			}
 			else if(Dia<60)
 			{
 			((cma25.transform.Find("AlertRect/NextHoy").GetComponent("TextMesh")) as TextMesh).text  = IdiomaManager.GetText("Dia")+" 60";
 			((cma25.transform.Find("AlertRect/NextDescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = ""+IdiomaManager.GetText("OBJECT_TITLE_23");
-			((cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23));		
+			(cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("Objetos/"+23);		
 			
 			((cma25.transform.Find("AlertRect/Next2Hoy").GetComponent("TextMesh")) as TextMesh).text  = "";
 			((cma25.transform.Find("AlertRect/Next2DescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = "";
-			((cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("trns"));		
+			(cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("trns");		
 			
 			}
 
@@ -356,14 +356,14 @@ public partial class Alert : MonoBehaviour {
 			{
 			((cma25.transform.Find("AlertRect/NextHoy").GetComponent("TextMesh")) as TextMesh).text  = "";
 			((cma25.transform.Find("AlertRect/NextDescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = "";
-			((cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("trns"));		
+			(cma25.transform.Find("AlertRect/NextImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("trns");		
 			
 			((cma25.transform.Find("AlertRect/Next2Hoy").GetComponent("TextMesh")) as TextMesh).text  = "";
 			((cma25.transform.Find("AlertRect/Next2DescripOBJ").GetComponent("TextMesh")) as TextMesh).text  = "";
-			((cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("trns"));		
+			(cma25.transform.Find("AlertRect/Next2ImagenOBJ")).renderer.material.mainTexture=(Texture2D)Resources.Load("trns");		
 			
 			}
-			((cma25.transform.Find("AlertRect")).animation.Play("EnterNewAlerts"));
+			(cma25.transform.Find("AlertRect")).animation.Play("EnterNewAlerts");
 			SoundsManager.PlayEffect("Fxmp3/Fanfar");
 		}
 		
@@ -380,7 +380,7 @@ public partial class Alert : MonoBehaviour {
 		Debug.Log("HideAlertLoad"+carga);
 			if(carga!=null)
 			{
-				((carga.transform.Find("AlertLoading")).animation.Play("ExitNewAttack"));
+				(carga.transform.Find("AlertLoading")).animation.Play("ExitNewAttack");
 			}
     }
 	

@@ -7,7 +7,7 @@ public class AnimVerFicha : MonoBehaviour
         Debug.Log("UPDATE AnimVerFicha");
         // && binds tighter than ||. The black-colour test only applies on the library info screen;
         // on the equip screen the animation always plays.
-        if(JuegoManager.Pantalla == JuegoManager.IntEquip || JuegoManager.Pantalla == JuegoManager.IntInfoBiblioteca && gameObject.renderer.material.color != Color.black)
+        if(JuegoManager.Pantalla == Configuration.IntEquip || JuegoManager.Pantalla == Configuration.IntInfoBiblioteca && gameObject.renderer.material.color != Color.black)
 		{
             Debug.Log("UPDATE AnimVerFicha 2");
             gameObject.animation.Play();

@@ -60,8 +60,8 @@ public class AnimacionVacia : MonoBehaviour {
 	{
         // MOVER LA CAMARA
 		Vector3 pos = JuegoManager.camara1.transform.position;
-		pos.x = JuegoManager.Batalla_Position.x;
-		pos.y = JuegoManager.Batalla_Position.y;
+		pos.x = Configuration.Batalla_Position.x;
+		pos.y = Configuration.Batalla_Position.y;
 		JuegoManager.camara1.transform.position =pos;
 		
 		SoundsManager.PlayEffect("Fxmp3/flyby");
@@ -76,10 +76,10 @@ public class AnimacionVacia : MonoBehaviour {
 	{
 		// MOVER LA CAMARA
 		Vector3 pos = JuegoManager.camara1.transform.position;
-		pos.x = JuegoManager.Aventura_Position.x;
-		pos.y = JuegoManager.Aventura_Position.y;
+		pos.x = Configuration.Aventura_Position.x;
+		pos.y = Configuration.Aventura_Position.y;
 		JuegoManager.camara1.transform.position =pos;
-		JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+		JuegoManager.Pantalla = Configuration.IntZonaAventura;
 		
 		SoundsManager.PlayEffect("Fxmp3/flyby");
 		
@@ -92,12 +92,12 @@ public class AnimacionVacia : MonoBehaviour {
 	{
 		JuegoManager.DrawPetsHospital();
 		SoundsManager.PlaySound("Fxmp3/TerapetsSongIntro");
-		JuegoManager.MoveCamera(JuegoManager.Hospital_Position, 5);
+		JuegoManager.MoveCamera(Configuration.Hospital_Position, 5);
 		HospitalManager.MostrandoAlertCurar = false;
 		SoundsManager.PlayEffect("Fxmp3/flyby");
 		
 		VolverMenu.CanPush = true;
-		JuegoManager.Pantalla = JuegoManager.IntHospital;
+		JuegoManager.Pantalla = Configuration.IntHospital;
 		
 		ActivarPulsado();
 	}
@@ -109,8 +109,8 @@ public class AnimacionVacia : MonoBehaviour {
 	{
 		Debug.Log("CerrarNewPet");
 		
-		JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
-		JuegoManager.MoveCameraInmediate(JuegoManager.Aventura_Position);
+		JuegoManager.Pantalla = Configuration.IntZonaAventura;
+		JuegoManager.MoveCameraInmediate(Configuration.Aventura_Position);
 		VolverMenu.CanPush = true;
 		
 		// Destroys the object itself, so nothing in this method may run after this call.
@@ -121,12 +121,12 @@ public class AnimacionVacia : MonoBehaviour {
 	{
 		Debug.Log("CerrarNewZone");
 		
-		JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+		JuegoManager.Pantalla = Configuration.IntZonaAventura;
 		
 		VolverMenu.CanPush = true;
 		
 		
-		JuegoManager.MoveCamera(JuegoManager.Aventura_Position,0);
+		JuegoManager.MoveCamera(Configuration.Aventura_Position,0);
 		
 		DestruirGameObject();
 	}

@@ -37,7 +37,7 @@ public class AtaqueRoca : MonoBehaviour {
 	
 	private void EliminarNoTengoObj()
 	{
-		if(JuegoManager.Pantalla == JuegoManager.IntMochila || JuegoManager.Pantalla == JuegoManager.IntEquipMochila || JuegoManager.Pantalla == JuegoManager.IntEquip)
+		if(JuegoManager.Pantalla == Configuration.IntMochila || JuegoManager.Pantalla == Configuration.IntEquipMochila || JuegoManager.Pantalla == Configuration.IntEquip)
 		{
 			// On inventory or equip screens, the button is removed when the player no longer owns
 			// its item.

@@ -434,7 +434,7 @@ public class AventuraManager : Behaviour{
         }
         // Slots are spaced evenly from the adventure origin. For example, slot 3 with spacing 5 is
         // origin x + 15.
-        float PosX = (JuegoManager.Aventura_Position.x) + (i * EspacioEntrePet);
+        float PosX = (Configuration.Aventura_Position.x) + (i * EspacioEntrePet);
         // The integer overload is used, so PosY is a whole number from 0 to LongitudZonaz - 1.
         float PosY =  UnityEngine.Random.Range(0,LongitudZonaz);
 

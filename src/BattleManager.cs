@@ -189,7 +189,7 @@ public class BattleManager
         NumPetsPorLucha=NumPetsPorLucha2;
  		SoundsManager.PlaySound("petedit");
 
-        JuegoManager.Pantalla=JuegoManager.IntBatalla;
+        JuegoManager.Pantalla=Configuration.IntBatalla;
 		usuario=UsersManager.Player;
 		usuario.currentpet=usuario.getNextVivo();
 		AutoPrint=true;
@@ -245,18 +245,18 @@ public class BattleManager
 
 				if(i==0)
 				{
-					if(Player2.Pets[i].Afinidad<JuegoManager.MinimoAfinidad-JuegoManager.CantidadAfinidadBatallaPrimero)
+					if(Player2.Pets[i].Afinidad<Configuration.MinimoAfinidad-Configuration.CantidadAfinidadBatallaPrimero)
 					{
-						Player2.Pets[i].Afinidad=JuegoManager.MinimoAfinidad;
+						Player2.Pets[i].Afinidad=Configuration.MinimoAfinidad;
 					}
 					else
 					{
-						Player2.Pets[i].AddAfinidad(JuegoManager.CantidadAfinidadBatallaPrimero);
+						Player2.Pets[i].AddAfinidad(Configuration.CantidadAfinidadBatallaPrimero);
 					}
 				}
 				else
 				{
-					Player2.Pets[i].AddAfinidad(JuegoManager.CantidadAfinidadBatallaNormal);
+					Player2.Pets[i].AddAfinidad(Configuration.CantidadAfinidadBatallaNormal);
 				}
 
 				if(tipozona=="explore")
@@ -285,17 +285,17 @@ public class BattleManager
 				usuario.Pets[z].Show_AFINIDAD=usuario.Pets[z].Afinidad;
 				if(z==usuario.currentpet)
 				{
-					if(usuario.Pets[z].Afinidad<JuegoManager.MinimoAfinidad-JuegoManager.CantidadAfinidadBatallaPrimero)
+					if(usuario.Pets[z].Afinidad<Configuration.MinimoAfinidad-Configuration.CantidadAfinidadBatallaPrimero)
 					{
-						usuario.Pets[z].Afinidad=JuegoManager.MinimoAfinidad;
+						usuario.Pets[z].Afinidad=Configuration.MinimoAfinidad;
 					}
 					else{
-						usuario.Pets[z].AddAfinidad(JuegoManager.CantidadAfinidadBatallaPrimero);
+						usuario.Pets[z].AddAfinidad(Configuration.CantidadAfinidadBatallaPrimero);
 					}
 				}
 				else
 				{
-					usuario.Pets[z].AddAfinidad(JuegoManager.CantidadAfinidadBatallaNormal);
+					usuario.Pets[z].AddAfinidad(Configuration.CantidadAfinidadBatallaNormal);
 				}
 				usuario.Pets[z].TOTAL_AT=usuario.Pets[z].AT;
 				usuario.Pets[z].TOTAL_DF=usuario.Pets[z].DF;
@@ -364,7 +364,7 @@ public class BattleManager
 		drawFondoScene ();
 		NuFondo.renderer.material.mainTexture = (Texture)Resources.Load("Zonas/" + zona, typeof(Texture2D));
 
-		AnimacionZona=Particulas.ShowAnimationZone(zonnumero,JuegoManager.PosiciionParticulasBatalla,Quaternion.Euler(90, -90, 90));
+		AnimacionZona=Particulas.ShowAnimationZone(zonnumero,Configuration.PosiciionParticulasBatalla,Quaternion.Euler(90, -90, 90));
 		usuario.getCurrentPet().GanaExperiencia=true;
 	}
 
@@ -837,10 +837,10 @@ public class BattleManager
 						else
 						{
 							CaptureManager.LoadParametersCapture();
-							JuegoManager.MoveCamera(JuegoManager.CapturarPet_Position,0);
+							JuegoManager.MoveCamera(Configuration.CapturarPet_Position,0);
 							Vector3 ees = JuegoManager.camara1.transform.position;
-							ees.x =JuegoManager.CapturarPet_Position.x;
-							ees.y =JuegoManager.CapturarPet_Position.y;
+							ees.x =Configuration.CapturarPet_Position.x;
+							ees.y =Configuration.CapturarPet_Position.y;
 							JuegoManager.camara1.transform.position = ees;
 						}
 					}else{
@@ -885,7 +885,7 @@ public class BattleManager
         setbuttons();
 		if (!PlayerPrefs.HasKey ("ABTestingTerapetsCombatesPartido") || PlayerPrefs.GetString("ABTestingTerapetsCombatesPartido") != "Nuevo")
 		{
-		wait(JuegoManager.TiempoMostrarPrecargaBatalla, "ShowPrebatalla");
+		wait(Configuration.TiempoMostrarPrecargaBatalla, "ShowPrebatalla");
 		}
     }
 
@@ -1341,12 +1341,20 @@ public class BattleManager
         byte[] b = System.Text.Encoding.UTF8.GetBytes(theStr);
         GameCenterMultiplayerBinding.sendRawMessageToAllPeers("GCTestObject", "receivedRawBytes", b, true);
     }
+
+    public static void EnvioInformacionMultiPlayer()
+    {
+        UsersManager.Player.identificador_mutiplayer = MultiPlayerManager.DameIdentificadorMultijugador();
+        theStr = "SoyTuEnemigo|" + UsersManager.Player.identificador_mutiplayer + "|" + UsersManager.Player.GenerateMascotasStringMultiplayer() + "|" + UsersManager.Player.GenerateUsuarioStringMultiplayer();
+        UnityEngine.Debug.Log("ENVIO SoyTuEnemigo " + theStr);
+        SendMessageMultiplayer(theStr);
+    }
     private static void PostIniciaBatallaMultijugador(int zonnumero)
     {
 
 
 
-		JuegoManager.Pantalla=JuegoManager.IntBatalla;
+		JuegoManager.Pantalla=Configuration.IntBatalla;
 		UnityEngine.Debug.Log("PostIniciaBatallaMultijugador");		
 		for (int i = 0; i < Player2.Pets.Length; i++) {
 			if (Player2.Pets [i].id_pet != 0) {
@@ -1356,18 +1364,18 @@ public class BattleManager
 
 				if(i==0)
 				{
-					if(Player2.Pets[i].Afinidad<JuegoManager.MinimoAfinidad-JuegoManager.CantidadAfinidadBatallaPrimero)
+					if(Player2.Pets[i].Afinidad<Configuration.MinimoAfinidad-Configuration.CantidadAfinidadBatallaPrimero)
 					{
-						Player2.Pets[i].Afinidad=JuegoManager.MinimoAfinidad;
+						Player2.Pets[i].Afinidad=Configuration.MinimoAfinidad;
 					}
 					else
 					{
-						Player2.Pets[i].AddAfinidad(JuegoManager.CantidadAfinidadBatallaPrimero);
+						Player2.Pets[i].AddAfinidad(Configuration.CantidadAfinidadBatallaPrimero);
 					}
 				}
 				else
 				{
-					Player2.Pets[i].AddAfinidad(JuegoManager.CantidadAfinidadBatallaNormal);
+					Player2.Pets[i].AddAfinidad(Configuration.CantidadAfinidadBatallaNormal);
 				}
 				UnityEngine.Debug.Log("Player2.Pets[q].TOTAL_P"+Player2.Pets[i].PS+"/"+Player2.Pets[i].TOTAL_PS);
 							Player2.Pets [i].TOTAL_AT = Player2.Pets [i].AT;
@@ -1387,18 +1395,18 @@ public class BattleManager
 							usuario.Pets [z].Show_AFINIDAD=usuario.Pets[z].Afinidad;
 				if(z==usuario.currentpet)
 				{
-					if(usuario.Pets[z].Afinidad<JuegoManager.MinimoAfinidad-JuegoManager.CantidadAfinidadBatallaPrimero)
+					if(usuario.Pets[z].Afinidad<Configuration.MinimoAfinidad-Configuration.CantidadAfinidadBatallaPrimero)
 					{
-						usuario.Pets[z].Afinidad=JuegoManager.MinimoAfinidad;
+						usuario.Pets[z].Afinidad=Configuration.MinimoAfinidad;
 					}
 					else
 					{
-						usuario.Pets[z].AddAfinidad(JuegoManager.CantidadAfinidadBatallaPrimero);
+						usuario.Pets[z].AddAfinidad(Configuration.CantidadAfinidadBatallaPrimero);
 					}
 				}
 				else
 				{
-					usuario.Pets[z].AddAfinidad(JuegoManager.CantidadAfinidadBatallaNormal);
+					usuario.Pets[z].AddAfinidad(Configuration.CantidadAfinidadBatallaNormal);
 				}
 							usuario.Pets [z].TOTAL_AT = usuario.Pets [z].AT;
                             usuario.Pets[z].TOTAL_DF = usuario.Pets[z].DF;
@@ -1416,7 +1424,7 @@ public class BattleManager
 
 		NuFondo.renderer.material.mainTexture = (Texture)Resources.Load("Zonas/" + zonnumero, typeof(Texture2D));
 
-		AnimacionZona=Particulas.ShowAnimationZone(zonnumero,JuegoManager.PosiciionParticulasBatalla,Quaternion.Euler(90, -90, 90));
+		AnimacionZona=Particulas.ShowAnimationZone(zonnumero,Configuration.PosiciionParticulasBatalla,Quaternion.Euler(90, -90, 90));
 		Alert.RellenarAlertCombatesPartido("multiplayer",0,0f,0f,"Normal",null);
 		Alert.showAlertCombatesPartido();
 		Alert.HideAlertLoad();	
@@ -1485,7 +1493,7 @@ public class BattleManager
 		estado="precarga";
  		SoundsManager.PlaySound("petedit");
 
-		JuegoManager.Pantalla=JuegoManager.IntEsperandoBatalla;
+		JuegoManager.Pantalla=Configuration.IntEsperandoBatalla;
 
 		usuario = new UserEnemy();
 		usuario=UsersManager.Player;
@@ -1624,7 +1632,7 @@ public class BattleManager
 			if(LastTime<=0)
 			{
 				estado="attacknow21Espera2";
-				LastTime=JuegoManager.TiempoMostarInjuredEffect;
+				LastTime=Configuration.TiempoMostarInjuredEffect;
 				
 				usuario.getCurrentPet().ShowInjuredEffect();
 				
@@ -1650,7 +1658,7 @@ public class BattleManager
 			if(LastTime<=0)
 			{
 				estado="attacknow11Espera2";
-				LastTime=JuegoManager.TiempoMostarInjuredEffect;
+				LastTime=Configuration.TiempoMostarInjuredEffect;
 				
 				Player2.getCurrentPet().ShowInjuredEffect();
 				
@@ -1675,7 +1683,7 @@ public class BattleManager
 			if(LastTime<=0)
 			{
 				estado="attacknow12Espera2";
-				LastTime=JuegoManager.TiempoMostarInjuredEffect;
+				LastTime=Configuration.TiempoMostarInjuredEffect;
 				
 				Player2.getCurrentPet().ShowInjuredEffect();
 				
@@ -1702,7 +1710,7 @@ public class BattleManager
 			if(LastTime<=0)
 			{
 				estado="attacknow22Espera2";
-				LastTime=JuegoManager.TiempoMostarInjuredEffect;
+				LastTime=Configuration.TiempoMostarInjuredEffect;
 				
 				usuario.getCurrentPet().ShowInjuredEffect();
 				
@@ -2195,7 +2203,7 @@ public class BattleManager
 			estado="luchando";
 		}
 		//---------PUT THE SIZE
-		float SpeedLife1=usuario.getCurrentPet().lastdifference/JuegoManager.TiempoMostarInjuredEffectConChoque;
+		float SpeedLife1=usuario.getCurrentPet().lastdifference/Configuration.TiempoMostarInjuredEffectConChoque;
 		
 		if(Mathf.Round(usuario.getCurrentPet().Show_PS)<usuario.getCurrentPet().PS)
 		{
@@ -2226,7 +2234,7 @@ public class BattleManager
 			
 		}
 //---------PUT THE SIZE
-		float SpeedLife2=Player2.getCurrentPet().lastdifference/JuegoManager.TiempoMostarInjuredEffectConChoque;
+		float SpeedLife2=Player2.getCurrentPet().lastdifference/Configuration.TiempoMostarInjuredEffectConChoque;
 		
 		
 		if(Mathf.Round(Player2.getCurrentPet().Show_PS)<Player2.getCurrentPet().PS)
@@ -2255,7 +2263,7 @@ public class BattleManager
 
 		if(usuario.getCurrentPet().Show_AFINIDAD<usuario.getCurrentPet().Afinidad)
 		{
-			usuario.getCurrentPet().Show_AFINIDAD+=Time.deltaTime*JuegoManager.VelocidadAfinidadBatalla;
+			usuario.getCurrentPet().Show_AFINIDAD+=Time.deltaTime*Configuration.VelocidadAfinidadBatalla;
 			Vector3 ThisNewScale =viewbattlescene_AfinidadLlena1.transform.localScale;
 			ThisNewScale.x=1*(usuario.getCurrentPet().Show_AFINIDAD/100f);
 			viewbattlescene_AfinidadLlena1.transform.localScale=ThisNewScale;
@@ -2263,7 +2271,7 @@ public class BattleManager
 
 		if(Player2.getCurrentPet().Show_AFINIDAD<Player2.getCurrentPet().Afinidad)
 		{
-			Player2.getCurrentPet().Show_AFINIDAD+=Time.deltaTime*JuegoManager.VelocidadAfinidadBatalla;
+			Player2.getCurrentPet().Show_AFINIDAD+=Time.deltaTime*Configuration.VelocidadAfinidadBatalla;
 			Vector3 ThisNewScale =viewbattlescene_AfinidadLlena2.transform.localScale;
 			ThisNewScale.x=1*(Player2.getCurrentPet().Show_AFINIDAD/100f);
 			viewbattlescene_AfinidadLlena2.transform.localScale=ThisNewScale;
@@ -2329,7 +2337,7 @@ public class BattleManager
 			if(LastTime<=0)
 			{
 				estado="attacknow21Espera2";
-				LastTime=JuegoManager.TiempoMostarInjuredEffect;
+				LastTime=Configuration.TiempoMostarInjuredEffect;
 
 				usuario.getCurrentPet().ShowInjuredEffect();
 
@@ -2355,7 +2363,7 @@ public class BattleManager
 			if(LastTime<=0)
 			{
 				estado="attacknow11Espera2";
-				LastTime=JuegoManager.TiempoMostarInjuredEffect;
+				LastTime=Configuration.TiempoMostarInjuredEffect;
 
 				Player2.getCurrentPet().ShowInjuredEffect();
 
@@ -2379,7 +2387,7 @@ public class BattleManager
 			if(LastTime<=0)
 			{
 				estado="attacknow12Espera2";
-				LastTime=JuegoManager.TiempoMostarInjuredEffect;
+				LastTime=Configuration.TiempoMostarInjuredEffect;
 
 				Player2.getCurrentPet().ShowInjuredEffect();
 
@@ -2404,7 +2412,7 @@ public class BattleManager
 			if(LastTime<=0)
 			{
 				estado="attacknow22Espera2";
-				LastTime=JuegoManager.TiempoMostarInjuredEffect;
+				LastTime=Configuration.TiempoMostarInjuredEffect;
 
 				usuario.getCurrentPet().ShowInjuredEffect();
 
@@ -2439,7 +2447,7 @@ public class BattleManager
 			} else {
 				estado="finalizado";
 				UnityEngine.Debug.Log("HAS GANADO");
-				theStr="HasGanado|"+usuario.identificador_mutiplayer+"|"+JuegoManager.DineroMultiplayer;
+				theStr="HasGanado|"+usuario.identificador_mutiplayer+"|"+Configuration.DineroMultiplayer;
 				SendMessageMultiplayer(theStr);
 				VolverMenuDespuesMultiplayer(false);
 				GameCenterMultiplayerBinding.disconnectFromMatch();
@@ -2458,7 +2466,7 @@ public class BattleManager
 		if (estado != "getexperienceenemy" || estado != "getexperience")
 		{
 			//---------PUT THE SIZE
-			float SpeedLife1=usuario.getCurrentPet().lastdifference/JuegoManager.TiempoMostarInjuredEffectConChoque;
+			float SpeedLife1=usuario.getCurrentPet().lastdifference/Configuration.TiempoMostarInjuredEffectConChoque;
 
 			if(Mathf.Round(usuario.getCurrentPet().Show_PS)<usuario.getCurrentPet().PS)
 			{
@@ -2487,7 +2495,7 @@ public class BattleManager
 
 			}
 			//---------PUT THE SIZE
-			float SpeedLife2=Player2.getCurrentPet().lastdifference/JuegoManager.TiempoMostarInjuredEffectConChoque;
+			float SpeedLife2=Player2.getCurrentPet().lastdifference/Configuration.TiempoMostarInjuredEffectConChoque;
 
 			if(Mathf.Round(Player2.getCurrentPet().Show_PS)<Player2.getCurrentPet().PS)
 			{
@@ -2668,7 +2676,7 @@ public class BattleManager
 		if(estado=="attacknow21Espera")
 		{
 			estado="attacknow21Espera2";
-			LastTime=JuegoManager.TiempoMostarInjuredEffectConChoque; 
+			LastTime=Configuration.TiempoMostarInjuredEffectConChoque; 
 			usuario.getCurrentPet().ShowInjuredEffect();			
 			usuario.getCurrentPet().restarLastPS ();
 
@@ -2681,7 +2689,7 @@ public class BattleManager
         else if (estado == "attacknow11Espera")
         {
             estado = "attacknow11Espera2";
-            LastTime = JuegoManager.TiempoMostarInjuredEffectConChoque;
+            LastTime = Configuration.TiempoMostarInjuredEffectConChoque;
 
             Player2.getCurrentPet().ShowInjuredEffect();
 
@@ -2695,7 +2703,7 @@ public class BattleManager
         else if (estado == "attacknow12Espera")
         {
             estado = "attacknow12Espera2";
-            LastTime = JuegoManager.TiempoMostarInjuredEffectConChoque;
+            LastTime = Configuration.TiempoMostarInjuredEffectConChoque;
 
             Player2.getCurrentPet().ShowInjuredEffect();
 
@@ -2708,7 +2716,7 @@ public class BattleManager
 		}else if (estado == "attacknow22Espera")
 		{
 			estado="attacknow22Espera2";
-			LastTime=JuegoManager.TiempoMostarInjuredEffectConChoque; 
+			LastTime=Configuration.TiempoMostarInjuredEffectConChoque; 
 			usuario.getCurrentPet().ShowInjuredEffect();			
 			usuario.getCurrentPet().restarLastPS ();
 			
@@ -2958,10 +2966,10 @@ public class BattleManager
     public static void huir()
     {
 		UsersManager.guardaPlayerGamePref();
-        JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+        JuegoManager.Pantalla = Configuration.IntZonaAventura;
         VolverMenu.CanPush = true;
         SoundsManager.PlaySound("Fxmp3/Aventura");
-        JuegoManager.MoveCamera(JuegoManager.Aventura_Position, 5);
+        JuegoManager.MoveCamera(Configuration.Aventura_Position, 5);
     }
 
 

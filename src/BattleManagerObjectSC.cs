@@ -32,23 +32,23 @@ public class BattleManagerObjectSC : MonoBehaviour {
 		
 		global::pet m = new global::pet();
 		m = PetsManager.DameMascota(id_pet);
-		m.SetLevelAndExp(JuegoManager.level_in_start);
-		m.setAttacksPetLevel(JuegoManager.level_in_start);
+		m.SetLevelAndExp(Configuration.level_in_start);
+		m.setAttacksPetLevel(Configuration.level_in_start);
 		int mipos =  UsersManager.Player.addPet(m);
 		EquipManager.PetEnInfo = mipos;
 		UsersManager.guardaPlayerGamePref();
-		JuegoManager.Pantalla = JuegoManager.IntEquip;
+		JuegoManager.Pantalla = Configuration.IntEquip;
 		EquipManager.DrawPetsEquip();
 		EquipManager.infopet(mipos);
-		Vector3 poscamara = JuegoManager.Biblioteca_Position;
+		Vector3 poscamara = Configuration.Biblioteca_Position;
 		poscamara.z = 1;
 		Alert.AlertNewZoneCaptured(mipos,poscamara);
 		BiblioManager.EntraDesdeEquip = true;
 		int pet = mipos;
 		EquipManager.infopet(pet);
 		EquipManager.PetObj = pet;
-		JuegoManager.Pantalla = JuegoManager.IntBiblioteca;
-		JuegoManager.MoveCameraInmediate(JuegoManager.Biblioteca_Position);
+		JuegoManager.Pantalla = Configuration.IntBiblioteca;
+		JuegoManager.MoveCameraInmediate(Configuration.Biblioteca_Position);
 		SoundsManager.PlayEffect("beepz");
 		Biblioteca2Manager.IniciarPetSoloMio(pet);
 		
@@ -124,16 +124,16 @@ public class BattleManagerObjectSC : MonoBehaviour {
 		Debug.Log ("=====>PurchaseSucc" + text);
 		int dineroincrementado=0;
 		float valorencompra=0;
-		if (text==JuegoManager.PagoTeraCoins1) {dineroincrementado=33; valorencompra=0.99f;}	
-		else if (text==JuegoManager.PagoTeraCoins2) {dineroincrementado=67; valorencompra=1.99f;}
-		else if (text==JuegoManager.PagoTeraCoins3) {dineroincrementado=127; valorencompra=3.99f;}
-		else if (text==JuegoManager.PagoTeraCoins4) {dineroincrementado=209; valorencompra=5.99f;}
-		else if (text==JuegoManager.PagoTeraCoins5) {dineroincrementado=341; valorencompra=0.99f;}
-		else if (text==JuegoManager.PagoTeraCoins6) {dineroincrementado=699; valorencompra=19.99f;}
-		else if (text==JuegoManager.PagoTeraCoins7) {dineroincrementado=1699; valorencompra=49.99f;}
-		else if (text==JuegoManager.PagoTeraCoins8) {dineroincrementado=3398; valorencompra=99.99f;}
-		else if (text==JuegoManager.PagoTeraCoins9) {dineroincrementado=209; valorencompra=4.5f;}
-		else if (text==JuegoManager.PagoTeraCoins10) {dineroincrementado=67; valorencompra=0.99f;}
+		if (text==Configuration.PagoTeraCoins1) {dineroincrementado=33; valorencompra=0.99f;}	
+		else if (text==Configuration.PagoTeraCoins2) {dineroincrementado=67; valorencompra=1.99f;}
+		else if (text==Configuration.PagoTeraCoins3) {dineroincrementado=127; valorencompra=3.99f;}
+		else if (text==Configuration.PagoTeraCoins4) {dineroincrementado=209; valorencompra=5.99f;}
+		else if (text==Configuration.PagoTeraCoins5) {dineroincrementado=341; valorencompra=0.99f;}
+		else if (text==Configuration.PagoTeraCoins6) {dineroincrementado=699; valorencompra=19.99f;}
+		else if (text==Configuration.PagoTeraCoins7) {dineroincrementado=1699; valorencompra=49.99f;}
+		else if (text==Configuration.PagoTeraCoins8) {dineroincrementado=3398; valorencompra=99.99f;}
+		else if (text==Configuration.PagoTeraCoins9) {dineroincrementado=209; valorencompra=4.5f;}
+		else if (text==Configuration.PagoTeraCoins10) {dineroincrementado=67; valorencompra=0.99f;}
 
 		UsersManager.Player.Fichas = UsersManager.Player.Fichas + dineroincrementado;
 		Alert.HideAlertEsperaCompra ();
@@ -158,16 +158,16 @@ public class BattleManagerObjectSC : MonoBehaviour {
 		Debug.Log ("=====>PurchaseSucc" + text);
 		int dineroincrementado=0;
 		float valorencompra=0;
-		if (text==JuegoManager.PagoTeraCoins1) {dineroincrementado=33; valorencompra=0.99f;}	
-		else if (text==JuegoManager.PagoTeraCoins2) {dineroincrementado=67; valorencompra=1.99f;}
-		else if (text==JuegoManager.PagoTeraCoins3) {dineroincrementado=127; valorencompra=3.99f;}
-		else if (text==JuegoManager.PagoTeraCoins4) {dineroincrementado=209; valorencompra=5.99f;}
-		else if (text==JuegoManager.PagoTeraCoins5) {dineroincrementado=341; valorencompra=0.99f;}
-		else if (text==JuegoManager.PagoTeraCoins6) {dineroincrementado=699; valorencompra=19.99f;}
-		else if (text==JuegoManager.PagoTeraCoins7) {dineroincrementado=1699; valorencompra=49.99f;}
-		else if (text==JuegoManager.PagoTeraCoins8) {dineroincrementado=3398; valorencompra=99.99f;}
-		else if (text==JuegoManager.PagoTeraCoins9) {dineroincrementado=209; valorencompra=4.5f;}
-		else if (text==JuegoManager.PagoTeraCoins10) {dineroincrementado=67; valorencompra=0.99f;}
+		if (text==Configuration.PagoTeraCoins1) {dineroincrementado=33; valorencompra=0.99f;}	
+		else if (text==Configuration.PagoTeraCoins2) {dineroincrementado=67; valorencompra=1.99f;}
+		else if (text==Configuration.PagoTeraCoins3) {dineroincrementado=127; valorencompra=3.99f;}
+		else if (text==Configuration.PagoTeraCoins4) {dineroincrementado=209; valorencompra=5.99f;}
+		else if (text==Configuration.PagoTeraCoins5) {dineroincrementado=341; valorencompra=0.99f;}
+		else if (text==Configuration.PagoTeraCoins6) {dineroincrementado=699; valorencompra=19.99f;}
+		else if (text==Configuration.PagoTeraCoins7) {dineroincrementado=1699; valorencompra=49.99f;}
+		else if (text==Configuration.PagoTeraCoins8) {dineroincrementado=3398; valorencompra=99.99f;}
+		else if (text==Configuration.PagoTeraCoins9) {dineroincrementado=209; valorencompra=4.5f;}
+		else if (text==Configuration.PagoTeraCoins10) {dineroincrementado=67; valorencompra=0.99f;}
 		
 		UsersManager.Player.Fichas = UsersManager.Player.Fichas -  dineroincrementado;
 		Alert.HideAlertEsperaCompra ();

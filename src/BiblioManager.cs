@@ -340,8 +340,8 @@ public class BiblioManager : MonoBehaviour {
 						// moves back to the game menu.
 						if(GUI.Button(new Rect(ScreenWidth/1.2f,ScreenHeight/11,ScreenWidth/SizeBotonSalir,ScreenWidth/SizeBotonSalir),BtnAtras)){
 							ApagarBiblio();
-							JuegoManager.MoveCamera(JuegoManager.Menu_Position,5);
-							JuegoManager.Pantalla=JuegoManager.IntMenu;
+							JuegoManager.MoveCamera(Configuration.Menu_Position,5);
+							JuegoManager.Pantalla=Configuration.IntMenu;
 							SonidoBoton();
 							}
 						// Each menu row is two overlapping buttons, the icon and the wide label,
@@ -1252,7 +1252,7 @@ public class BiblioManager : MonoBehaviour {
 									// switching, because MyPet can be shown from another screen
 									// position.
 									GameObject CameraToReset=GameObject.Find("Main Camera");
-									CameraToReset.transform.position=JuegoManager.Biblioteca_Position;
+									CameraToReset.transform.position=Configuration.Biblioteca_Position;
 									EstadoAnterior="MyPet";
 									EstadoAnteriorBiblio="MyPet";
 									EstadoBiblio="Attacks";
@@ -1500,7 +1500,7 @@ public class BiblioManager : MonoBehaviour {
 	public static void RecargarFichaEvolucion(){
 		EstadoBiblio="Apagado";
 		GameObject CameraToReset=GameObject.Find("Main Camera");
-		CameraToReset.transform.position=JuegoManager.Biblioteca_Position;
+		CameraToReset.transform.position=Configuration.Biblioteca_Position;
 		FichaPetNumero=IdPetEvolucion;
 		IdPetEvolucion=PetsManager.Pets[FichaPetNumero].evolution_to;
 		CalcularNumeroAtaquesFichaPet(PetsManager.Pets[FichaPetNumero].id_pet);

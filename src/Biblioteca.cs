@@ -102,7 +102,7 @@ public class Biblioteca : MonoBehaviour
 	{
 		// Covers pet indices from (page-1)*N+1 to page*N; with N=16, page 2 gives 17..32. Index 0
 		// is never used.
-		for(int i = ((PaginaActual-1)*JuegoManager.NumeroMascotasPagina)+1 ; i < ((PaginaActual)*JuegoManager.NumeroMascotasPagina)+1 ; i++)
+		for(int i = ((PaginaActual-1)*Configuration.NumeroMascotasPagina)+1 ; i < ((PaginaActual)*Configuration.NumeroMascotasPagina)+1 ; i++)
 		{
 			// Contador carries on from its current value, so the slot names depend on what it held
 			// before this call.
@@ -139,7 +139,7 @@ public class Biblioteca : MonoBehaviour
 		GameObject FondoBiblio = GameObject.Find("FondoBiblio");
 		// Integer division happens before CeilToInt, so the result rounds down: 33 pets at 16 per
 		// page gives 2, not 3.
-		MaxPaginas = Mathf.CeilToInt(PetsManager.getNumberPets() / JuegoManager.NumeroMascotasPagina);
+		MaxPaginas = Mathf.CeilToInt(PetsManager.getNumberPets() / Configuration.NumeroMascotasPagina);
 		Contador = 0;
 		
 		// Page 1 hides the left arrow and page 24 hides the right one; both limits are fixed
@@ -169,7 +169,7 @@ public class Biblioteca : MonoBehaviour
 		
 		// Slot names Pos1..PosN line up with Contador, while i is the global pet index used for
 		// the texture and ownership.
-		for(int i = ((PaginaActual-1)*JuegoManager.NumeroMascotasPagina)+1 ; i < ((PaginaActual)*JuegoManager.NumeroMascotasPagina)+1 ; i++)
+		for(int i = ((PaginaActual-1)*Configuration.NumeroMascotasPagina)+1 ; i < ((PaginaActual)*Configuration.NumeroMascotasPagina)+1 ; i++)
 		{
 			Contador++;
 			// An id_pet of 0 marks an empty entry, which gets a transparent texture and no name.

@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// Static screen builder for the encyclopedia. At most one screen object exists at a time, held in
 /// BiBlioteca, and every Iniciar method destroys it before it instantiates its own prefab at
-/// JuegoManager.Biblioteca_Position.
+/// Configuration.Biblioteca_Position.
 /// </summary>
 public class Biblioteca2Manager : MonoBehaviour
 {
@@ -58,7 +58,7 @@ public class Biblioteca2Manager : MonoBehaviour
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
 
-        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2"),new Vector3(JuegoManager.Biblioteca_Position.x,JuegoManager.Biblioteca_Position.y,JuegoManager.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2"),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
 
         BiBlioteca.transform.Find("BiblioBotonAtaques/Texto").GetComponent<TextMesh>().text=JuegoManager.LimitarTexto(IdiomaManager.GetText("Ataques"),10);
         BiBlioteca.transform.Find("BiblioBotonItems/Texto").GetComponent<TextMesh>().text=JuegoManager.LimitarTexto(IdiomaManager.GetText("Items"),10);
@@ -74,8 +74,8 @@ public class Biblioteca2Manager : MonoBehaviour
     public static void VolverMenu(){
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
-        JuegoManager.MoveCamera (JuegoManager.Menu_Position, 5);
-        JuegoManager.Pantalla=JuegoManager.IntMenu;
+        JuegoManager.MoveCamera (Configuration.Menu_Position, 5);
+        JuegoManager.Pantalla=Configuration.IntMenu;
     }
 
     /// <summary>
@@ -86,8 +86,8 @@ public class Biblioteca2Manager : MonoBehaviour
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
         Debug.Log("JuegoManager.Pantalla1"+JuegoManager.Pantalla);
-        JuegoManager.MoveCamera (JuegoManager.Equipo_Position, 5);
-        JuegoManager.Pantalla=JuegoManager.IntEquip;
+        JuegoManager.MoveCamera (Configuration.Equipo_Position, 5);
+        JuegoManager.Pantalla=Configuration.IntEquip;
         Debug.Log("JuegoManager.Pantalla2"+JuegoManager.Pantalla);
     }
 
@@ -98,7 +98,7 @@ public class Biblioteca2Manager : MonoBehaviour
 
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
-        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/BiblioAtaques"),new Vector3(JuegoManager.Biblioteca_Position.x,JuegoManager.Biblioteca_Position.y,JuegoManager.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/BiblioAtaques"),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
 
     }
 
@@ -109,7 +109,7 @@ public class Biblioteca2Manager : MonoBehaviour
 
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
-        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2Items"),new Vector3(JuegoManager.Biblioteca_Position.x,JuegoManager.Biblioteca_Position.y,JuegoManager.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2Items"),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
         
         BiBlioteca.transform.Find("BiblioBotonItemEquip/Texto").GetComponent<TextMesh>().text=JuegoManager.LimitarTexto(IdiomaManager.GetText("TYPE_TITLE_6"),16);
         BiBlioteca.transform.Find("BiblioBotonItemInGame/Texto").GetComponent<TextMesh>().text=JuegoManager.LimitarTexto(IdiomaManager.GetText("TYPE_TITLE_2"),16);
@@ -125,7 +125,7 @@ public class Biblioteca2Manager : MonoBehaviour
         
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
-        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2ItemsEquip"),new Vector3(JuegoManager.Biblioteca_Position.x,JuegoManager.Biblioteca_Position.y,JuegoManager.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2ItemsEquip"),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
         
         BiBlioteca.transform.Find("BiblioBotonItemAtaques/Texto").GetComponent<TextMesh>().text=JuegoManager.LimitarTexto(IdiomaManager.GetText("PotenciadorAtaques"),21);
         BiBlioteca.transform.Find("BiblioBotonItemCaracteristicas/Texto").GetComponent<TextMesh>().text=JuegoManager.LimitarTexto(IdiomaManager.GetText("PotenciadorCaracter"),21);
@@ -145,7 +145,7 @@ public class Biblioteca2Manager : MonoBehaviour
 
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
-        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2ZonaSolo"),new Vector3(JuegoManager.Biblioteca_Position.x,JuegoManager.Biblioteca_Position.y,JuegoManager.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2ZonaSolo"),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
         
         BiBlioteca.transform.Find("Nombre").GetComponent<TextMesh>().text=IdiomaManager.GetText("ZONA"+IdZona);
         BiBlioteca.transform.Find("Zona/ZonaImagen").renderer.material.mainTexture=(Texture2D)Resources.Load("ZonasIconos/"+IdZona);
@@ -298,7 +298,7 @@ public class Biblioteca2Manager : MonoBehaviour
 
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
-        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2PetSolo"),new Vector3(JuegoManager.Biblioteca_Position.x,JuegoManager.Biblioteca_Position.y,JuegoManager.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2PetSolo"),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
 
         BiBlioteca.transform.Find("Nombre").GetComponent<TextMesh>().text=Pet.Name;
         BiBlioteca.transform.Find("Tipo1").renderer.material.mainTexture=(Texture2D)Resources.Load ("Tipos/"+Pet.type1);
@@ -441,7 +441,7 @@ public class Biblioteca2Manager : MonoBehaviour
 
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
-        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2PetSoloMio"),new Vector3(JuegoManager.Biblioteca_Position.x,JuegoManager.Biblioteca_Position.y,JuegoManager.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2PetSoloMio"),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
     
         BiBlioteca.transform.Find("Nombre").GetComponent<TextMesh>().text=Pet2.Name;
         BiBlioteca.transform.Find("Tipo1").renderer.material.mainTexture=(Texture2D)Resources.Load ("Tipos/"+Pet2.type1);
@@ -560,7 +560,7 @@ public class Biblioteca2Manager : MonoBehaviour
 
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
-        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2Pets"+""),new Vector3(JuegoManager.Biblioteca_Position.x,JuegoManager.Biblioteca_Position.y,JuegoManager.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2Pets"+""),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
         
         for(int i=1;i<=12;i++){
             
@@ -625,7 +625,7 @@ public class Biblioteca2Manager : MonoBehaviour
 
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
-        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2ItemsListado"),new Vector3(JuegoManager.Biblioteca_Position.x,JuegoManager.Biblioteca_Position.y,JuegoManager.Biblioteca_Position.z),Quaternion.Euler(0,0,0));
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2ItemsListado"),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0));
 
         // The arrows are hidden by texture, the same as on the zone page.
         if(Pagina==1)
@@ -786,7 +786,7 @@ public class Biblioteca2Manager : MonoBehaviour
 
         if(BiBlioteca!=null)
             GameObject.Destroy(BiBlioteca);
-        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2Zonas"),new Vector3(JuegoManager.Biblioteca_Position.x,JuegoManager.Biblioteca_Position.y,JuegoManager.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/Biblioteca2Zonas"),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
 
         for(int i=1;i<=6;i++){
 

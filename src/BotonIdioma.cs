@@ -16,7 +16,7 @@ public class BotonIdioma : MonoBehaviour {
 			// the new language.
 			IdiomaManager.SetIdioma (Idioma);
 			UsersManager.NuevoUserPets ();
-			JuegoManager.Pantalla = JuegoManager.IntSelectPet;
+			JuegoManager.Pantalla = Configuration.IntSelectPet;
 			JuegoManager.MoveCamera (JuegoManager.Choose_Pet_Position, 5);
 		}
 	}

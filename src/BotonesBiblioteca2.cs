@@ -240,7 +240,7 @@ public class BotonesBiblioteca2 : MonoBehaviour
 					// Fare grows linearly with distance: 3 zones at a multiplier of 10 cost 30
 					// diamonds.
 					int Dist = ZonesManager.DistanciaConZonaActual(IdQue);
-					int Coste = Dist*JuegoManager.MultiplicarVueloPorDistancia;
+					int Coste = Dist*Configuration.MultiplicarVueloPorDistancia;
 					
 					Debug.Log("LA DISTANCIA ES DE "+Dist+" ZONAS");
 					// Too few diamonds offers a top-up; otherwise a purchase confirmation is shown

@@ -73,7 +73,7 @@ public class BotonesIntercambio : MonoBehaviour
                     // These flags make the colour screen read the player's own pet list rather
                     // than the equip list.
                     CabiarPetColor.VengoDesdeAlertaCaptura = false;
-                    Vector3 pos = JuegoManager.Aventura_Position;
+                    Vector3 pos = Configuration.Aventura_Position;
 					pos.z = 1.0f;
 					Alert.AlertNewZoneCaptured(IdPet,pos);
 

@@ -70,7 +70,7 @@ public class BotonesOferta : MonoBehaviour {
 
 			OfertasManager.Ofertas[Id].Activas[2] = false;
 
-			Vector3 pos = JuegoManager.Menu_Position;
+			Vector3 pos = Configuration.Menu_Position;
 			pos.z = 1.0f;
 			// The third button opens the invite-friends alert instead of a link.
 			Alert.AlertFbInicio(2,pos,false,"",true);

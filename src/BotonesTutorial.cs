@@ -100,7 +100,7 @@ public class BotonesTutorial : MonoBehaviour
 
 				// Page 0 moves the whole tour to the menu screen's x position and clears the
 				// arrow's y rotation that pages 5 and 9 onward may have set.
-				gameObject.transform.parent.transform.position = new Vector3 (JuegoManager.Menu_Position.x, 0, POSITION_Z_TUTORIAL);
+				gameObject.transform.parent.transform.position = new Vector3 (Configuration.Menu_Position.x, 0, POSITION_Z_TUTORIAL);
 				gameObject.transform.Find ("ButtonTuto").transform.localPosition = new Vector3 (0, 0, 0);
 				gameObject.transform.Find ("FlechaTuto").transform.localPosition = new Vector3 (-4.706f, 3.255f, FLECHATUTO_Z);
 				Quaternion rot = gameObject.transform.Find ("FlechaTuto").transform.localRotation;
@@ -173,7 +173,7 @@ public class BotonesTutorial : MonoBehaviour
 				// rotated in world space to point the other way.
 				gameObject.transform.Find ("ButtonTuto").transform.localPosition = new Vector3 (-.6f, 0, 0);
 				gameObject.transform.Find ("FlechaTuto").transform.rotation = Quaternion.Euler (0, 180f, 270f);
-				gameObject.transform.parent.transform.position = new Vector3 (JuegoManager.Batalla_Position.x, 0, POSITION_Z_TUTORIAL);
+				gameObject.transform.parent.transform.position = new Vector3 (Configuration.Batalla_Position.x, 0, POSITION_Z_TUTORIAL);
 				gameObject.transform.Find ("FlechaTuto").transform.localPosition = new Vector3 (-3.2f, 3.653693f, FLECHATUTO_Z);
 				gameObject.transform.Find ("CuadroTextos").transform.localPosition = new Vector3 (-2.684601f, 1.384238f, 0);
 				gameObject.transform.Find ("CuadroTextos/TituloTutorial_Black2").GetComponent<TextMesh> ().text = IdiomaManager.GetText ("TituloTuto_" + TutorialNum);

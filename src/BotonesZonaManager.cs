@@ -61,7 +61,7 @@ public class BotonesZonaManager : MonoBehaviour {
 	void Update () {
 
         // Input is handled only on the adventure screen and while the camera is not moving.
-        if(!JuegoManager.Move && JuegoManager.Pantalla == JuegoManager.IntZonaAventura) {
+        if(!JuegoManager.Move && JuegoManager.Pantalla == Configuration.IntZonaAventura) {
             if(Input.GetMouseButton(0))
             {
                 if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit))

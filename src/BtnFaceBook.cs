@@ -23,7 +23,7 @@ public class BtnFaceBook : MonoBehaviour {
 		}
 		// When on the equipment screen, the library is re-enabled after any press on these
 		// buttons.
-		if (JuegoManager.Pantalla == JuegoManager.IntEquip){
+		if (JuegoManager.Pantalla == Configuration.IntEquip){
 			BiblioManager.HabilitarBiblioteca();
 		}
 	}

@@ -88,16 +88,16 @@ public class Button : MonoBehaviour
 		{	
 			SoundsManager.PlayEffect("beepz");
 			Products = new string[10];
-			Products[0] = JuegoManager.PagoTeraCoins1;
-			Products[1] = JuegoManager.PagoTeraCoins2;
-			Products[2] = JuegoManager.PagoTeraCoins3;
-			Products[3] = JuegoManager.PagoTeraCoins4;
-			Products[4] = JuegoManager.PagoTeraCoins5;
-			Products[5] = JuegoManager.PagoTeraCoins6;
-			Products[6] = JuegoManager.PagoTeraCoins7;
-			Products[7] = JuegoManager.PagoTeraCoins8;
-			Products[8] = JuegoManager.PagoTeraCoins9;
-			Products[9] = JuegoManager.PagoTeraCoins10;
+			Products[0] = Configuration.PagoTeraCoins1;
+			Products[1] = Configuration.PagoTeraCoins2;
+			Products[2] = Configuration.PagoTeraCoins3;
+			Products[3] = Configuration.PagoTeraCoins4;
+			Products[4] = Configuration.PagoTeraCoins5;
+			Products[5] = Configuration.PagoTeraCoins6;
+			Products[6] = Configuration.PagoTeraCoins7;
+			Products[7] = Configuration.PagoTeraCoins8;
+			Products[8] = Configuration.PagoTeraCoins9;
+			Products[9] = Configuration.PagoTeraCoins10;
 		}
 	}
 	
@@ -139,7 +139,7 @@ public class Button : MonoBehaviour
 	void playerConnected(string playerId)
 	{	
 		Debug.Log("11player connected: " + playerId);
-		JuegoManager.Pantalla = JuegoManager.IntBatalla;
+		JuegoManager.Pantalla = Configuration.IntBatalla;
 
 		// A host-side connection starts a multiplayer battle straight away and switches the screen
 		// to battle first.
@@ -253,10 +253,10 @@ public class Button : MonoBehaviour
 				if(BattleManager.usuario.getPetNumberVivos() <= 0)
 				{
 					UsersManager.guardaPlayerGamePref();
-					JuegoManager.Pantalla = JuegoManager.IntAventura;	
+					JuegoManager.Pantalla = Configuration.IntAventura;	
 					SoundsManager.PlaySound("Fxmp3/Aventura");	
-					JuegoManager.MoveCamera(JuegoManager.Aventura_Position, 5);
-					JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+					JuegoManager.MoveCamera(Configuration.Aventura_Position, 5);
+					JuegoManager.Pantalla = Configuration.IntZonaAventura;
 					VolverMenu.CanPush = true;
 					// Npanels, ActPanels and BattleManager.NumPanels have to be reset together. If
 					// they are not, the next battle's panels would count from stale values and
@@ -295,7 +295,7 @@ public class Button : MonoBehaviour
 				if(BattleManager.Player2.getPetNumberVivos() <= 0)
 				{
 					UsersManager.guardaPlayerGamePref();
-					JuegoManager.Pantalla = JuegoManager.IntAventura;
+					JuegoManager.Pantalla = Configuration.IntAventura;
 					SoundsManager.PlaySound("Fxmp3/Aventura");	
 					
 					// When the boss of the last zone was beaten and a story follows, the story is
@@ -304,8 +304,8 @@ public class Button : MonoBehaviour
 					if(BattleManager.MaloUltimaZonaActivado && BattleManager.HistoriaDespuesInicio > 0)
 					{
 						HistoriaManager.SetHistoria(BattleManager.HistoriaDespuesInicio, BattleManager.HistoriaDespuesFinal,null,-1, string.Empty,null,-1,-1,-1,-1,-1);
-						JuegoManager.MoveCamera(JuegoManager.Historia_Position, 5);
-						JuegoManager.Pantalla = JuegoManager.IntHistoria;
+						JuegoManager.MoveCamera(Configuration.Historia_Position, 5);
+						JuegoManager.Pantalla = Configuration.IntHistoria;
 						BattleManager.MaloUltimaZonaActivado = false;
 						
 						// The "PublicarFB" object, when present, is moved to the new screen's x
@@ -313,7 +313,7 @@ public class Button : MonoBehaviour
 						if(GameObject.Find("PublicarFB") != null)
 						{
 							GameObject Facebook = GameObject.Find("PublicarFB");
-							Vector3 F = JuegoManager.Historia_Position;
+							Vector3 F = Configuration.Historia_Position;
 							F.z=Facebook.transform.position.z;
 							Facebook.transform.position = F;
 
@@ -325,16 +325,16 @@ public class Button : MonoBehaviour
 						// Pet stats are restored after the results alert is filled in, so the
 						// alert is built from the values as they stood at the end of the battle.
 						UsersManager.Player.RestaurarStatsPets();
-						JuegoManager.MoveCameraInmediate(JuegoManager.NewResultBAttle_Position) ;
+						JuegoManager.MoveCameraInmediate(Configuration.NewResultBAttle_Position) ;
 						if(GameObject.Find("PublicarFB") != null)
 						{
 							GameObject Facebook = GameObject.Find("PublicarFB");
-							Vector3 F = JuegoManager.Aventura_Position;
+							Vector3 F = Configuration.Aventura_Position;
 							F.z=Facebook.transform.position.z;
 							Facebook.transform.position = F;
 							
 						}
-						JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+						JuegoManager.Pantalla = Configuration.IntZonaAventura;
 						VolverMenu.CanPush = true;
 						
 						Estadisticas.Request("Victoria", string.Empty);
@@ -523,7 +523,7 @@ public class Button : MonoBehaviour
 				// set, Samsung when its flag is set, and Amazon otherwise. CantidadPago 0 opens
 				// the Tapjoy offer wall. 1 to 8 buy the matching PagoTeraCoins product. Any other
 				// value does nothing.
-				if(!JuegoManager.Amazon && !JuegoManager.Samsung)
+				if(!Configuration.Amazon && !Configuration.Samsung)
 				{
 					if(CantidadPago == 0)
 					{
@@ -532,47 +532,47 @@ public class Button : MonoBehaviour
 					else if(CantidadPago == 1)
 					{
 						Alert.showAlertEsperaCompra();
-						GoogleIAB.purchaseProduct(JuegoManager.PagoTeraCoins1);
+						GoogleIAB.purchaseProduct(Configuration.PagoTeraCoins1);
 					}
 					else if(CantidadPago == 2)
 					{
 						Alert.showAlertEsperaCompra();
-						GoogleIAB.purchaseProduct(JuegoManager.PagoTeraCoins2);	
+						GoogleIAB.purchaseProduct(Configuration.PagoTeraCoins2);	
 					}
 					else if(CantidadPago == 3)
 					{
 						Alert.showAlertEsperaCompra();
-						GoogleIAB.purchaseProduct(JuegoManager.PagoTeraCoins3);	
+						GoogleIAB.purchaseProduct(Configuration.PagoTeraCoins3);	
 					}
 					else if(CantidadPago == 4)
 					{
 						Alert.showAlertEsperaCompra();
-						GoogleIAB.purchaseProduct(JuegoManager.PagoTeraCoins4);	
+						GoogleIAB.purchaseProduct(Configuration.PagoTeraCoins4);	
 					}
 					else if(CantidadPago == 5)
 					{
 						Alert.showAlertEsperaCompra();
-						GoogleIAB.purchaseProduct(JuegoManager.PagoTeraCoins5);	
+						GoogleIAB.purchaseProduct(Configuration.PagoTeraCoins5);	
 					}
 					else if(CantidadPago == 6)
 					{
 						Alert.showAlertEsperaCompra();
-						GoogleIAB.purchaseProduct(JuegoManager.PagoTeraCoins6);	
+						GoogleIAB.purchaseProduct(Configuration.PagoTeraCoins6);	
 					}
 					else if(CantidadPago == 7)
 					{
 						Alert.showAlertEsperaCompra();
-						GoogleIAB.purchaseProduct(JuegoManager.PagoTeraCoins7);	
+						GoogleIAB.purchaseProduct(Configuration.PagoTeraCoins7);	
 					}
 					else if(CantidadPago == 8)
 					{
 						Alert.showAlertEsperaCompra();
-						GoogleIAB.purchaseProduct(JuegoManager.PagoTeraCoins8);	
+						GoogleIAB.purchaseProduct(Configuration.PagoTeraCoins8);	
 					}
 					
 				}
 				
-				else if(JuegoManager.Samsung)
+				else if(Configuration.Samsung)
 				{
 					if(CantidadPago == 0)
 					{
@@ -581,42 +581,42 @@ public class Button : MonoBehaviour
 					else if(CantidadPago == 1)
 					{
 						Alert.showAlertEsperaCompra();
-						SamsungIAP.Instance().Purchase(JuegoManager.PagoTeraCoins1);
+						SamsungIAP.Instance().Purchase(Configuration.PagoTeraCoins1);
 					}
 					else if(CantidadPago == 2)
 					{
 						Alert.showAlertEsperaCompra();
-						SamsungIAP.Instance().Purchase(JuegoManager.PagoTeraCoins2);
+						SamsungIAP.Instance().Purchase(Configuration.PagoTeraCoins2);
 					}
 					else if(CantidadPago == 3)
 					{
 						Alert.showAlertEsperaCompra();
-						SamsungIAP.Instance().Purchase(JuegoManager.PagoTeraCoins3);
+						SamsungIAP.Instance().Purchase(Configuration.PagoTeraCoins3);
 					}
 					else if(CantidadPago == 4)
 					{
 						Alert.showAlertEsperaCompra();
-						SamsungIAP.Instance().Purchase(JuegoManager.PagoTeraCoins4);
+						SamsungIAP.Instance().Purchase(Configuration.PagoTeraCoins4);
 					}
 					else if(CantidadPago == 5)
 					{
 						Alert.showAlertEsperaCompra();
-						SamsungIAP.Instance().Purchase(JuegoManager.PagoTeraCoins5);	
+						SamsungIAP.Instance().Purchase(Configuration.PagoTeraCoins5);	
 					}
 					else if(CantidadPago == 6)
 					{
 						Alert.showAlertEsperaCompra();
-						SamsungIAP.Instance().Purchase(JuegoManager.PagoTeraCoins6);	
+						SamsungIAP.Instance().Purchase(Configuration.PagoTeraCoins6);	
 					}
 					else if(CantidadPago == 7)
 					{
 						Alert.showAlertEsperaCompra();
-						SamsungIAP.Instance().Purchase(JuegoManager.PagoTeraCoins7);	
+						SamsungIAP.Instance().Purchase(Configuration.PagoTeraCoins7);	
 					}
 					else if(CantidadPago == 8)
 					{
 						Alert.showAlertEsperaCompra();
-						SamsungIAP.Instance().Purchase(JuegoManager.PagoTeraCoins8);	
+						SamsungIAP.Instance().Purchase(Configuration.PagoTeraCoins8);	
 					}
 					
 				}
@@ -628,42 +628,42 @@ public class Button : MonoBehaviour
 					else if(CantidadPago == 1)
 					{
 						Alert.showAlertEsperaCompra();
-						AmazonIAP.initiatePurchaseRequest(JuegoManager.PagoTeraCoins1);
+						AmazonIAP.initiatePurchaseRequest(Configuration.PagoTeraCoins1);
 					}
 					else if(CantidadPago == 2)
 					{
 						Alert.showAlertEsperaCompra();
-						AmazonIAP.initiatePurchaseRequest(JuegoManager.PagoTeraCoins2);
+						AmazonIAP.initiatePurchaseRequest(Configuration.PagoTeraCoins2);
 					}
 					else if(CantidadPago == 3)
 					{
 						Alert.showAlertEsperaCompra();
-						AmazonIAP.initiatePurchaseRequest(JuegoManager.PagoTeraCoins3);
+						AmazonIAP.initiatePurchaseRequest(Configuration.PagoTeraCoins3);
 					}
 					else if(CantidadPago == 4)
 					{
 						Alert.showAlertEsperaCompra();
-						AmazonIAP.initiatePurchaseRequest(JuegoManager.PagoTeraCoins4);
+						AmazonIAP.initiatePurchaseRequest(Configuration.PagoTeraCoins4);
 					}
 					else if(CantidadPago == 5)
 					{
 						Alert.showAlertEsperaCompra();
-						AmazonIAP.initiatePurchaseRequest(JuegoManager.PagoTeraCoins5);	
+						AmazonIAP.initiatePurchaseRequest(Configuration.PagoTeraCoins5);	
 					}
 					else if(CantidadPago == 6)
 					{
 						Alert.showAlertEsperaCompra();
-						AmazonIAP.initiatePurchaseRequest(JuegoManager.PagoTeraCoins6);	
+						AmazonIAP.initiatePurchaseRequest(Configuration.PagoTeraCoins6);	
 					}
 					else if(CantidadPago == 7)
 					{
 						Alert.showAlertEsperaCompra();
-						AmazonIAP.initiatePurchaseRequest(JuegoManager.PagoTeraCoins7);	
+						AmazonIAP.initiatePurchaseRequest(Configuration.PagoTeraCoins7);	
 					}
 					else if(CantidadPago == 8)
 					{
 						Alert.showAlertEsperaCompra();
-						AmazonIAP.initiatePurchaseRequest(JuegoManager.PagoTeraCoins8);	
+						AmazonIAP.initiatePurchaseRequest(Configuration.PagoTeraCoins8);	
 					}
 					
 				}
@@ -746,7 +746,7 @@ public class Button : MonoBehaviour
 				Debug.Log("PagarConTeraCoins JuegoManager.Pantalla" + JuegoManager.Pantalla);
 				// On the hospital screen the heal is charged here without checking funds again.
 				// The check was made when BtnCurarPetsXteracoins opened the alert.
-				if(JuegoManager.Pantalla == JuegoManager.IntHospital)
+				if(JuegoManager.Pantalla == Configuration.IntHospital)
 				{
 					UsersManager.Player.RestarDiamantes(JuegoManager.ValorPorCurar) ; 
 					Dictionary<string,string> articleParams = new Dictionary<string, string>();
@@ -771,8 +771,8 @@ public class Button : MonoBehaviour
 					JuegoManager.ActualizarHud();
 					
 				}
-				else if(JuegoManager.Pantalla == JuegoManager.IntComprando || JuegoManager.Pantalla == JuegoManager.IntTienda
-				        || JuegoManager.Pantalla == JuegoManager.IntAventura || JuegoManager.Pantalla == JuegoManager.IntBatalla)
+				else if(JuegoManager.Pantalla == Configuration.IntComprando || JuegoManager.Pantalla == Configuration.IntTienda
+				        || JuegoManager.Pantalla == Configuration.IntAventura || JuegoManager.Pantalla == Configuration.IntBatalla)
 				{
 					
 					// A FichasDePago above 0 means the item costs diamonds. A value of 0 means it
@@ -788,8 +788,8 @@ public class Button : MonoBehaviour
 					        UsersManager.Player.dinero < int.Parse(ObjectsManager.GetObject(IdObject).Fichas))
 					{
 						string newText =IdiomaManager.GetTextMulti("NoTienesDineroCambia",30);
-						newText = newText.Replace("#DIAMANTES#", JuegoManager.FichasCambioTeraCoins.ToString());
-						newText = newText.Replace("#TERACOINS#",JuegoManager.TeraCoinsCambioTeraCoins.ToString());
+						newText = newText.Replace("#DIAMANTES#", Configuration.FichasCambioTeraCoins.ToString());
+						newText = newText.Replace("#TERACOINS#",Configuration.TeraCoinsCambioTeraCoins.ToString());
 						Alert.showAlertasObtenTeraCoins2(newText,IdiomaManager.GetText("Cambiar"));
 					}
 					else
@@ -799,7 +799,7 @@ public class Button : MonoBehaviour
 						if(ObjectsManager.GetObject(IdObject).Categoria == "Pets")
 						{
 							pet NPet = PetsManager.DameMascota(int.Parse(ObjectsManager.GetObject(IdObject).Caracter1));
-							NPet.SetLevel(JuegoManager.level_in_start);
+							NPet.SetLevel(Configuration.level_in_start);
 							NPet.SetLevelAndExp(NPet.level);
 							NPet.setAttacksPetLevel(NPet.level);
 							UsersManager.getPlayer().addPet(NPet);
@@ -843,7 +843,7 @@ public class Button : MonoBehaviour
 						UsersManager.guardaPlayerGamePref();
 					}
 				}
-				else if(JuegoManager.Pantalla == JuegoManager.IntBiblioteca)
+				else if(JuegoManager.Pantalla == Configuration.IntBiblioteca)
 				{
 					
 					// The flight cost is distance times MultiplicarVueloPorDistancia, for example
@@ -852,7 +852,7 @@ public class Button : MonoBehaviour
 					// bound.
 					Zona zona = ZonesManager.getZonaWithID(IdObject);
 					int distancia = ZonesManager.DistanciaConZonaActual(IdObject);
-					int precio2 = distancia * JuegoManager.MultiplicarVueloPorDistancia;
+					int precio2 = distancia * Configuration.MultiplicarVueloPorDistancia;
 					
 					if(UsersManager.Player.Fichas < precio2)
 					{
@@ -939,16 +939,16 @@ public class Button : MonoBehaviour
 				Debug.Log("LALALLALAL");
 				// The exchange requires strictly more diamonds than the cost, so a balance exactly
 				// equal to the cost is refused.
-				if(UsersManager.Player.Fichas> JuegoManager.FichasCambioTeraCoins)
+				if(UsersManager.Player.Fichas> Configuration.FichasCambioTeraCoins)
 				{
-					UsersManager.Player.RestarDiamantes(JuegoManager.FichasCambioTeraCoins);
-					UsersManager.Player.dinero +=JuegoManager.TeraCoinsCambioTeraCoins;
+					UsersManager.Player.RestarDiamantes(Configuration.FichasCambioTeraCoins);
+					UsersManager.Player.dinero +=Configuration.TeraCoinsCambioTeraCoins;
 					JuegoManager.ActualizarHud() ;
 					gameObject.transform.parent.animation.Play("ExitNewAttack2");
 					Dictionary<string,string> articleParams2 = new Dictionary<string, string>();
 					articleParams2.Add("Donde", "CambioTeraCoins");
 					articleParams2.Add("Que", "CambioTeraCoins" );
-					articleParams2.Add("Cuanto", JuegoManager.FichasCambioTeraCoins.ToString());
+					articleParams2.Add("Cuanto", Configuration.FichasCambioTeraCoins.ToString());
 					FlurryAndroid.logEvent ("GastarDiamantes", articleParams2, false);
 				}
 				else
@@ -1054,8 +1054,8 @@ public class Button : MonoBehaviour
 				GameObject Reiniciar = Config.transform.Find("Reiniciartxt").gameObject;
 				Reiniciar.GetComponent<TextMesh>().text = IdiomaManager.GetTextMulti("ReiniciarJuego",10);
 				
-				JuegoManager.Pantalla = JuegoManager.IntConfiguracion;	
-				JuegoManager.MoveCamera(JuegoManager.Configuration_Position, 5);
+				JuegoManager.Pantalla = Configuration.IntConfiguracion;	
+				JuegoManager.MoveCamera(Configuration.Configuration_Position, 5);
 				SoundsManager.PlayEffect("beepz");
 				break;
 				
@@ -1069,8 +1069,8 @@ public class Button : MonoBehaviour
 				//////////////////////
 			case "Bag":
 				JuegoManager.DrawMochila();
-				JuegoManager.Pantalla = JuegoManager.IntMochila;	
-				JuegoManager.MoveCamera(JuegoManager.Mochila_Position, 5);
+				JuegoManager.Pantalla = Configuration.IntMochila;	
+				JuegoManager.MoveCamera(Configuration.Mochila_Position, 5);
 				SoundsManager.PlayEffect("beepz");
 				break;
 			case "Hospital":
@@ -1081,8 +1081,8 @@ public class Button : MonoBehaviour
 				}
 				
 				JuegoManager.DrawPetsHospital();
-				JuegoManager.Pantalla = JuegoManager.IntHospital;	
-				JuegoManager.MoveCamera(JuegoManager.Hospital_Position, 5);
+				JuegoManager.Pantalla = Configuration.IntHospital;	
+				JuegoManager.MoveCamera(Configuration.Hospital_Position, 5);
 				HospitalManager.MostrandoAlertCurar = false;
 				Debug.Log("LA ACTIVO AQUI");
 				SoundsManager.PlayEffect("beepz");
@@ -1092,19 +1092,19 @@ public class Button : MonoBehaviour
 				
 				// Opening the shop from the adventure screen keeps the screen set to IntAventura,
 				// so ArrowBackShop returns to the adventure. Every other screen becomes IntTienda.
-				if(JuegoManager.Pantalla == JuegoManager.IntMenu)
+				if(JuegoManager.Pantalla == Configuration.IntMenu)
 				{
-					JuegoManager.Pantalla = JuegoManager.IntTienda;
+					JuegoManager.Pantalla = Configuration.IntTienda;
 				}
-				else if(JuegoManager.Pantalla == JuegoManager.IntAventura)
+				else if(JuegoManager.Pantalla == Configuration.IntAventura)
 				{
-					JuegoManager.Pantalla = JuegoManager.IntAventura;
+					JuegoManager.Pantalla = Configuration.IntAventura;
 				}
 				else
 				{
-					JuegoManager.Pantalla = JuegoManager.IntTienda;
+					JuegoManager.Pantalla = Configuration.IntTienda;
 				}
-				Camera.main.transform.position = new Vector3(JuegoManager.Tienda_Position.x , JuegoManager.Tienda_Position.y, 0);
+				Camera.main.transform.position = new Vector3(Configuration.Tienda_Position.x , Configuration.Tienda_Position.y, 0);
 				
 				GameObject FondoTienda = GameObject.Find("FondoTienda");
 				SoundsManager.PlayEffect("beepz");
@@ -1114,8 +1114,8 @@ public class Button : MonoBehaviour
 				if(VolverMenu.CanPush)
 				{
 					JuegoManager.DrawTienda("Pets");	
-					JuegoManager.Pantalla = JuegoManager.IntAventura;
-					Camera.main.transform.position = new Vector3(JuegoManager.Tienda_Position.x , JuegoManager.Tienda_Position.y, 0);
+					JuegoManager.Pantalla = Configuration.IntAventura;
+					Camera.main.transform.position = new Vector3(Configuration.Tienda_Position.x , Configuration.Tienda_Position.y, 0);
 					
 					GameObject FondoTienda2 = GameObject.Find("FondoTienda");
 					SoundsManager.PlayEffect("beepz");
@@ -1124,8 +1124,8 @@ public class Button : MonoBehaviour
 			case "ShopAventure2":
 				Debug.Log("ShopAventureBatalla2" + VolverMenu.CanPush);
 					JuegoManager.DrawTienda("InGame");
-					JuegoManager.Pantalla = JuegoManager.IntBatalla;
-					Camera.main.transform.position = new Vector3(JuegoManager.Tienda_Position.x , JuegoManager.Tienda_Position.y, 0);
+					JuegoManager.Pantalla = Configuration.IntBatalla;
+					Camera.main.transform.position = new Vector3(Configuration.Tienda_Position.x , Configuration.Tienda_Position.y, 0);
 					
 					GameObject FondoTienda3 = GameObject.Find("FondoTienda");
 					SoundsManager.PlayEffect("beepz");
@@ -1133,11 +1133,11 @@ public class Button : MonoBehaviour
 			case "Costumizes":
 					// Customizing opens only when Calidad is at least MinimoPersonalizar. The
 					// capture button is re-enabled and made fully opaque on entry.
-					if(JuegoManager.Calidad >= JuegoManager.MinimoPersonalizar)
+					if(JuegoManager.Calidad >= Configuration.MinimoPersonalizar)
                      {
-				        JuegoManager.Pantalla = JuegoManager.IntCostumize;
-                         PersonajesManager.MostrarCustomize(JuegoManager.Customize_Position);
-				        JuegoManager.MoveCamera(JuegoManager.Customize_Position, 5);
+				        JuegoManager.Pantalla = Configuration.IntCostumize;
+                         PersonajesManager.MostrarCustomize(Configuration.Customize_Position);
+				        JuegoManager.MoveCamera(Configuration.Customize_Position, 5);
 				
                         if(!GameObject.Find("CapturarCostumize").collider.enabled)	
 				        {
@@ -1157,17 +1157,17 @@ public class Button : MonoBehaviour
 				Debug.Log("COLLISEUM");
 				break;
 			case "Equip":
-				JuegoManager.Pantalla = JuegoManager.IntEquip;	
+				JuegoManager.Pantalla = Configuration.IntEquip;	
 				BiblioManager.ApagarBiblio();
 				EquipManager.DrawPetsEquip();
-				JuegoManager.MoveCamera(JuegoManager.Equipo_Position, 5);
+				JuegoManager.MoveCamera(Configuration.Equipo_Position, 5);
 				SoundsManager.PlayEffect("beepz");
 				break;	
 			case "Archieve":
 				break;
 			case "Vip":
-				JuegoManager.Pantalla = JuegoManager.IntBiblioteca;
-				JuegoManager.MoveCameraInmediate(JuegoManager.Biblioteca_Position);
+				JuegoManager.Pantalla = Configuration.IntBiblioteca;
+				JuegoManager.MoveCameraInmediate(Configuration.Biblioteca_Position);
 				SoundsManager.PlayEffect("beepz");
 				
 				Biblioteca2Manager.IniciarBiblioteca();
@@ -1179,19 +1179,19 @@ public class Button : MonoBehaviour
 				{
 					SoundsManager.PlaySound("Fxmp3/Aventura");	
 					JuegoManager.StopDragCamera();
-					JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+					JuegoManager.Pantalla = Configuration.IntZonaAventura;
 					VolverMenu.CanPush = true;
 					JuegoManager.Camdrag = false;
 					
 					AventuraManager.DibujaPantallaAventura(30);
-					JuegoManager.MoveCamera(JuegoManager.Aventura_Position, 0);
+					JuegoManager.MoveCamera(Configuration.Aventura_Position, 0);
 					SoundsManager.PlayEffect("beepz");
 				}
 				else
 				{
 					JuegoManager.DrawPetsHospital();
-					JuegoManager.Pantalla = JuegoManager.IntHospital;	
-					JuegoManager.MoveCamera(JuegoManager.Hospital_Position, 5);
+					JuegoManager.Pantalla = Configuration.IntHospital;	
+					JuegoManager.MoveCamera(Configuration.Hospital_Position, 5);
 				}
 				break;
 			case "ArrowBackHospital":
@@ -1207,15 +1207,15 @@ public class Button : MonoBehaviour
 				// menu. It is cleared after use.
 				if(JuegoManager.DesdeAventure)
 				{
-					JuegoManager.MoveCamera(JuegoManager.Aventura_Position, 5);
-					JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+					JuegoManager.MoveCamera(Configuration.Aventura_Position, 5);
+					JuegoManager.Pantalla = Configuration.IntZonaAventura;
 					VolverMenu.CanPush = true;
 					JuegoManager.DesdeAventure = false;
 				}
 				else
 				{
-					JuegoManager.MoveCamera(JuegoManager.Menu_Position, 5);
-					JuegoManager.Pantalla = JuegoManager.IntMenu;
+					JuegoManager.MoveCamera(Configuration.Menu_Position, 5);
+					JuegoManager.Pantalla = Configuration.IntMenu;
 					ActiveAnimations = true;
 				}
 				SoundsManager.PlayEffect("beepz");
@@ -1227,14 +1227,14 @@ public class Button : MonoBehaviour
 				JuegoManager.StopDragCamera();
 				if(JuegoManager.DesdeAventure)
 				{
-					JuegoManager.MoveCamera(JuegoManager.Aventura_Position, 5);
-					JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+					JuegoManager.MoveCamera(Configuration.Aventura_Position, 5);
+					JuegoManager.Pantalla = Configuration.IntZonaAventura;
 					VolverMenu.CanPush = true;
 					JuegoManager.DesdeAventure = false;
 				}
 				else
 				{
-					JuegoManager.MoveCamera(JuegoManager.Menu_Position, 5);
+					JuegoManager.MoveCamera(Configuration.Menu_Position, 5);
 					ActiveAnimations = true;
 					
 					//SE DESTRUYE LA ANIMACION DE CAMBIO DE ZONA AL LADO DEL MENU
@@ -1243,7 +1243,7 @@ public class Button : MonoBehaviour
 					{
 						Alert.EliminarAlerta(NAnim);					
 					}
-					JuegoManager.Pantalla = JuegoManager.IntMenu;
+					JuegoManager.Pantalla = Configuration.IntMenu;
 				}
 				SoundsManager.PlayEffect("beepz");
 				break;
@@ -1252,31 +1252,31 @@ public class Button : MonoBehaviour
 				int PetObjInUse = ObjInUse;
 				EquipManager.infopet(PetObjInUse);
 				EquipManager.PetObj = PetObjInUse;
-				JuegoManager.Pantalla = JuegoManager.IntBiblioteca;	
-				JuegoManager.MoveCameraInmediate(JuegoManager.Biblioteca_Position);
+				JuegoManager.Pantalla = Configuration.IntBiblioteca;	
+				JuegoManager.MoveCameraInmediate(Configuration.Biblioteca_Position);
 				SoundsManager.PlayEffect("beepz");
 				Biblioteca2Manager.IniciarPetSoloMio(PetObjInUse);
 				break;
 			case "ArrowBackShop":
-				if(JuegoManager.Pantalla == JuegoManager.IntAventura)
+				if(JuegoManager.Pantalla == Configuration.IntAventura)
 				{
-					JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+					JuegoManager.Pantalla = Configuration.IntZonaAventura;
 					VolverMenu.CanPush = true;
-					JuegoManager.MoveCamera(JuegoManager.Aventura_Position, 5);
+					JuegoManager.MoveCamera(Configuration.Aventura_Position, 5);
 					SoundsManager.PlayEffect("beepz");
 				}
-				else if(JuegoManager.Pantalla == JuegoManager.IntBatalla)
+				else if(JuegoManager.Pantalla == Configuration.IntBatalla)
 				{
-					JuegoManager.Pantalla = JuegoManager.IntBatalla;
+					JuegoManager.Pantalla = Configuration.IntBatalla;
 					VolverMenu.CanPush = true;
-					JuegoManager.MoveCamera(JuegoManager.Batalla_Position, 5);
+					JuegoManager.MoveCamera(Configuration.Batalla_Position, 5);
 					SoundsManager.PlayEffect("beepz");
 				}
 				else
 				{
 					TiendaManager.CambiarApartado(string.Empty);
-					JuegoManager.MoveCamera(JuegoManager.Menu_Position, 5);
-					JuegoManager.Pantalla = JuegoManager.IntMenu;
+					JuegoManager.MoveCamera(Configuration.Menu_Position, 5);
+					JuegoManager.Pantalla = Configuration.IntMenu;
 					SoundsManager.PlayEffect("beepz");
 				}
 				TiendaManager.CerrarTienda();
@@ -1285,26 +1285,26 @@ public class Button : MonoBehaviour
 				break;
 				
 			case "FlechaAtrasInfo":
-				if(JuegoManager.Pantalla == JuegoManager.IntEquip)
+				if(JuegoManager.Pantalla == Configuration.IntEquip)
 				{
 					if(BiblioManager.EntraDesdeEquip)
 					{
-						JuegoManager.MoveCameraInmediate(JuegoManager.Equipo_Position);
+						JuegoManager.MoveCameraInmediate(Configuration.Equipo_Position);
 					}
 					else
 					{
-						JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+						JuegoManager.Pantalla = Configuration.IntZonaAventura;
 						VolverMenu.CanPush = true;
 						EquipManager.BorrarEquipo();
-						JuegoManager.MoveCameraInmediate(JuegoManager.Aventura_Position);
+						JuegoManager.MoveCameraInmediate(Configuration.Aventura_Position);
 					}
 				}
 				BiblioManager.ApagarBiblio();
 				SoundsManager.PlayEffect("beepz");
 				break;
 			case "ArrowBackBiblio":
-				JuegoManager.MoveCamera(JuegoManager.Menu_Position, 5);
-				JuegoManager.Pantalla = JuegoManager.IntMenu;
+				JuegoManager.MoveCamera(Configuration.Menu_Position, 5);
+				JuegoManager.Pantalla = Configuration.IntMenu;
 				SoundsManager.PlayEffect("beepz");
 				break;
 				
@@ -1313,17 +1313,17 @@ public class Button : MonoBehaviour
 				break;
 				
 			case "Key Objects":
-				if(JuegoManager.Pantalla == JuegoManager.IntMochila || JuegoManager.Pantalla == JuegoManager.IntEquipMochila
-				 || JuegoManager.Pantalla ==  JuegoManager.IntEquip)
+				if(JuegoManager.Pantalla == Configuration.IntMochila || JuegoManager.Pantalla == Configuration.IntEquipMochila
+				 || JuegoManager.Pantalla ==  Configuration.IntEquip)
 				{
 					if(MochilaManager.ApartadoMochila != "Key Objects")
                     {
                         MochilaManager.CambiarApartado("Key Objects");
                     }
 				}
-				if(JuegoManager.Pantalla == JuegoManager.IntTienda || JuegoManager.Pantalla == JuegoManager.IntAventura 
-				   || JuegoManager.Pantalla == JuegoManager.IntBatalla || JuegoManager.Pantalla == JuegoManager.IntZonaAventura
-				   || JuegoManager.Pantalla == JuegoManager.IntComprando)
+				if(JuegoManager.Pantalla == Configuration.IntTienda || JuegoManager.Pantalla == Configuration.IntAventura 
+				   || JuegoManager.Pantalla == Configuration.IntBatalla || JuegoManager.Pantalla == Configuration.IntZonaAventura
+				   || JuegoManager.Pantalla == Configuration.IntComprando)
 				{
 					if(TiendaManager.ApartadoTienda != "Key Objects")
 					{
@@ -1334,17 +1334,17 @@ public class Button : MonoBehaviour
 				break;
 				
 			case "InGame":
-				if(JuegoManager.Pantalla == JuegoManager.IntMochila || JuegoManager.Pantalla == JuegoManager.IntEquipMochila
-				 || JuegoManager.Pantalla ==  JuegoManager.IntEquip)
+				if(JuegoManager.Pantalla == Configuration.IntMochila || JuegoManager.Pantalla == Configuration.IntEquipMochila
+				 || JuegoManager.Pantalla ==  Configuration.IntEquip)
 				{
                     if (MochilaManager.ApartadoMochila != "InGame")
                     {
                         MochilaManager.CambiarApartado("InGame");
                     }
 				}
-				if(JuegoManager.Pantalla == JuegoManager.IntTienda || JuegoManager.Pantalla == JuegoManager.IntAventura 
-				   || JuegoManager.Pantalla == JuegoManager.IntBatalla || JuegoManager.Pantalla == JuegoManager.IntZonaAventura
-				   || JuegoManager.Pantalla == JuegoManager.IntComprando)
+				if(JuegoManager.Pantalla == Configuration.IntTienda || JuegoManager.Pantalla == Configuration.IntAventura 
+				   || JuegoManager.Pantalla == Configuration.IntBatalla || JuegoManager.Pantalla == Configuration.IntZonaAventura
+				   || JuegoManager.Pantalla == Configuration.IntComprando)
 				{
 					Debug.Log("PULSANDO EN INGAME");
 					if(TiendaManager.ApartadoTienda != "InGame")
@@ -1356,8 +1356,8 @@ public class Button : MonoBehaviour
 				break;
 				
 			case "OutGame":
-				if(JuegoManager.Pantalla == JuegoManager.IntMochila|| JuegoManager.Pantalla == JuegoManager.IntEquipMochila
-				 || JuegoManager.Pantalla ==  JuegoManager.IntEquip)
+				if(JuegoManager.Pantalla == Configuration.IntMochila|| JuegoManager.Pantalla == Configuration.IntEquipMochila
+				 || JuegoManager.Pantalla ==  Configuration.IntEquip)
 				{
 					// The backpack switches tab only when the tab differs from the current one and
 					// the tab's own "ObjTienda" object does not already exist, which avoids
@@ -1368,9 +1368,9 @@ public class Button : MonoBehaviour
                      }
 
 				}
-				if(JuegoManager.Pantalla == JuegoManager.IntTienda || JuegoManager.Pantalla == JuegoManager.IntAventura 
-				   || JuegoManager.Pantalla == JuegoManager.IntBatalla || JuegoManager.Pantalla == JuegoManager.IntZonaAventura
-				   || JuegoManager.Pantalla == JuegoManager.IntComprando)
+				if(JuegoManager.Pantalla == Configuration.IntTienda || JuegoManager.Pantalla == Configuration.IntAventura 
+				   || JuegoManager.Pantalla == Configuration.IntBatalla || JuegoManager.Pantalla == Configuration.IntZonaAventura
+				   || JuegoManager.Pantalla == Configuration.IntComprando)
 				{
 					if(TiendaManager.ApartadoTienda != "OutGame")
 					{
@@ -1381,8 +1381,8 @@ public class Button : MonoBehaviour
 				break;
 				
 			case "Ataque":
-				if(JuegoManager.Pantalla == JuegoManager.IntMochila|| JuegoManager.Pantalla == JuegoManager.IntEquipMochila
-				 || JuegoManager.Pantalla ==  JuegoManager.IntEquip)
+				if(JuegoManager.Pantalla == Configuration.IntMochila|| JuegoManager.Pantalla == Configuration.IntEquipMochila
+				 || JuegoManager.Pantalla ==  Configuration.IntEquip)
 				{
 					if(GameObject.Find("ObjTienda5") == null &&  MochilaManager.ApartadoMochila != "Ataque")
 				   {
@@ -1390,9 +1390,9 @@ public class Button : MonoBehaviour
                    }
 
 				}
-				if(JuegoManager.Pantalla == JuegoManager.IntTienda || JuegoManager.Pantalla == JuegoManager.IntAventura 
-				   || JuegoManager.Pantalla == JuegoManager.IntBatalla || JuegoManager.Pantalla == JuegoManager.IntZonaAventura
-				   || JuegoManager.Pantalla == JuegoManager.IntComprando)
+				if(JuegoManager.Pantalla == Configuration.IntTienda || JuegoManager.Pantalla == Configuration.IntAventura 
+				   || JuegoManager.Pantalla == Configuration.IntBatalla || JuegoManager.Pantalla == Configuration.IntZonaAventura
+				   || JuegoManager.Pantalla == Configuration.IntComprando)
 				{
 					if(TiendaManager.ApartadoTienda != "Ataque")
 					{
@@ -1403,17 +1403,17 @@ public class Button : MonoBehaviour
 				break;
 				
 			case "Equipar":
-				if(JuegoManager.Pantalla == JuegoManager.IntMochila|| JuegoManager.Pantalla == JuegoManager.IntEquipMochila
-				 || JuegoManager.Pantalla ==  JuegoManager.IntEquip)
+				if(JuegoManager.Pantalla == Configuration.IntMochila|| JuegoManager.Pantalla == Configuration.IntEquipMochila
+				 || JuegoManager.Pantalla ==  Configuration.IntEquip)
 				{
 					if(GameObject.Find("ObjTienda6") == null && MochilaManager.ApartadoMochila != "Equipar")
 				   {
                         MochilaManager.CambiarApartado("Equipar");
                    }
 				}
-				if(JuegoManager.Pantalla == JuegoManager.IntTienda || JuegoManager.Pantalla == JuegoManager.IntAventura 
-				   || JuegoManager.Pantalla == JuegoManager.IntBatalla || JuegoManager.Pantalla == JuegoManager.IntZonaAventura
-				   || JuegoManager.Pantalla == JuegoManager.IntComprando)
+				if(JuegoManager.Pantalla == Configuration.IntTienda || JuegoManager.Pantalla == Configuration.IntAventura 
+				   || JuegoManager.Pantalla == Configuration.IntBatalla || JuegoManager.Pantalla == Configuration.IntZonaAventura
+				   || JuegoManager.Pantalla == Configuration.IntComprando)
 				{
 					if(TiendaManager.ApartadoTienda != "Equipar")
 					{
@@ -1423,13 +1423,13 @@ public class Button : MonoBehaviour
 				SoundsManager.PlayEffect("beepz");
 				break;
 			case "Pets":
-				if(JuegoManager.Pantalla == JuegoManager.IntMochila)
+				if(JuegoManager.Pantalla == Configuration.IntMochila)
 				{
 					
 				}
-				if(JuegoManager.Pantalla == JuegoManager.IntTienda || JuegoManager.Pantalla == JuegoManager.IntAventura 
-				   || JuegoManager.Pantalla == JuegoManager.IntBatalla || JuegoManager.Pantalla == JuegoManager.IntZonaAventura
-				   || JuegoManager.Pantalla == JuegoManager.IntComprando)
+				if(JuegoManager.Pantalla == Configuration.IntTienda || JuegoManager.Pantalla == Configuration.IntAventura 
+				   || JuegoManager.Pantalla == Configuration.IntBatalla || JuegoManager.Pantalla == Configuration.IntZonaAventura
+				   || JuegoManager.Pantalla == Configuration.IntComprando)
 				{
 					if(TiendaManager.ApartadoTienda != "Pets")
 					{
@@ -1439,14 +1439,14 @@ public class Button : MonoBehaviour
 				break;
 				
 			case "Zone Keys":
-				if(JuegoManager.Pantalla == JuegoManager.IntMochila)
+				if(JuegoManager.Pantalla == Configuration.IntMochila)
 				{
 					ObjectsManager.dibujarBaseBag("Zone Keys" , 0, 185f);
 					SoundsManager.PlayEffect("beepz");
 				}
-				if(JuegoManager.Pantalla == JuegoManager.IntTienda || JuegoManager.Pantalla == JuegoManager.IntAventura 
-				   || JuegoManager.Pantalla == JuegoManager.IntBatalla || JuegoManager.Pantalla == JuegoManager.IntZonaAventura
-				   || JuegoManager.Pantalla == JuegoManager.IntComprando)
+				if(JuegoManager.Pantalla == Configuration.IntTienda || JuegoManager.Pantalla == Configuration.IntAventura 
+				   || JuegoManager.Pantalla == Configuration.IntBatalla || JuegoManager.Pantalla == Configuration.IntZonaAventura
+				   || JuegoManager.Pantalla == Configuration.IntComprando)
 				{
 					ObjectsManager.dibujarBaseShop("Zone Keys" , 0 , 226f);
 					SoundsManager.PlayEffect("beepz");
@@ -1454,7 +1454,7 @@ public class Button : MonoBehaviour
 				
 				break;
 			case "Comprar":
-				if(JuegoManager.Pantalla == JuegoManager.IntComprando)
+				if(JuegoManager.Pantalla == Configuration.IntComprando)
 				{
 					//Determinamos el tipo de objeto dependiendo de la id
 					if((IdObject >= 0 && IdObject <= 23) || (IdObject >= 32 && IdObject <= 42))
@@ -1489,8 +1489,8 @@ public class Button : MonoBehaviour
 						else if(UsersManager.Player.dinero < int.Parse(ObjectsManager.GetObject(IdObject).Fichas))
 						{
 							string newText =IdiomaManager.GetTextMulti("NoTienesDineroCambia",30);
-							newText = newText.Replace("#DIAMANTES#", JuegoManager.FichasCambioTeraCoins.ToString());
-							newText = newText.Replace("#TERACOINS#",JuegoManager.TeraCoinsCambioTeraCoins.ToString());
+							newText = newText.Replace("#DIAMANTES#", Configuration.FichasCambioTeraCoins.ToString());
+							newText = newText.Replace("#TERACOINS#",Configuration.TeraCoinsCambioTeraCoins.ToString());
 							Alert.showAlertasObtenTeraCoins2(newText,IdiomaManager.GetText("Cambiar"));
 						}
 						else
@@ -1542,7 +1542,7 @@ public class Button : MonoBehaviour
 							// choice, 1 to 3 for the next three and 4 for "Nuevo Ataque5".
 							BattleManager.usuario.getCurrentPet().addAttack((gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack ,0);
 							//Comparte en FACEBOOK
-							Vector3 Posiciondelamiquina = JuegoManager.Batalla_Position; Posiciondelamiquina.z= 1;
+							Vector3 Posiciondelamiquina = Configuration.Batalla_Position; Posiciondelamiquina.z= 1;
 							Alert.AlertFbPublicar("Ataque",(gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack,Posiciondelamiquina,BattleManager.usuario.currentpet);
 
 							int NWAttack = (gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack;
@@ -1608,7 +1608,7 @@ public class Button : MonoBehaviour
 						{
 							BattleManager.usuario.getCurrentPet().addAttack((gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack ,1);
 							//Comparte en FACEBOOK
-							Vector3 Posiciondelamiquina = JuegoManager.Batalla_Position; Posiciondelamiquina.z= 1;
+							Vector3 Posiciondelamiquina = Configuration.Batalla_Position; Posiciondelamiquina.z= 1;
 							Alert.AlertFbPublicar("Ataque",(gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack,Posiciondelamiquina,BattleManager.usuario.currentpet);
 
 							int NWAttack = (gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack;
@@ -1669,7 +1669,7 @@ public class Button : MonoBehaviour
 							Debug.Log("******************************************** Button Current Pet : " + BattleManager.usuario.getCurrentPet().Name);
 							BattleManager.usuario.getCurrentPet().addAttack((gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack ,2);
 							//Comparte en FACEBOOK
-							Vector3 Posiciondelamiquina = JuegoManager.Batalla_Position; Posiciondelamiquina.z= 1;
+							Vector3 Posiciondelamiquina = Configuration.Batalla_Position; Posiciondelamiquina.z= 1;
 							Alert.AlertFbPublicar("Ataque",(gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack,Posiciondelamiquina,BattleManager.usuario.currentpet);
 
 							int NWAttack = (gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack;
@@ -1726,7 +1726,7 @@ public class Button : MonoBehaviour
 						{
 							BattleManager.usuario.getCurrentPet().addAttack((gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack ,3);
 							//Comparte en FACEBOOK
-							Vector3 Posiciondelamiquina = JuegoManager.Batalla_Position; Posiciondelamiquina.z= 1;
+							Vector3 Posiciondelamiquina = Configuration.Batalla_Position; Posiciondelamiquina.z= 1;
 							Alert.AlertFbPublicar("Ataque",(gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack,Posiciondelamiquina,BattleManager.usuario.currentpet);
 
 							int NWAttack = (gameObject.transform.parent.gameObject.transform.parent.GetComponent("Button") as Button).LearnAttack;
@@ -2143,7 +2143,7 @@ public class Button : MonoBehaviour
 				{
 					// Outside the capture screen the panel closes once, guarded by NewAttack. On
 					// the capture screen it closes on every tap and always sets AlertPanelOut.
-					if(JuegoManager.Pantalla != JuegoManager.IntCaptura)
+					if(JuegoManager.Pantalla != Configuration.IntCaptura)
 					{
 						if(NewAttack)
 						{
@@ -2182,7 +2182,7 @@ public class Button : MonoBehaviour
 				{
 					gameObject.transform.parent.animation.Play("ExitNewAttack");
 					NewAttack = false;
-					Vector3 Posiciondelamiquina = JuegoManager.Aventura_Position; Posiciondelamiquina.z= 1;
+					Vector3 Posiciondelamiquina = Configuration.Aventura_Position; Posiciondelamiquina.z= 1;
 					Alert.AlertFbPublicar("Objeto",HistoriaManager.ObjTmpH,Posiciondelamiquina,-1);
 					UsersManager.guardaPlayerGamePref();
 				}
@@ -2225,7 +2225,7 @@ public class Button : MonoBehaviour
 				break;
 			case "BotonLlaveTienda":
 				
-				JuegoManager.Pantalla = JuegoManager.IntComprando;	
+				JuegoManager.Pantalla = Configuration.IntComprando;	
 				ObjectsManager.dibujarBaseShop("Nulo" , 221.3f , 0f);
 				SoundsManager.PlayEffect("beepz");
 				ZonesManager.borrarZonas();
@@ -2236,11 +2236,11 @@ public class Button : MonoBehaviour
 				// NumLlave, so it has to be drawn first by the call above.
 				GameObject Objeto = GameObject.Find("OBJETOSBACKPACK" + ObjectsManager.NumLlave);
 				Objeto.transform.gameObject.SendMessage("OnMouseDown");
-				JuegoManager.MoveCamera(JuegoManager.Tienda_Position, 5);
+				JuegoManager.MoveCamera(Configuration.Tienda_Position, 5);
 				break;
 			case "EquipMochila":
 				Debug.Log("JuegoManager.Pantalla" + JuegoManager.Pantalla);
-				if(JuegoManager.Pantalla == JuegoManager.IntBiblioteca)
+				if(JuegoManager.Pantalla == Configuration.IntBiblioteca)
 				{
 					Debug.Log("Buttons" + Buttons);
 					if(Buttons == 1)
@@ -2248,8 +2248,8 @@ public class Button : MonoBehaviour
 						EquipManager.GrabarMisPets();
 						JuegoManager.DrawMochila();
 						MochilaManager.CambiarApartado("OutGame");
-						JuegoManager.Pantalla = JuegoManager.IntEquipMochila;
-						Camera.main.transform.position = new Vector3(JuegoManager.Mochila_Position.x , JuegoManager.Mochila_Position.y, 0);
+						JuegoManager.Pantalla = Configuration.IntEquipMochila;
+						Camera.main.transform.position = new Vector3(Configuration.Mochila_Position.x , Configuration.Mochila_Position.y, 0);
 						SoundsManager.PlayEffect("beepz");
 					}
 					else if(Buttons == 2)
@@ -2262,8 +2262,8 @@ public class Button : MonoBehaviour
 							EquipManager.GrabarMisPets();
 							JuegoManager.DrawMochila();
 							MochilaManager.CambiarApartado("Equipar");
-							JuegoManager.Pantalla = JuegoManager.IntEquipMochila;
-							Camera.main.transform.position = new Vector3(JuegoManager.Mochila_Position.x , JuegoManager.Mochila_Position.y, 0);
+							JuegoManager.Pantalla = Configuration.IntEquipMochila;
+							Camera.main.transform.position = new Vector3(Configuration.Mochila_Position.x , Configuration.Mochila_Position.y, 0);
 							SoundsManager.PlayEffect("beepz");
 							Alert.ShowAlertCambiarObjeto(EquipManager.misPets[ObjInUse], EquipManager.misPets[ObjInUse].ObjetoPet.Id, EquipManager.misPets[ObjInUse].ObjetoPet, string.Empty);
 						}
@@ -2273,15 +2273,15 @@ public class Button : MonoBehaviour
 							EquipManager.GrabarMisPets();
 							JuegoManager.DrawMochila();
 							MochilaManager.CambiarApartado("Equipar");
-							JuegoManager.Pantalla = JuegoManager.IntEquipMochila;
-							Camera.main.transform.position = new Vector3(JuegoManager.Mochila_Position.x , JuegoManager.Mochila_Position.y, 0);
+							JuegoManager.Pantalla = Configuration.IntEquipMochila;
+							Camera.main.transform.position = new Vector3(Configuration.Mochila_Position.x , Configuration.Mochila_Position.y, 0);
 							SoundsManager.PlayEffect("beepz");
 						}
 					}
 				}
 				break;
 			case "BotonUsarObjeto":
-				if(JuegoManager.Pantalla == JuegoManager.IntEquipMochila || JuegoManager.Pantalla == JuegoManager.IntEquip)
+				if(JuegoManager.Pantalla == Configuration.IntEquipMochila || JuegoManager.Pantalla == Configuration.IntEquip)
 				{
 					if(PulsarTutorial.transform.Find("DialogoTutorial").GetComponent<BotonesTutorial>().TutorialNum == 27)
 					{
@@ -2375,7 +2375,7 @@ public class Button : MonoBehaviour
 		{
 			ObjectsManager.DeleteSprites(7);
 			Elementos = (GameObject)Resources.Load("Tienda/PrefabObj/ObjTienda2" );
-			Objetos = (GameObject)Instantiate(Elementos, new Vector3(JuegoManager.Tienda_Position.x, JuegoManager.Tienda_Position.y, 14), Quaternion.Euler(90,180,0));
+			Objetos = (GameObject)Instantiate(Elementos, new Vector3(Configuration.Tienda_Position.x, Configuration.Tienda_Position.y, 14), Quaternion.Euler(90,180,0));
 			Objetos.name = "ObjTienda2";
 			
 			SoundsManager.PlayEffect("beepz");

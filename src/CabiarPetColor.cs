@@ -19,11 +19,11 @@ public class CabiarPetColor : MonoBehaviour {
 	
 	public static void MostrarAlerta()
     {
-		Vector3 PosicionPrefab= JuegoManager.Color_Position;
+		Vector3 PosicionPrefab= Configuration.Color_Position;
 		PosicionPrefab.z += 3;
 		PetGrande = (GameObject)Instantiate(Resources.Load("Prefabs/Escenas/CambioColorPet/ColoresPet"),PosicionPrefab,Quaternion.Euler(90,180,0));
 		PetGrande.transform.name = "ColoresPet";
-		Camera.main.transform.position = new Vector3(JuegoManager.Color_Position.x, JuegoManager.Color_Position.y, 0);
+		Camera.main.transform.position = new Vector3(Configuration.Color_Position.x, Configuration.Color_Position.y, 0);
         string[] Colores;
 
         // Either flag selects UsersManager.Player.Pets as the source; otherwise
@@ -66,6 +66,6 @@ public class CabiarPetColor : MonoBehaviour {
         // shows dinero.
         DineroC.transform.GetComponent<TextMesh>().text = "" + UsersManager.Player.Fichas;
         FichasC.transform.GetComponent<TextMesh>().text = "" + UsersManager.Player.dinero;
-        Precio.GetComponent<TextMesh>().text = JuegoManager.PrecioDiamantesCambiarColor.ToString();
+        Precio.GetComponent<TextMesh>().text = Configuration.PrecioDiamantesCambiarColor.ToString();
 	}
 }

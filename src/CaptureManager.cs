@@ -377,10 +377,10 @@ public class CaptureManager : MonoBehaviour
 				{
 					QuitarOcarinas();							
 					Flechas.Destruct(tifonMus);
-					Vector3 alert2CapturedPos = JuegoManager.CapturarPet_Position; 
+					Vector3 alert2CapturedPos = Configuration.CapturarPet_Position; 
 					alert2CapturedPos.z = 1;
 					Alert.AlertNewZoneCaptured(IdArrayPet, alert2CapturedPos);							
-					JuegoManager.MoveCameraInmediate(JuegoManager.CapturarPet_Position);
+					JuegoManager.MoveCameraInmediate(Configuration.CapturarPet_Position);
 					
 					
 					PintaPet.renderer.material.mainTexture =(Texture2D) Resources.Load("trns");			
@@ -428,8 +428,8 @@ public class CaptureManager : MonoBehaviour
 				
 					PintaPet.renderer.material.mainTexture = (Texture2D)Resources.Load("trns");    
 					PintaPet.transform.localScale = new Vector3(0.4110234f, 1.233072f, 0.616536f);
-					JuegoManager.Pantalla = JuegoManager.IntBatalla;		
-					JuegoManager.MoveCamera(JuegoManager.Batalla_Position, 5);					
+					JuegoManager.Pantalla = Configuration.IntBatalla;		
+					JuegoManager.MoveCamera(Configuration.Batalla_Position, 5);					
 					// Returning to battle hands the turn to the opponent with a random attack.
 					BattleManager.nextattack2 = BattleManager.Player2.getCurrentPet().getRandAttack();
 					BattleManager.estado = "attacknow22";
@@ -1118,8 +1118,8 @@ public class CaptureManager : MonoBehaviour
 			GameObject CapturarPet = GameObject.Find(@"CapturarPet");
 			GameObject Batalla = GameObject.Find(@"Batalla");
 			Vector3 posi = JuegoManager.camara1.transform.position;
-			posi.x = JuegoManager.CapturarPet_Position.x;
-			posi.y = JuegoManager.CapturarPet_Position.y;
+			posi.x = Configuration.CapturarPet_Position.x;
+			posi.y = Configuration.CapturarPet_Position.y;
 			JuegoManager.camara1.transform.position = posi;
 		
 			// The capture screen reuses the battle textures, so it must run while the battle
@@ -1133,7 +1133,7 @@ public class CaptureManager : MonoBehaviour
 			CapturarPet.transform.Find("Petimg").animation.Play("EntradaPetEnemy");
 			CapturarPet.transform.Find("PetimgPlayer").animation.Play("EntradaPetPlayer");
 			
-			JuegoManager.Pantalla = JuegoManager.IntCaptura;
+			JuegoManager.Pantalla = Configuration.IntCaptura;
 			AlertPanelOut = false;
 			
 			

@@ -46,7 +46,7 @@ public class CeldasMouseDown : MonoBehaviour {
 	/// Walking only advances on the adventure screen once the tiles are drawn.
 	/// </summary>
 	void Update (){ //CUANDO ESTEN PINTADAS LAS CELDAS ACTUALIZA AL JUGADOR
-		if(JuegoManager.Pantalla == JuegoManager.IntZonaAventura && AventuraManager.Pintado == true){
+		if(JuegoManager.Pantalla == Configuration.IntZonaAventura && AventuraManager.Pintado == true){
 		AventuraManager.PersonajePlayer.UpdateCaminando();
 		}
 	}

@@ -65,7 +65,7 @@ public class Character : MonoBehaviour
         FondoTiles = GameObject.Find("FondoTiles");
 
         //si el calidad del juego permite cargar el personaje personalizado...
-        if (JuegoManager.Calidad >= JuegoManager.MinimoPersonalizar)
+        if (JuegoManager.Calidad >= Configuration.MinimoPersonalizar)
         {
             // The quality setting chooses between the customised and the low prefab; both are
             // rotated to lie flat facing the camera.
@@ -767,7 +767,7 @@ public class Character : MonoBehaviour
                     HistoriaManager.SetHistoria(HistoriaNivelMinimo, HistoriaZona, EnemigoInfo,
                         AventuraManager.ZonaActual
                         , "fight", null, CeldaDown.CaracteristicasObjeto, 1, CX, CY + 1, AventuraManager.MiMapa.Id);
-                    JuegoManager.Pantalla = JuegoManager.IntHistoria;
+                    JuegoManager.Pantalla = Configuration.IntHistoria;
                 }
 
                 else
@@ -804,7 +804,7 @@ public class Character : MonoBehaviour
                     HistoriaManager.SetHistoria(HistoriaNivelMinimo, HistoriaZona, EnemigoInfo,
                         AventuraManager.ZonaActual
                         , "fight", null, CeldaUp.CaracteristicasObjeto, 1, CX, CY -1, AventuraManager.MiMapa.Id);
-                    JuegoManager.Pantalla = JuegoManager.IntHistoria;
+                    JuegoManager.Pantalla = Configuration.IntHistoria;
                 }
 
                 else
@@ -841,7 +841,7 @@ public class Character : MonoBehaviour
                     HistoriaManager.SetHistoria(HistoriaNivelMinimo, HistoriaZona, EnemigoInfo,
                         AventuraManager.ZonaActual
                         , "fight", null, CeldaLeft.CaracteristicasObjeto, 1, CX-1, CY, AventuraManager.MiMapa.Id);
-                    JuegoManager.Pantalla = JuegoManager.IntHistoria;
+                    JuegoManager.Pantalla = Configuration.IntHistoria;
                 }
 
                 else
@@ -879,7 +879,7 @@ public class Character : MonoBehaviour
                     HistoriaManager.SetHistoria(HistoriaNivelMinimo, HistoriaZona, EnemigoInfo,
                         AventuraManager.ZonaActual
                         , "fight", null, CeldaRight.CaracteristicasObjeto, 1, CX+1, CY, AventuraManager.MiMapa.Id);
-                    JuegoManager.Pantalla = JuegoManager.IntHistoria;
+                    JuegoManager.Pantalla = Configuration.IntHistoria;
                 }
 
                 else
@@ -920,7 +920,7 @@ public class Character : MonoBehaviour
                 else
                 {
                     Alert.AlertFbPublicar("Objeto", CeldaActual.CaracteristicasObjeto,
-                        new Vector3(JuegoManager.Aventura_Position.x, JuegoManager.Aventura_Position.y, 1f));
+                        new Vector3(Configuration.Aventura_Position.x, Configuration.Aventura_Position.y, 1f));
                     UsersManager.Player.AddObject(CeldaActual.CaracteristicasObjeto);
                     UsersManager.guardaPlayerGamePref();
                 }
@@ -1006,7 +1006,7 @@ public class Character : MonoBehaviour
 
 
         JuegoManager.StopDragCamera();
-        JuegoManager.Pantalla = JuegoManager.IntBatalla;
+        JuegoManager.Pantalla = Configuration.IntBatalla;
         JuegoManager.Camdrag = false;
     }
 

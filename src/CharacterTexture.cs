@@ -38,7 +38,7 @@ public class CharacterTexture : MonoBehaviour {
 	/// data copied below always comes from a fresh load.
 	/// </summary>
 	void Start(){
-		if (JuegoManager.Calidad>=JuegoManager.MinimoPersonalizar) {
+		if (JuegoManager.Calidad>=Configuration.MinimoPersonalizar) {
 			if(GameObject.Find ("PersonajeC")==null){
 				CrearPersonaje.CargarMiPersonajeMapa();
 			}else{
@@ -82,7 +82,7 @@ public class CharacterTexture : MonoBehaviour {
 			Direccion=DireccionAnterior;
 		}
 
-		if(JuegoManager.Calidad>=JuegoManager.MinimoPersonalizar){
+		if(JuegoManager.Calidad>=Configuration.MinimoPersonalizar){
 			//Cargamos los datos del personaje
 			PersonajesTexturas=GameObject.Find("PersonajeC");
 			if(GameObject.Find("PersonajeC")==null){
@@ -385,7 +385,7 @@ public class CharacterTexture : MonoBehaviour {
 		ModoAtacando=true;
 		// Parts are looked up by name on every call, so each child named here must exist under
 		// this object.
-		if(JuegoManager.Calidad>=JuegoManager.MinimoPersonalizar){
+		if(JuegoManager.Calidad>=Configuration.MinimoPersonalizar){
 			this.gameObject.transform.Find("Brazo1").animation.Rewind();
 			this.gameObject.transform.Find("Brazo2").animation.Rewind();
 			this.gameObject.transform.Find("Cara").animation.Rewind();
@@ -446,7 +446,7 @@ public class CharacterTexture : MonoBehaviour {
 	//Ataca al enemigo salta y se lanza contra el  segun el jugador
 	public void BoteAtacado(bool Player){
 		ModoAtacando=true;
-		if(JuegoManager.Calidad>=JuegoManager.MinimoPersonalizar){
+		if(JuegoManager.Calidad>=Configuration.MinimoPersonalizar){
 			this.gameObject.transform.Find("Brazo1").animation.Rewind();
 			this.gameObject.transform.Find("Brazo2").animation.Rewind();
 			this.gameObject.transform.Find("Cara").animation.Rewind();
@@ -520,12 +520,12 @@ public class CharacterTexture : MonoBehaviour {
 		{
 				if(DirectX==-1){
 				Direccion="Izquierda";
-				if(JuegoManager.Calidad>=JuegoManager.MinimoPersonalizar){
+				if(JuegoManager.Calidad>=Configuration.MinimoPersonalizar){
 					CambioTexturas ();
 				}
 				}else if(DirectX==1){
 				Direccion="Derecha";
-					if(JuegoManager.Calidad>=JuegoManager.MinimoPersonalizar){
+					if(JuegoManager.Calidad>=Configuration.MinimoPersonalizar){
 						CambioTexturas ();
 					}
 			
@@ -544,7 +544,7 @@ public class CharacterTexture : MonoBehaviour {
 				CambioTexturas ();
 				}else if(DirectY==1){
 				Direccion="Detras";
-					if(JuegoManager.Calidad>=JuegoManager.MinimoPersonalizar){
+					if(JuegoManager.Calidad>=Configuration.MinimoPersonalizar){
 						CambioTexturas ();
 					}
 				}
@@ -553,13 +553,13 @@ public class CharacterTexture : MonoBehaviour {
 			else if(DirectX==0 && DirectY==0 && Direccion!="Idle")
 			{
 				Direccion="Idle";
-				if(JuegoManager.Calidad>=JuegoManager.MinimoPersonalizar){
+				if(JuegoManager.Calidad>=Configuration.MinimoPersonalizar){
 					CambioTexturas ();
 				}
 			}
 			// On low quality the frame counter must advance on every call to keep the sprite
 			// animating, even when the direction has not changed.
-			if(JuegoManager.Calidad<JuegoManager.MinimoPersonalizar){
+			if(JuegoManager.Calidad<Configuration.MinimoPersonalizar){
 				CambioTexturas();
 			}
 			// Stored only while not attacking, so the first input after an attack is compared with

@@ -108,7 +108,7 @@ public class ColisionPersonaje : MonoBehaviour {
     /// </summary>
     public static void ActivarParametrosBatalla() {
         JuegoManager.StopDragCamera();
-        JuegoManager.Pantalla = JuegoManager.IntBatalla;
+        JuegoManager.Pantalla = Configuration.IntBatalla;
         JuegoManager.Camdrag = false;
     }
 }

@@ -11,7 +11,7 @@ public class Config : MonoBehaviour {
     public string Idioma;
 
     void Update () {
-        if (!JuegoManager.Move && JuegoManager.Pantalla == JuegoManager.IntConfiguracion) {
+        if (!JuegoManager.Move && JuegoManager.Pantalla == Configuration.IntConfiguracion) {
             if(Grabar) {
                 #region SoundON
                 // Stored values are inverted: 0 means on and 1 means off, the same in Sonidos and
@@ -55,13 +55,13 @@ public class Config : MonoBehaviour {
                 // Returns to whichever screen opened settings and clears DesdeAventure so the next
                 // visit starts fresh.
                 if(JuegoManager.DesdeAventure) {
-                    JuegoManager.MoveCamera(JuegoManager.Aventura_Position,5);
-                    JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+                    JuegoManager.MoveCamera(Configuration.Aventura_Position,5);
+                    JuegoManager.Pantalla = Configuration.IntZonaAventura;
                     VolverMenu.CanPush = true;
                     JuegoManager.DesdeAventure = false;
                 }
                 else {
-                    JuegoManager.MoveCamera(JuegoManager.Menu_Position,5);
+                    JuegoManager.MoveCamera(Configuration.Menu_Position,5);
                 }
                 #endregion
                 // The flag is cleared before the settings object is destroyed, so the save runs
@@ -109,13 +109,13 @@ public class Config : MonoBehaviour {
 
                 #region ReinitialiceSetings
                 if(JuegoManager.DesdeAventure) {
-                    JuegoManager.MoveCamera(JuegoManager.Aventura_Position,5);
-                    JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+                    JuegoManager.MoveCamera(Configuration.Aventura_Position,5);
+                    JuegoManager.Pantalla = Configuration.IntZonaAventura;
                     VolverMenu.CanPush = true;
                     JuegoManager.DesdeAventure = false;
                 }
                 else {
-                    JuegoManager.MoveCamera(JuegoManager.Menu_Position,5);
+                    JuegoManager.MoveCamera(Configuration.Menu_Position,5);
                 }
                 #endregion
 

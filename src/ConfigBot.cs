@@ -31,7 +31,7 @@ public class ConfigBot : MonoBehaviour {
 
     void Update() {
 
-        if(JuegoManager.Pantalla == JuegoManager.IntConfiguracion) {
+        if(JuegoManager.Pantalla == Configuration.IntConfiguracion) {
             if(transform.name == "Codigo") {
                 // Polls the on-screen keyboard each frame until done, then sends the text once as
                 // a gift code and stops polling.
@@ -124,7 +124,7 @@ public class ConfigBot : MonoBehaviour {
         #endregion
 	}
 	void OnMouseDown() {
-        if(JuegoManager.Pantalla == JuegoManager.IntConfiguracion) {
+        if(JuegoManager.Pantalla == Configuration.IntConfiguracion) {
             if(transform.name == "SonidoSi") {
                 if(Control.GetComponent<Config>().SonidoActivo) {
                     Control.GetComponent<Config>().SonidoActivo = false;

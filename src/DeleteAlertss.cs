@@ -7,10 +7,10 @@ public class DeleteAlertss : MonoBehaviour {
     /// the current screen.
     /// </summary>
     void DeleteAlerts() {
-        if (JuegoManager.Pantalla == JuegoManager.IntBiblioteca) {
+        if (JuegoManager.Pantalla == Configuration.IntBiblioteca) {
             BiblioManager.HabilitarBiblioteca ();
         }
-        else if (JuegoManager.Pantalla == JuegoManager.IntCaptura) {
+        else if (JuegoManager.Pantalla == Configuration.IntCaptura) {
             CaptureManager.OcarinaMsgT = false;
         }
         Destroy (transform.parent.gameObject);

@@ -5,6 +5,10 @@ public class Desafio
 {
 	public int Id;
 
+	public string IdGameCenter;
+
+	public string IdAndroid;
+
 	public string Titulo;
 
 	public string Tipo;
@@ -16,6 +20,17 @@ public class Desafio
 	public Desafio()
 	{
 		Id = 0;
+	}
+
+	public Desafio(int id, string IdGameCenter2, string IdAndroid2, string Titulo2, string Tipo2, int Cantidad2, int Puntos2)
+	{
+		Id = id;
+		IdGameCenter = IdGameCenter2;
+		IdAndroid = IdAndroid2;
+		Titulo = Titulo2;
+		Tipo = Tipo2;
+		Cantidad = Cantidad2;
+		Puntos = Puntos2;
 	}
 
 	private void DebugDesafios()

@@ -48,7 +48,7 @@ public class DesafiosManager : MonoBehaviour
 		{
 			if (Desafios[i].Id != 0 && Desafios[i].Tipo == "Capturar" && Distpets == Desafios[i].Cantidad)
 			{
-				Alert.showAlertDesafio(IdiomaManager.GetText("terapetscatched"), Desafios[i].Titulo, " +" + Desafios[i].Puntos);
+				Alert.showAlertDesafio(IdiomaManager.GetText("terapetscatched"), Desafios[i].Titulo, " +" + Desafios[i].Puntos, IdiomaManager.GetText("Puntos"));
 				break;
 			}
 		}
@@ -65,5 +65,27 @@ public class DesafiosManager : MonoBehaviour
 				break;
 			}
 		}
+	}
+
+	// Sign-in, achievement and leaderboard screens belong to the Google Play Games plug-in, whose
+	// stand-in has no such calls: without a session they ask for sign-in, otherwise they log.
+	public static void Inicializar(bool MostrarLogin)
+	{
+		Debug.Log("DesafiosManager.Inicializar MostrarLogin:" + MostrarLogin + " isSignedIn:" + PlayGameServices.isSignedIn());
+	}
+
+	public static void ShowAllAchievements()
+	{
+		if (PlayGameServices.isSignedIn()) Debug.Log("ShowAllAchievements"); else Inicializar(true);
+	}
+
+	public static void ShowAllLeaderboard()
+	{
+		if (PlayGameServices.isSignedIn()) Debug.Log("ShowAllLeaderboard"); else Inicializar(true);
+	}
+
+	public static void ShowLeaderboard(string IdGameCenter, string IdAndroid)
+	{
+		if (PlayGameServices.isSignedIn()) Debug.Log("ShowLeaderboard " + IdAndroid); else Inicializar(true);
 	}
 }

@@ -86,7 +86,7 @@ public class EquipManager : MonoBehaviour {
     /// </summary>
     public static void Update() 
     {
-		if(JuegoManager.Pantalla == JuegoManager.IntEquip && (JuegoManager.Move==false)){
+		if(JuegoManager.Pantalla == Configuration.IntEquip && (JuegoManager.Move==false)){
 			// miro a ver si estoy decidiendo usar el objeto como premio a un pet de mi equipo
 			if(UseObjectPet==true && tempobj1 != null){     // si está seleccionado un pet 
 				#region creo el objeto y seleccion pet si es el uso del objeto actual
@@ -107,9 +107,9 @@ public class EquipManager : MonoBehaviour {
 				ObjectsManager.dibujarBaseBag("Nulo", 180.3f, 0);
 				ObjectsManager.dibujarBaseBag("OutGame",0, 185f);
 				
-				JuegoManager.Pantalla= JuegoManager.IntEquipMochila;
+				JuegoManager.Pantalla= Configuration.IntEquipMochila;
 				
-				Camera.main.transform.position = new Vector3(JuegoManager.Mochila_Position.x, JuegoManager.Mochila_Position.y, Camera.main.transform.position.z);
+				Camera.main.transform.position = new Vector3(Configuration.Mochila_Position.x, Configuration.Mochila_Position.y, Camera.main.transform.position.z);
 				
 				txt38 = GameObject.Find("BotUsarO");
 				txt38.GetComponent<TextMesh>().text = IdiomaManager.GetText("UsarObjeto");      //  les asignamos el texto
@@ -234,16 +234,16 @@ public class EquipManager : MonoBehaviour {
 				// writes misPets back.
 				if(JuegoManager.DesdeAventure)
 				{
-					JuegoManager.MoveCamera(JuegoManager.Aventura_Position,5);
-					JuegoManager.Pantalla = JuegoManager.IntZonaAventura;	
+					JuegoManager.MoveCamera(Configuration.Aventura_Position,5);
+					JuegoManager.Pantalla = Configuration.IntZonaAventura;	
 					VolverMenu.CanPush = true;
 					JuegoManager.DesdeAventure = false;
 					
 				}
 				else 
 				{
-					JuegoManager.MoveCamera(JuegoManager.Menu_Position, 5);
-	            	JuegoManager.Pantalla = JuegoManager.IntMenu;
+					JuegoManager.MoveCamera(Configuration.Menu_Position, 5);
+	            	JuegoManager.Pantalla = Configuration.IntMenu;
 				}
 				  Grabar=false;
 			}
@@ -251,16 +251,16 @@ public class EquipManager : MonoBehaviour {
 						    BorrarEquipo();
 							if(JuegoManager.DesdeAventure)
 							{
-								JuegoManager.MoveCamera(JuegoManager.Aventura_Position,5);
-								JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+								JuegoManager.MoveCamera(Configuration.Aventura_Position,5);
+								JuegoManager.Pantalla = Configuration.IntZonaAventura;
 								VolverMenu.CanPush = true;
 								JuegoManager.DesdeAventure = false;
 								
 							}
 							else 
 							{
-								JuegoManager.MoveCamera(JuegoManager.Menu_Position, 5);
-				            	JuegoManager.Pantalla = JuegoManager.IntMenu;
+								JuegoManager.MoveCamera(Configuration.Menu_Position, 5);
+				            	JuegoManager.Pantalla = Configuration.IntMenu;
 							}
 							Cancelar=false;
 		}

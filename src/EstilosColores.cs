@@ -25,7 +25,7 @@ public class EstilosColores : MonoBehaviour {
 			
 			// The gem balance compared with the price is Fichas. When it is short, the buy offer
 			// opens and the shortfall is logged instead of any charge.
-			if(UsersManager.Player.Fichas < JuegoManager.PrecioDiamantesCambiarColor) {
+			if(UsersManager.Player.Fichas < Configuration.PrecioDiamantesCambiarColor) {
 				Alert.showAlertObtenerTeraCoins();
 				Dictionary<string, string> flurryParams = new Dictionary<string, string>();
 				flurryParams.Add("Donde", "CambioColorPets");
@@ -43,8 +43,8 @@ public class EstilosColores : MonoBehaviour {
 			if(CabiarPetColor.VengoDesdeAventura){
 				Debug.Log("JuegoManager.Pantalla"+JuegoManager.Pantalla);
 				GameObject.Destroy(GameObject.Find("ColoresPet"));
-				JuegoManager.Pantalla  = JuegoManager.IntZonaAventura;
-				Camera.main.transform.position = new Vector3(JuegoManager.Aventura_Position.x, JuegoManager.Aventura_Position.y, Camera.main.transform.position.z);
+				JuegoManager.Pantalla  = Configuration.IntZonaAventura;
+				Camera.main.transform.position = new Vector3(Configuration.Aventura_Position.x, Configuration.Aventura_Position.y, Camera.main.transform.position.z);
 				GameObject.Destroy(GameObject.Find("ColoresPet"));
 				CabiarPetColor.VengoDesdeAlertaCaptura = false;
 				CabiarPetColor.VengoDesdeAventura = false;
@@ -52,8 +52,8 @@ public class EstilosColores : MonoBehaviour {
 			else if(CabiarPetColor.VengoDesdeAlertaCaptura){
 				Debug.Log("JuegoManager.Pantalla"+JuegoManager.Pantalla);
 				GameObject.Destroy(GameObject.Find("ColoresPet"));
-				JuegoManager.Pantalla  = JuegoManager.IntCaptura;
-				Camera.main.transform.position = new Vector3(JuegoManager.CapturarPet_Position.x, JuegoManager.CapturarPet_Position.y, Camera.main.transform.position.z);
+				JuegoManager.Pantalla  = Configuration.IntCaptura;
+				Camera.main.transform.position = new Vector3(Configuration.CapturarPet_Position.x, Configuration.CapturarPet_Position.y, Camera.main.transform.position.z);
 				GameObject.Destroy(GameObject.Find("ColoresPet"));
 				CabiarPetColor.VengoDesdeAlertaCaptura = false;
 			}
@@ -71,9 +71,9 @@ public class EstilosColores : MonoBehaviour {
 				EquipManager.infopet(apu);
 				EquipManager.PetObj = apu;
 
-				JuegoManager.Pantalla  = JuegoManager.IntBiblioteca;
+				JuegoManager.Pantalla  = Configuration.IntBiblioteca;
 				
-				JuegoManager.MoveCameraInmediate(JuegoManager.Biblioteca_Position);
+				JuegoManager.MoveCameraInmediate(Configuration.Biblioteca_Position);
 				SoundsManager.PlayEffect("beepz");
 				Biblioteca2Manager.IniciarPetSoloMio(apu);
 			}
@@ -82,12 +82,12 @@ public class EstilosColores : MonoBehaviour {
 	void AlertaCompraVenta() {
 		// Set before the alert is created, so its buttons know which purchase they are confirming.
 		BtnEstasSeguro.tipoSG = 0;
-		AlertaSG = (GameObject)Instantiate(Resources.Load("Alertas/AlertasEstasSeguro"), JuegoManager.Color_Position, Quaternion.Euler(0,0,0));
+		AlertaSG = (GameObject)Instantiate(Resources.Load("Alertas/AlertasEstasSeguro"), Configuration.Color_Position, Quaternion.Euler(0,0,0));
 		AlertaSG.transform.Find("AlertRect/AlertBtnTextCoint").GetComponent<TextMesh>().text = IdiomaManager.GetText("Aceptar");
 		
 		string textoSG = IdiomaManager.GetText("CompraEstilo");
 		textoSG = textoSG.Replace("#TipoCompra#",IdiomaManager.GetText("CambioPet"));
-		textoSG = textoSG.Replace("#NumeroDiamantes#",JuegoManager.PrecioDiamantesCambiarColor.ToString());
+		textoSG = textoSG.Replace("#NumeroDiamantes#",Configuration.PrecioDiamantesCambiarColor.ToString());
 		AlertaSG.transform.Find("AlertRect/AlertTextTeraCoint").GetComponent<TextMesh>().text = IdiomaManager.GetTextMultiConString(textoSG,19);
 		AlertaSG.transform.Find("AlertRect/CancelTxtTeraCoint").GetComponent<TextMesh>().text = IdiomaManager.GetText("Cancelar");
 		AlertaSG.transform.Find("AlertRect").animation.Play("EnterNewAlerts");
@@ -106,10 +106,10 @@ public class EstilosColores : MonoBehaviour {
 		if(ColorActual != -1){
 			// Gems are deducted only when a colour was actually picked. Saving with -1 keeps the
 			// old colour data and costs nothing.
-			UsersManager.Player.RestarDiamantes(JuegoManager.PrecioDiamantesCambiarColor);
+			UsersManager.Player.RestarDiamantes(Configuration.PrecioDiamantesCambiarColor);
 			Dictionary<string, string> flurryParams = new Dictionary<string, string>();
 			flurryParams.Add("Que", ColorActual.ToString());
-			flurryParams.Add("Cuanto", JuegoManager.PrecioDiamantesCambiarColor.ToString());
+			flurryParams.Add("Cuanto", Configuration.PrecioDiamantesCambiarColor.ToString());
 			if(CabiarPetColor.VengoDesdeAlertaCaptura){
 				flurryParams.Add("Donde", "CambioColorPetAlerta");
 			}else{
@@ -134,23 +134,23 @@ public class EstilosColores : MonoBehaviour {
 		// The captured-pet alert is retinted with the same index, so it matches what was paid for.
 		if(CabiarPetColor.VengoDesdeAventura){
 			GameObject.Find("AlertNewPetCaptured").transform.Find("Pet1").renderer.material.mainTexture = pet.CambiarColor( ((Texture2D)GameObject.Find("AlertNewPetCaptured").transform.Find("Pet1").renderer.material.mainTexture), ColorActual, false);
-			JuegoManager.Pantalla  = JuegoManager.IntZonaAventura;
-			Camera.main.transform.position = new Vector3(JuegoManager.Aventura_Position.x, JuegoManager.Aventura_Position.y, Camera.main.transform.position.z);
+			JuegoManager.Pantalla  = Configuration.IntZonaAventura;
+			Camera.main.transform.position = new Vector3(Configuration.Aventura_Position.x, Configuration.Aventura_Position.y, Camera.main.transform.position.z);
 			CabiarPetColor.VengoDesdeAlertaCaptura = false;	
 			CabiarPetColor.VengoDesdeAventura = false;
 		}else if(CabiarPetColor.VengoDesdeAlertaCaptura){
 			//cambiar color 
 			GameObject.Find("AlertNewPetCaptured").transform.Find("Pet1").renderer.material.mainTexture = pet.CambiarColor( ((Texture2D)GameObject.Find("AlertNewPetCaptured").transform.Find("Pet1").renderer.material.mainTexture), ColorActual, false);
 			
-			JuegoManager.Pantalla  = JuegoManager.IntCaptura;
-			Camera.main.transform.position = new Vector3(JuegoManager.CapturarPet_Position.x, JuegoManager.CapturarPet_Position.y, Camera.main.transform.position.z);
+			JuegoManager.Pantalla  = Configuration.IntCaptura;
+			Camera.main.transform.position = new Vector3(Configuration.CapturarPet_Position.x, Configuration.CapturarPet_Position.y, Camera.main.transform.position.z);
 			CabiarPetColor.VengoDesdeAlertaCaptura = false;			
 		}
 		else{
 			EquipManager.BorrarEquipo();
 			EquipManager.DrawPetsEquip();
-			JuegoManager.Pantalla  = JuegoManager.IntBiblioteca;
-			JuegoManager.MoveCameraInmediate(JuegoManager.Biblioteca_Position);
+			JuegoManager.Pantalla  = Configuration.IntBiblioteca;
+			JuegoManager.MoveCameraInmediate(Configuration.Biblioteca_Position);
 			SoundsManager.PlayEffect("beepz");
 			Biblioteca2Manager.IniciarPetSoloMio(EquipManager.PetEnInfo);
 		}

@@ -160,12 +160,12 @@ public class HistoriaManager : MonoBehaviour {
 							// 3 of that line picks the destination.
 							if(VolverGlobal==0)
 							{
-								JuegoManager.MoveCamera(JuegoManager.Menu_Position, 0);
-								JuegoManager.Pantalla = JuegoManager.IntMenu;
+								JuegoManager.MoveCamera(Configuration.Menu_Position, 0);
+								JuegoManager.Pantalla = Configuration.IntMenu;
 							}else if(VolverGlobal==1)
 							{
-								JuegoManager.MoveCamera (JuegoManager.Aventura_Position, 0);
-								JuegoManager.Pantalla = JuegoManager.IntZonaAventura;
+								JuegoManager.MoveCamera (Configuration.Aventura_Position, 0);
+								JuegoManager.Pantalla = Configuration.IntZonaAventura;
 								VolverMenu.CanPush = true;
 							}else if(VolverGlobal==2)
 							{
@@ -1539,10 +1539,10 @@ public class HistoriaManager : MonoBehaviour {
 			// HistoriaPrefb reference rather than a name lookup.
 			Destroy(GameObject.Find("HistoriaPrefb"));
 		}
-		// The prefab is created at JuegoManager.Historia_Position, rotated 90 by 180 by 0. The
+		// The prefab is created at Configuration.Historia_Position, rotated 90 by 180 by 0. The
 		// characters, the text marker and the background prefab below are all placed relative to
 		// that same point.
-		HistoriaPrefb=(GameObject)Instantiate(Resources.Load("Prefabs/Historia/HistoriaPrefb"),JuegoManager.Historia_Position,Quaternion.Euler(90,180,0));
+		HistoriaPrefb=(GameObject)Instantiate(Resources.Load("Prefabs/Historia/HistoriaPrefb"),Configuration.Historia_Position,Quaternion.Euler(90,180,0));
 		HistoriaPrefb.name="HistoriaPrefb";
 		Debug.Log("ESTAPS EN LA HISTORIA "+Inicio);
 
@@ -1575,7 +1575,7 @@ public class HistoriaManager : MonoBehaviour {
 				}
 				if(SplitLine[0]=="1")
 				{
-					Vector3 Pos=JuegoManager.Historia_Position;
+					Vector3 Pos=Configuration.Historia_Position;
 					// The enemy sits 0.48 further along z than the scene origin. Placement "2"
 					// also moves it 4 to the right, opposite the player at placement 2, which sits
 					// 4 to the left.
@@ -1591,7 +1591,7 @@ public class HistoriaManager : MonoBehaviour {
 					PrefEnemigoH.transform.Find("Malo").animation.Stop();
 				}else if(SplitLine[0]=="2")
 				{
-					Vector3 Pos=JuegoManager.Historia_Position;
+					Vector3 Pos=Configuration.Historia_Position;
 					Pos.x+=4;
 					Pos.z+=0.48F;
 					GameObject PrefEnemigoH = CrearPersonaje.CrearMalos (Pos, Lado, RubyOLyra, 2);
@@ -1625,7 +1625,7 @@ public class HistoriaManager : MonoBehaviour {
 			}
 			// The marker is made for every line that has text. Because it is parented to the scene
 			// prefab, it is also destroyed when the prefab is replaced.
-			Galleta = Instantiate(Resources.Load("GalletaTxt"), new Vector3(JuegoManager.Historia_Position.x,-3.144698f,16.9603f), Quaternion.Euler(90,180,0)) as GameObject;
+			Galleta = Instantiate(Resources.Load("GalletaTxt"), new Vector3(Configuration.Historia_Position.x,-3.144698f,16.9603f), Quaternion.Euler(90,180,0)) as GameObject;
 			Galleta.transform.parent =HistoriaPrefb.transform;
 			HistoriaPrefb.transform.Find("Texto").GetComponent<Typewriter>().Write();
 		}else{
@@ -1642,7 +1642,7 @@ public class HistoriaManager : MonoBehaviour {
 				// that follows passes and a fresh figure is built at the new place.
 				DestroyImmediate(GameObject.Find("PersonajeH"));
 				if(GameObject.Find("PersonajeH")==null){
-					Vector3 Pos=JuegoManager.Historia_Position;
+					Vector3 Pos=Configuration.Historia_Position;
 					// The player figure sits 2 above and 1 further along z than the origin.
 					// Placement 2 moves it 4 to the left and placement 3 moves it 4 to the right.
 					Pos.y+=2;
@@ -1655,7 +1655,7 @@ public class HistoriaManager : MonoBehaviour {
 			{
 				DestroyImmediate(GameObject.Find("PersonajeH"));
 				if(GameObject.Find("PersonajeH")==null){
-					Vector3 Pos=JuegoManager.Historia_Position;
+					Vector3 Pos=Configuration.Historia_Position;
 					Pos.x-=4;
 					Pos.y+=2;
 					Pos.z+=1;
@@ -1667,7 +1667,7 @@ public class HistoriaManager : MonoBehaviour {
 			{
 				DestroyImmediate(GameObject.Find("PersonajeH"));
 				if(GameObject.Find("PersonajeH")==null){
-					Vector3 Pos=JuegoManager.Historia_Position;
+					Vector3 Pos=Configuration.Historia_Position;
 					Pos.x+=4;
 					Pos.y+=2;
 					Pos.z+=1;
@@ -1693,8 +1693,8 @@ public class HistoriaManager : MonoBehaviour {
 				Destroy(PrefabPasado);
 			}
 			Debug.Log("DATOS: "+SplitLine[4]);
-			Vector3 Desplaza=JuegoManager.Historia_Position;
-			PrefabPasado=(GameObject)Instantiate(Resources.Load("Prefabs/Historia/"+SplitLine[4]),JuegoManager.Historia_Position,Quaternion.Euler(0,0,0));
+			Vector3 Desplaza=Configuration.Historia_Position;
+			PrefabPasado=(GameObject)Instantiate(Resources.Load("Prefabs/Historia/"+SplitLine[4]),Configuration.Historia_Position,Quaternion.Euler(0,0,0));
 			PrefabPasado.transform.parent =HistoriaPrefb.transform;
 		}else{
 			Destroy(PrefabPasado);

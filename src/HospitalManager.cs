@@ -131,8 +131,8 @@ public class HospitalManager : MonoBehaviour
 						
 						// Healing time grows with the largest PS among the pets times the
 						// multiplier; both values are kept so the bars can show progress.
-						CuentaAtras = JuegoManager.TotalPS_mayor * JuegoManager.MultiplicadorTiempoCurarPets;
-						TotalSegundos = JuegoManager.TotalPS_mayor * JuegoManager.MultiplicadorTiempoCurarPets;
+						CuentaAtras = JuegoManager.TotalPS_mayor * Configuration.MultiplicadorTiempoCurarPets;
+						TotalSegundos = JuegoManager.TotalPS_mayor * Configuration.MultiplicadorTiempoCurarPets;
 						
 						JuegoManager.IsHealing = true;
 						

@@ -13,8 +13,8 @@ public class InfoVerFicha : MonoBehaviour {
             EquipManager.infopet(PosPet);
             EquipManager.PetObj = PosPet;
             Button.ObjInUse = PosPet;
-            JuegoManager.Pantalla = JuegoManager.IntBiblioteca;
-            JuegoManager.MoveCameraInmediate(JuegoManager.Biblioteca_Position);
+            JuegoManager.Pantalla = Configuration.IntBiblioteca;
+            JuegoManager.MoveCameraInmediate(Configuration.Biblioteca_Position);
             SoundsManager.PlayEffect("beepz");
             Biblioteca2Manager.IniciarPetSoloMio(PosPet);
         }

@@ -114,8 +114,8 @@ public class InjuredEffects : MonoBehaviour {
     {
         GameObject.Instantiate(EffectUltimoEvo, new Vector3(106, 0, 11), Quaternion.identity);
         // Copies the battle position, which is a struct, and sets z to 1 for the alert without
-        // changing JuegoManager.Batalla_Position.
-        Vector3 PosicionPet = JuegoManager.Batalla_Position;
+        // changing Configuration.Batalla_Position.
+        Vector3 PosicionPet = Configuration.Batalla_Position;
         PosicionPet.z = 1;
         // The shared id is the user's currentpet, not an id read from the battle scene.
         int id_pet = UsersManager.Player.currentpet;

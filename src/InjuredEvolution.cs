@@ -40,12 +40,12 @@ public class InjuredEvolution : MonoBehaviour
 		GameObject.Find("NewEvolutionNueva(Clone)/Alert").animation.Play("ExitNewAttack");
 		// Outside battle the evolved pet is Button.ObjInUse; in battle its id comes from the
 		// parent Button's LastIdPetEvolucion.
-		if (JuegoManager.Pantalla != JuegoManager.IntBatalla)
+		if (JuegoManager.Pantalla != Configuration.IntBatalla)
 		{
 			Debug.Log("POR LA PARTE DE NOOOOO BATALLA");
 			EquipManager.infopet(Button.ObjInUse);
 			BiblioManager.PetInfoIndividual(Button.ObjInUse, true, false);
-			Vector3 z = JuegoManager.Mochila_Position;
+			Vector3 z = Configuration.Mochila_Position;
 			z.z = 1f;
 			Alert.AlertFbPublicar("Evolucion", Button.ObjInUse, z);
 		}
@@ -56,7 +56,7 @@ public class InjuredEvolution : MonoBehaviour
 			Debug.Log("transform.parent.gameObject.GetComponent<Button>()" + base.transform.parent.gameObject.GetComponent<Button>());
 			Debug.Log("transform.parent.gameObject.GetComponent<Button>().LastIdPetEvolucion" + base.transform.parent.gameObject.GetComponent<Button>().LastIdPetEvolucion);
 			Debug.Log("POR LA PARTE DE BATALLA");
-			Vector3 z2 = JuegoManager.Batalla_Position;
+			Vector3 z2 = Configuration.Batalla_Position;
 			z2.z = 1f;
 			Alert.AlertFbPublicar("Evolucion", base.transform.parent.gameObject.GetComponent<Button>().LastIdPetEvolucion, z2);
 		}

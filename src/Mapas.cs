@@ -24,6 +24,8 @@ public class Mapas : MonoBehaviour
 	public static int Celdas;
 
 	public static AssetBundle Bundle;
+	// Sprites de los malos normales: 4 direcciones por malo, indice Num*4+Dir (CambioImagenMalo).
+	public static Sprite[] Malos = new Sprite[CrearPersonaje.TotalMalosNormal * 4];
 	
 	private static int DesfaseMapa = 0;
 	
@@ -57,7 +59,7 @@ public class Mapas : MonoBehaviour
 			//tardes algo en ver el sitio si eso y se conecta. x) pues que lo vea.
 			Alert.showAlertRateApp();
 			// The new-zone alert is placed at the adventure position with z forced to 1.
-			Vector3 PositionLoading = JuegoManager.Aventura_Position;
+			Vector3 PositionLoading = Configuration.Aventura_Position;
 			PositionLoading.z = 1f;
 			Alert.AlertNewZoneNew(NumeroZona,PositionLoading);
 			
@@ -76,6 +78,7 @@ public class Mapas : MonoBehaviour
 		 ComprovamosSiHemosPerdidoAlgo(zona);
         // Set before the load, so a later ComprobarSiEsZonanueva call for this zone returns false.
         UltimaZona = zona;
+		for(int i = 0; i < Malos.Length; i++) Malos[i] = Resources.Load<Sprite>("Texturas/Malos/Normal/" + (i / 4).ToString("000") + (i % 4));
 		//Se lee el array de mapas que define cada objeto (que realmente es donde estan los mapas todos.)
 		//Cuando devuelve el array hacemos el stati y cargamos el array de mapas que solo son de la zona que mapaId lea.
 		//si lo que quieres saber lo que lee un array tienes que ir a Zona3 que es donde estan definidos todos los mapas.

@@ -347,7 +347,7 @@ public class MercadoManager : MonoBehaviour {
 		ZonaAct=zona;
 		Mercado=(GameObject)Instantiate(Resources.Load("MercadoPrefabs/Mercado"),new Vector3(-70,0,15.6f),Quaternion.Euler(90,180,0));
 		Mercado.name="Mercado";
-		JuegoManager.Pantalla=JuegoManager.IntMercado;
+		JuegoManager.Pantalla=Configuration.IntMercado;
 		Dinero=Mercado.transform.Find("TusMonedas/DiamantesMercado").gameObject;
 		Fichas=Mercado.transform.Find("TusMonedas/TeracoinsMercado").gameObject;
 		Mercado.transform.Find("TusMonedas/DiamantesMercado").GetComponent<TextMesh>().text=string.Empty+UsersManager.Player.dinero;
@@ -366,15 +366,15 @@ public class MercadoManager : MonoBehaviour {
 		Mercado.transform.Find("MascotaB").GetComponent<TextMesh>().text=IdiomaManager.GetTextMulti("Terapet",8);
 		Mercado.transform.Find("Precio").GetComponent<TextMesh>().text=IdiomaManager.GetTextMulti("Precio",8);
 		Mercado.transform.Find("PrecioB").GetComponent<TextMesh>().text=IdiomaManager.GetTextMulti("Precio",8);
-		JuegoManager.MoveCamera(JuegoManager.Mercado_Position,5);
+		JuegoManager.MoveCamera(Configuration.Mercado_Position,5);
 		LimpiarPadre();
 		DameListadoTienda(ZonaAct);
 	}
 	public static void SalirMercado()
 	{
 		Destroy(Mercado);
-		JuegoManager.MoveCamera(JuegoManager.Aventura_Position,5);
-		JuegoManager.Pantalla=JuegoManager.IntZonaAventura;
+		JuegoManager.MoveCamera(Configuration.Aventura_Position,5);
+		JuegoManager.Pantalla=Configuration.IntZonaAventura;
 		VolverMenu.CanPush=true;
 	}
 }

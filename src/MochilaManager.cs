@@ -12,8 +12,8 @@ public class MochilaManager : MonoBehaviour {
     /// Both arrays are sized to the game's item cap; a category holding more matching items than
     /// that overflows them.
     /// </summary>
-    public static GameObject[] BotonesObjetos = new GameObject[JuegoManager.CantidadMaximaObjectos];
-    public static Objeto[] ObjetosGuardados = new Objeto[JuegoManager.CantidadMaximaObjectos];
+    public static GameObject[] BotonesObjetos = new GameObject[Configuration.CantidadMaximaObjectos];
+    public static Objeto[] ObjetosGuardados = new Objeto[Configuration.CantidadMaximaObjectos];
     static GameObject ObjetoPadre = null;
     public static GameObject BotonGUI = null;
     public static int MinimosPantalla = 3;

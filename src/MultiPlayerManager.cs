@@ -43,7 +43,7 @@ public class MultiPlayerManager : MonoBehaviour
 			ErrorText = ErrorText.Replace ("#VICTORIASMULTIJUGADOR#", CurrentLevel.MinimoCopasMultijugador.ToString ());
 			// Wraps the message into lines of about 30 characters for the alert box.
 			ErrorText = IdiomaManager.GetTextMultiConString (ErrorText, 30);
-			Alert.showAlert (ErrorText, 0);
+			Alert.showAlert (ErrorText);
 		}
 	}
 	

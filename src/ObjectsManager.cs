@@ -12,7 +12,7 @@ public class ObjectsManager : MonoBehaviour {
 	
 	private static Hashtable ArrayObject = new Hashtable(); 
 	
-	public static Objeto[] Objects = new Objeto[JuegoManager.CantidadMaximaObjectos];		// Array donde guardaremos los objetos del juego
+	public static Objeto[] Objects = new Objeto[Configuration.CantidadMaximaObjectos];		// Array donde guardaremos los objetos del juego
 	/// <summary>
 	/// Puts a fresh default Objeto in every slot of the current array. LeerXML calls it after
 	/// resizing, so any index with no explicit entry is non-null but still counts as empty.
@@ -28,7 +28,7 @@ public class ObjectsManager : MonoBehaviour {
 	}
 
 	public static void LeerXML(){
-		Objects = new Objeto[JuegoManager.CantidadMaximaObjectos];		// Array donde guardaremos los objetos del juego
+		Objects = new Objeto[Configuration.CantidadMaximaObjectos];		// Array donde guardaremos los objetos del juego
 		// This size replaces the one set on the line above, so the catalogue holds 350 slots and
 		// every index written below must stay between 0 and 349. Any assignment at 350 or above
 		// throws IndexOutOfRangeException.
@@ -824,9 +824,9 @@ public class ObjectsManager : MonoBehaviour {
 	/// CalcularNumeroObjetosCategoria for the same arguments.
 	/// </summary>
 	public static Objeto[] DameObjetos(string Categoria, string Caracter1 = ""){
-		// The size comes from JuegoManager.CantidadMaximaObjectos, not from Objects.Length. If
+		// The size comes from Configuration.CantidadMaximaObjectos, not from Objects.Length. If
 		// there are more matches than that size, the write below throws.
-		Objeto[] Devolver = new Objeto[JuegoManager.CantidadMaximaObjectos];
+		Objeto[] Devolver = new Objeto[Configuration.CantidadMaximaObjectos];
 		for( int i = 0; i < Devolver.Length; i++ ){
 			Devolver[i] = new Objeto();
 		}
@@ -844,5 +844,33 @@ public class ObjectsManager : MonoBehaviour {
 		return Devolver;
 	}
 	
+	/// <summary>
+	/// Categoria is "Categoria|Caracter1|Caracter2|Caracter3|Caracter4" (as in ConfigurationTienda);
+	/// trailing or empty parts match any value. OrdenarPor: "Id" (catalogue order), "Nombre" or "Random".
+	/// </summary>
+	public static Objeto[] DameListaObjetosConStringCategoria(string Categoria, string OrdenarPor){
+		string[] Partes = Categoria.Split("|"[0]);
+		ArrayList Lista = new ArrayList();
+		for( int i = 0; i < Objects.Length; i++ ){
+			string[] Valores = {Objects[i].Categoria, Objects[i].Caracter1, Objects[i].Caracter2, Objects[i].Caracter3, Objects[i].Caracter4};
+			bool Vale = Objects[i].Id != 0;
+			for( int j = 0; j < Partes.Length && j < Valores.Length; j++ ){
+				if(Partes[j] != string.Empty && Partes[j] != Valores[j]) Vale = false;
+			}
+			if(Vale) Lista.Add(Objects[i]);
+		}
+		Objeto[] Devolver = (Objeto[])Lista.ToArray(typeof(Objeto));
+		if(OrdenarPor == "Nombre"){
+			Array.Sort(Devolver, delegate(Objeto a, Objeto b){ return string.Compare(IdiomaManager.GetText("OBJECT_TITLE_" + a.Id), IdiomaManager.GetText("OBJECT_TITLE_" + b.Id)); });
+		}else if(OrdenarPor == "Random"){
+			for( int i = 0; i < Devolver.Length; i++ ){
+				int ToInt = UnityEngine.Random.Range(i, Devolver.Length);
+				Objeto Temp = Devolver[ToInt];
+				Devolver[ToInt] = Devolver[i];
+				Devolver[i] = Temp;
+			}
+		}
+		return Devolver;
+	}
 
 }

@@ -45,6 +45,8 @@ public class Objeto : Behaviour
 
 	public int VaueName;
 
+	public int RequiereItem = -1;
+
 	private float SizeOcarinaWidth = 0.3603631f;
 
 	private float SizeOcarinaHeight = 0.240242f;
@@ -76,10 +78,12 @@ public class Objeto : Behaviour
 		this.plano = obje.plano;
 		this.shaderText = obje.shaderText;
 		this.FichasDePago = obje.FichasDePago;
+		this.RequiereItem = obje.RequiereItem;
 	}
 
-	public Objeto(int Id2, string Categoria2, string Nombre2, string Descripcion2, string Temporal2, int Fichas2, int FichasDePago2, string nose2)
+	public Objeto(int Id2, string Categoria2, string Nombre2, string Descripcion2, string Temporal2, int Fichas2, int FichasDePago2, string nose2, int RequiereItem2 = -1)
 	{
+		this.RequiereItem = RequiereItem2;
 		this.Id = Id2;
 		this.Categoria = Categoria2;
 		this.Nombre = Nombre2;
@@ -135,6 +139,17 @@ public class Objeto : Behaviour
 		this.Id = 0;
 	}
 
+	public string DameNombre(int MaximoCaracteres)
+	{
+		return JuegoManager.LimitarTexto(IdiomaManager.GetText("OBJECT_TITLE_" + this.Id), MaximoCaracteres);
+	}
+
+	// MaximoLineas: the only caller passes -1 (no limit).
+	public string DameDescripcion(int MaximoCaracteres, int MaximoLineas)
+	{
+		return IdiomaManager.GetTextMulti("OBJECT_DESCRIPTION_" + this.Id, MaximoCaracteres);
+	}
+
 	public void RemoveSprite()
 	{
 		GameObject.Destroy(this.Icono);
@@ -173,7 +188,7 @@ public class Objeto : Behaviour
 		this.Icono.transform.rotation = GameObject.Find("Mascota").transform.rotation;
 		this.Icono.renderer.material.shader = Shader.Find("Mobile/Particles/Alpha Blended");
 		this.Icono.renderer.material.mainTexture = (Texture2D)Resources.Load("Objetos/" + key.ToString());
-		if (JuegoManager.Pantalla == JuegoManager.IntMochila || JuegoManager.Pantalla == JuegoManager.IntEquipMochila)
+		if (JuegoManager.Pantalla == Configuration.IntMochila || JuegoManager.Pantalla == Configuration.IntEquipMochila)
 		{
 			// Keys 6 and below use the ocarina animation, matching DrawSprite's ocarina size.
 			// Higher keys use the general item animation.
@@ -190,7 +205,7 @@ public class Objeto : Behaviour
 		}
 		// In the shop and adventure screens the icons use the non-backpack clips. Any other screen
 		// gets a still icon.
-		if (JuegoManager.Pantalla == JuegoManager.IntTienda || JuegoManager.Pantalla == JuegoManager.IntAventura || JuegoManager.Pantalla == JuegoManager.IntComprando)
+		if (JuegoManager.Pantalla == Configuration.IntTienda || JuegoManager.Pantalla == Configuration.IntAventura || JuegoManager.Pantalla == Configuration.IntComprando)
 		{
 			if (key > 6)
 			{
@@ -226,7 +241,7 @@ public class Objeto : Behaviour
 	/// </summary>
 	public static void RecargarMochila(int Value)
 	{
-		if (JuegoManager.Pantalla == JuegoManager.IntEquipMochila)
+		if (JuegoManager.Pantalla == Configuration.IntEquipMochila)
 		{
 			MochilaManager.CambiarApartado(MochilaManager.ApartadoMochila);
 		}

@@ -19,20 +19,20 @@ public class OcultarAlertBatalla : MonoBehaviour
         UnityEngine.Debug.Log("HideAlertBatalla");
 		Vector3 tmpCampa = JuegoManager.camara1.transform.position;
         // Only x and y are copied, so the camera keeps its own depth.
-        tmpCampa.x = JuegoManager.Batalla_Position.x; tmpCampa.y = JuegoManager.Batalla_Position.y;
+        tmpCampa.x = Configuration.Batalla_Position.x; tmpCampa.y = Configuration.Batalla_Position.y;
         JuegoManager.camara1.transform.position = tmpCampa; 
         Vector3 tmpAlert = transform.parent.gameObject.transform.position;
-        tmpAlert.x = JuegoManager.Batalla_Position.x; tmpAlert.y = JuegoManager.Batalla_Position.y;
+        tmpAlert.x = Configuration.Batalla_Position.x; tmpAlert.y = Configuration.Batalla_Position.y;
         transform.parent.gameObject.transform.position = tmpAlert;	
 	}
 
     private void LoadCapturePlane()
     {
         UnityEngine.Debug.Log("LoadCapturePlane");
-        JuegoManager.Pantalla = JuegoManager.IntCaptura;
+        JuegoManager.Pantalla = Configuration.IntCaptura;
         Vector3 tmpCampa = JuegoManager.camara1.transform.position;
-        tmpCampa.x = JuegoManager.CapturarPet_Position.x;
-        tmpCampa.y = JuegoManager.CapturarPet_Position.y; 
+        tmpCampa.x = Configuration.CapturarPet_Position.x;
+        tmpCampa.y = Configuration.CapturarPet_Position.y; 
         JuegoManager.camara1.transform.position = tmpCampa;
         // Looks up the capture alert by its clone name; if that alert is missing, Find returns
         // null and the next line throws.
@@ -59,7 +59,7 @@ public class OcultarAlertBatalla : MonoBehaviour
     private void IniciaCaptura()
     {
         UnityEngine.Debug.Log("IniciaCaptura");
-        JuegoManager.Pantalla = JuegoManager.IntCaptura;
+        JuegoManager.Pantalla = Configuration.IntCaptura;
         CaptureManager.AlertPanelOut = false;
         CaptureManager.PetCapture = PetsManager.CopiaMascota(BattleManager.Player2.getCurrentPet());
         CaptureManager.InitCaptura();
@@ -77,10 +77,10 @@ public class OcultarAlertBatalla : MonoBehaviour
         UnityEngine.Debug.Log("MoveToZones");
         // The player's preferences are saved before leaving for the menu.
         UsersManager.guardaPlayerGamePref();
-        JuegoManager.Pantalla = JuegoManager.IntMenu;
+        JuegoManager.Pantalla = Configuration.IntMenu;
         VolverMenu.CanPush = true;
         SoundsManager.PlaySound("Fxmp3/Aventura");
-        JuegoManager.MoveCamera(JuegoManager.Menu_Position, 5);
+        JuegoManager.MoveCamera(Configuration.Menu_Position, 5);
     }
 
 	#endregion

@@ -29,7 +29,7 @@ public class Particulas : Behaviour
 			SoundsManager.PlayEffect("Fxmp3/Golpe");
 		}
 		// The effect destroys itself after the shared time, so callers do not need to clean it up.
-		GameObject.Destroy(gameObject, JuegoManager.TiempoMaxMostrarAttackEffect);
+		GameObject.Destroy(gameObject, Configuration.TiempoMaxMostrarAttackEffect);
 		return gameObject;
 	}
 
@@ -47,14 +47,14 @@ public class Particulas : Behaviour
 		Debug.Log("** SHOW ESTADO : " + Name);
 		position.z -= 1f;
 		GameObject gameObject = (GameObject)GameObject.Instantiate(Resources.Load("Estados/" + Name), position, rotation);
-		GameObject.Destroy(gameObject, JuegoManager.TiempoMaxMostrarAttackEffect);
+		GameObject.Destroy(gameObject, Configuration.TiempoMaxMostrarAttackEffect);
 	}
 
 	public static GameObject StateAnimation(string Name, Vector3 position, Quaternion rotation)
 	{
 		position.z -= 1f;
 		GameObject gameObject = (GameObject)GameObject.Instantiate(Resources.Load("particulas/" + Name), position, rotation);
-		GameObject.Destroy(gameObject, JuegoManager.TiempoMostrarEffectEstado);
+		GameObject.Destroy(gameObject, Configuration.TiempoMostrarEffectEstado);
 		return gameObject;
 	}
 
@@ -81,15 +81,15 @@ public class Particulas : Behaviour
 	public static void PrintAttacksExtra(Attack CurrentAttack)
 	{
 		int num = 0;
-		if (UsersManager.Player.TieneObjeto(JuegoManager.VictoriasBotonesExtraAtake1))
+		if (UsersManager.Player.TieneObjeto(Configuration.VictoriasBotonesExtraAtake1))
 		{
 			num = 1;
 		}
-		if (UsersManager.Player.TieneObjeto(JuegoManager.VictoriasBotonesExtraAtake2))
+		if (UsersManager.Player.TieneObjeto(Configuration.VictoriasBotonesExtraAtake2))
 		{
 			num = 3;
 		}
-		if (UsersManager.Player.TieneObjeto(JuegoManager.VictoriasBotonesExtraAtake3))
+		if (UsersManager.Player.TieneObjeto(Configuration.VictoriasBotonesExtraAtake3))
 		{
 			num = 5;
 		}
@@ -114,11 +114,11 @@ public class Particulas : Behaviour
 	{
 		// Hospital bonus buttons appear only when the player owns the healing item. They are
 		// placed at z 13 at the hospital position.
-		if (UsersManager.Player.TieneObjeto(JuegoManager.VictoriasEsfercaCura))
+		if (UsersManager.Player.TieneObjeto(Configuration.VictoriasEsfercaCura))
 		{
-			for (int i = 0; i < JuegoManager.NumeroBotonesExtraHospital; i++)
+			for (int i = 0; i < Configuration.NumeroBotonesExtraHospital; i++)
 			{
-				GameObject gameObject = (GameObject)GameObject.Instantiate(Resources.Load("particulas/BtnTipe2"), new Vector3(JuegoManager.Hospital_Position.x, JuegoManager.Hospital_Position.y, 13f), Quaternion.Euler(90f, 180f, 0f));
+				GameObject gameObject = (GameObject)GameObject.Instantiate(Resources.Load("particulas/BtnTipe2"), new Vector3(Configuration.Hospital_Position.x, Configuration.Hospital_Position.y, 13f), Quaternion.Euler(90f, 180f, 0f));
 			}
 		}
 	}

@@ -579,7 +579,7 @@ public class PersonajesManager : MonoBehaviour
 		// so a first visit shows no cost.
 		if (PlayerPrefs.HasKey ("AdventuresOfTerapetsPrimeraVezCustomize")) {
 			TiendaPNG.renderer.material.mainTexture = (Texture2D)Resources.Load ("Texturas/Personaje/ScenaCrear/diamante");
-			Precio.GetComponent<TextMesh> ().text = JuegoManager.PrecioDiamantesCustomize.ToString ();
+			Precio.GetComponent<TextMesh> ().text = Configuration.PrecioDiamantesCustomize.ToString ();
 		} else {
 			TiendaPNG.renderer.material.mainTexture = (Texture2D)Resources.Load ("trns");
 			Precio.GetComponent<TextMesh> ().text = string.Empty;
@@ -587,7 +587,7 @@ public class PersonajesManager : MonoBehaviour
 		
 		// Moves the camera to the customisation view. The second argument is 5 here and on
 		// returning to the menu, but 0 when starting the story.
-		JuegoManager.MoveCamera(JuegoManager.Customize_Position, 5);
+		JuegoManager.MoveCamera(Configuration.Customize_Position, 5);
 	}
 	
 	/// <summary>
@@ -615,7 +615,7 @@ public class PersonajesManager : MonoBehaviour
 			else
 			{
 				// The map character is refreshed only when an object named "Character" exists.
-				JuegoManager.MoveCamera(JuegoManager.Menu_Position, 5);
+				JuegoManager.MoveCamera(Configuration.Menu_Position, 5);
 				
 				if (GameObject.Find("Character")!=null)
 				{
@@ -634,7 +634,7 @@ public class PersonajesManager : MonoBehaviour
 			
 			// First play: the key is set before the story starts, so closing this screen again
 			// later takes the returning-player path.
-			JuegoManager.MoveCamera(JuegoManager.Historia_Position, 0);
+			JuegoManager.MoveCamera(Configuration.Historia_Position, 0);
 			
 			// Starts the opening story with the fixed values 1207 and 1220. The remaining
 			// arguments are empty, null or -1.

@@ -44,7 +44,7 @@ public class RandomMovement : MonoBehaviour
 
 	private void Update()
 	{
-		if (JuegoManager.Pantalla != JuegoManager.IntBatalla)
+		if (JuegoManager.Pantalla != Configuration.IntBatalla)
 		{
 			return;
 		}

@@ -14,14 +14,14 @@ public class RateBotones : MonoBehaviour {
 		//Comprueba si pulsa un boton u otro
 		if(transform.name == "Si")
 		{
-			if(JuegoManager.Samsung){
-				Application.OpenURL("samsungapps://ProductDetail/" + JuegoManager.appAndroidTHISAPP);
+			if(Configuration.Samsung){
+				Application.OpenURL("samsungapps://ProductDetail/" + Configuration.appAndroidTHISAPP);
 				
 			}else 
-			if(JuegoManager.Amazon){
-				Application.OpenURL("http://www.amazon.com/gp/mas/dl/android?p=" + JuegoManager.appAndroidTHISAPP);
+			if(Configuration.Amazon){
+				Application.OpenURL("http://www.amazon.com/gp/mas/dl/android?p=" + Configuration.appAndroidTHISAPP);
 			}else{
-				Application.OpenURL("market://details?id=" + JuegoManager.appAndroidTHISAPP);
+				Application.OpenURL("market://details?id=" + Configuration.appAndroidTHISAPP);
 			}
 			
 			// Saves the rated flag so the prompt is shown only once.

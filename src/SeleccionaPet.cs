@@ -11,7 +11,7 @@ public class SeleccionaPet : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown()
     {
-		Vector3 Vector = JuegoManager.Historia_Position;
+		Vector3 Vector = Configuration.Historia_Position;
             // Fixed depth z = 8 for the alert at the story screen position.
             Vector.z = 8f;
     	if(AlertaCV == null)

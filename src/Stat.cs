@@ -15,12 +15,15 @@ public class Stat
 
 	public int pos_attack;
 
+	public float multiplicadorCapture;
+
 	public Stat()
 	{
 	}
 
-	public Stat(int id, string namee, int damage, int pos_damage, int pos_cure, int pos_attack)
+	public Stat(int id, string namee, int damage, int pos_damage, int pos_cure, int pos_attack, float multiplicadorCapture = 1f)
 	{
+		this.multiplicadorCapture = multiplicadorCapture;
 		this.id = id;
 		this.namee = namee;
 		this.damage = damage;

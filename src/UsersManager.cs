@@ -537,7 +537,7 @@ public static string[] CargarCadenaEnemigoFinal(int IdZona){
 		// picks a pet.
 		PlayerPrefs.SetInt ("AdventuresOfTerapetsPrimeraVez", 1);
 		HistoriaManager.ParametrosHistoria ();
-		JuegoManager.MoveCamera (JuegoManager.Historia_Position,0);
+		JuegoManager.MoveCamera (Configuration.Historia_Position,0);
 		string[] CadenadelEne= CargarCadenaEnemigoFinal(1);
 		//now we do the HistoriaManager setHistoria for this mission
 		HistoriaManager.SetHistoria (1207, 1220, CadenadelEne, -1, string.Empty, null, -1, -1, -1, -1, -1);
@@ -610,7 +610,7 @@ public static string[] CargarCadenaEnemigoFinal(int IdZona){
 									Stmc++;
 									if (Stmc>200){
 										
-										JuegoManager.MoveCamera (JuegoManager.Menu_Position,5);
+										JuegoManager.MoveCamera (Configuration.Menu_Position,5);
 										Stmc = 0;
 										Stm = false;
 										
@@ -630,7 +630,7 @@ public static string[] CargarCadenaEnemigoFinal(int IdZona){
 	/// </summary>
 	public static void Savegamenewuser(int id_masc)
 	{
-		int level_nuevo = JuegoManager.level_in_start;
+		int level_nuevo = Configuration.level_in_start;
 		pet newpet = new pet ();
 		newpet=PetsManager.DameMascota (id_masc);
 		newpet.SetLevelAndExp(level_nuevo);
@@ -651,7 +651,7 @@ public static string[] CargarCadenaEnemigoFinal(int IdZona){
 		if(JuegoManager.DiamReinit!=-1){
 			Player.Fichas=JuegoManager.DiamReinit;
 		}else{
-			Player.Fichas = JuegoManager.FichasAlEmpezar;
+			Player.Fichas = Configuration.FichasAlEmpezar;
 		}
 		Player.SaveDataGamePrefs ();
 		//ESTO VA PAL MENU
@@ -685,6 +685,6 @@ public static string[] CargarCadenaEnemigoFinal(int IdZona){
 		IdiomaManager.loadIdioma();
 		
 		cargaPlayerGamePref();
-		JuegoManager.MoveCamera (JuegoManager.Menu_Position,5);
+		JuegoManager.MoveCamera (Configuration.Menu_Position,5);
 	}
 }

@@ -15,17 +15,17 @@ public class VolverMenu : MonoBehaviour {
 			// CanPush gates the menu and shop buttons; the other buttons act regardless of it.
 			if (CanPush) {
 				SoundsManager.PlaySound ("Fxmp3/TerapetsSongIntro");
-				JuegoManager.Pantalla = JuegoManager.IntMenu;
-				JuegoManager.MoveCamera (JuegoManager.Menu_Position, 5);
+				JuegoManager.Pantalla = Configuration.IntMenu;
+				JuegoManager.MoveCamera (Configuration.Menu_Position, 5);
 			}
 		} else if (this.transform.name == "IrAObtenerTeracoins") {
 			Alert.showAlertObtenerTeraCoins ();
 		} else if (this.transform.name == "IrAlTienda") {
 			if (CanPush) {
-				JuegoManager.Pantalla = JuegoManager.IntAventura;
+				JuegoManager.Pantalla = Configuration.IntAventura;
 			}
 		} else if (this.transform.name == "IrAlTienda2") {
-			JuegoManager.Pantalla = JuegoManager.IntBatalla;
+			JuegoManager.Pantalla = Configuration.IntBatalla;
 		} else if (this.transform.name == "IrAlCerrar") {
 			Application.Quit ();
 		} else if (this.transform.name == "IrAlMercado") {

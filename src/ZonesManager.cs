@@ -77,7 +77,7 @@ public class ZonesManager : MonoBehaviour
     static bool Mostrado = false;
     static bool MostradoFinalZona = false;
 
-    static float ZonesPositionX = JuegoManager.Zones_Position.x;
+    static float ZonesPositionX = Configuration.Zones_Position.x;
 
     /// <summary>
     /// Fills the zone table. Slot 0 is a plain Zona() with no data, and areas 1..30 are written in
@@ -561,6 +561,24 @@ public class ZonesManager : MonoBehaviour
         Zona z = getZonaWithID(IdZona);
         if (z.Needed <= aux) return true;
         else return false;
+    }
+
+    // Zonas is sorted by Needed, so the last visitable zone is the furthest one seen.
+    public static int MaximaZonaVisitada()
+    {
+        int Maxima = 0;
+        for (int i = 1; i < Zonas.Length; i++)
+        {
+            if (Zonas[i].Id != 0 && PuedoVisitar(Zonas[i].Id)) Maxima = Zonas[i].Id;
+        }
+        return Maxima;
+    }
+
+    // Same current map as DistanciaConZonaActual, as a zone Id.
+    public static int DameZonaActual()
+    {
+        if (AventuraManager.MapaId != 0) return GetIdZona(AventuraManager.MapaId);
+        return GetIdZona(PlayerPrefs.HasKey("Terapets2MapaActual") ? PlayerPrefs.GetInt("Terapets2MapaActual") : 1);
     }
 
     /// <summary>

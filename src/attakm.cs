@@ -14,7 +14,7 @@ public partial class attakm : MonoBehaviour {
 		Pantalla=JuegoManager.Pantalla;
 		Move=JuegoManager.Move;
 		
-		if(Pantalla==JuegoManager.IntSelectPet && Move==false)
+		if(Pantalla==Configuration.IntSelectPet && Move==false)
 		{
 			UsersManager.Update();
 		}
@@ -22,22 +22,22 @@ public partial class attakm : MonoBehaviour {
 		// Siempre
 		JuegoManager.Update();
 		
-		if(Pantalla==JuegoManager.IntAventura && Move==false)
+		if(Pantalla==Configuration.IntAventura && Move==false)
 		{
 			ZonesManager.Update();
 			
 		}
 		
-		else if(Pantalla==JuegoManager.IntEquip && Move==false)
+		else if(Pantalla==Configuration.IntEquip && Move==false)
 		{
 			EquipManager.Update();
 		}
 		
-		else if(Pantalla==JuegoManager.IntCaptura && Move==false)
+		else if(Pantalla==Configuration.IntCaptura && Move==false)
 		{
 			CaptureManager.Update();
 		}
-		else if(Pantalla==JuegoManager.IntBatalla)
+		else if(Pantalla==Configuration.IntBatalla)
 		{
 			BattleManager.Update();
 		}
@@ -255,7 +255,7 @@ public partial class attakm : MonoBehaviour {
 			if (CargarMapaAlFinalizar!=0) {
 				if(DesdeAventuraManager==true)
 				{
-					JuegoManager.Pantalla=JuegoManager.IntZonaAventura;
+					JuegoManager.Pantalla=Configuration.IntZonaAventura;
 					AventuraManager.TexturaZonas("Ultimo");
 					Alert.changeAlertDownload(IdiomaManager.GetText("DownloadTitulo2"),IdiomaManager.GetTextMulti("DownloadDescripcion2",20));
 					Alert.destroyAlertDownload(2f);														
@@ -265,7 +265,7 @@ public partial class attakm : MonoBehaviour {
 				{
 					
 					AventuraManager.PersonajePlayer.RepintamosMapaConNumero(CargarMapaAlFinalizar,Espuerta);
-					JuegoManager.Pantalla=JuegoManager.IntZonaAventura;
+					JuegoManager.Pantalla=Configuration.IntZonaAventura;
 					Alert.changeAlertDownload(IdiomaManager.GetText("DownloadTitulo2"),IdiomaManager.GetTextMulti("DownloadDescripcion2",20));	
 					Alert.destroyAlertDownload(2f);														
 				}

@@ -18,7 +18,7 @@ public class clickpet : MonoBehaviour
 	{
 		// Only works on the team screen while the camera is not moving and this camera is past x
 		// 139.
-		if (JuegoManager.Move || JuegoManager.Pantalla != JuegoManager.IntEquip || !(base.transform.position.x > 139f))
+		if (JuegoManager.Move || JuegoManager.Pantalla != Configuration.IntEquip || !(base.transform.position.x > 139f))
 		{
 			return;
 		}
@@ -74,8 +74,8 @@ public class clickpet : MonoBehaviour
 					EquipManager.infopet(posPet);
 					EquipManager.PetObj = posPet;
 					Button.ObjInUse = posPet;
-					JuegoManager.Pantalla = JuegoManager.IntBiblioteca;
-					JuegoManager.MoveCameraInmediate(JuegoManager.Biblioteca_Position);
+					JuegoManager.Pantalla = Configuration.IntBiblioteca;
+					JuegoManager.MoveCameraInmediate(Configuration.Biblioteca_Position);
 					SoundsManager.PlayEffect("beepz");
 					Biblioteca2Manager.IniciarPetSoloMio(posPet);
 				}

@@ -7,7 +7,7 @@ using UnityEngine;
 public class collision : MonoBehaviour {
  	
 	void OnCollisionStay(Collision collision){
-			if(JuegoManager.Pantalla == JuegoManager.IntEquip) { 
+			if(JuegoManager.Pantalla == Configuration.IntEquip) { 
 				// Any object whose name starts with "T" is also skipped; an empty name would throw
 				// here.
 				if(collision.gameObject.name == "Equipo" || collision.gameObject.name[0].ToString()== "T" || collision.gameObject.name == "FlechaUp(Clone)" || collision.gameObject.name == "FlechaDown(Clone)"|| collision.gameObject.name == "InfoPet1" || collision.gameObject.name == "InfoPet2" || collision.gameObject.name == "InfoPet3" || collision.gameObject.name == "InfoPet4" || collision.gameObject.name == "InfoPet5"|| collision.gameObject.name == "InfoPet6" || collision.gameObject.name == "PetFace"){
@@ -17,7 +17,7 @@ public class collision : MonoBehaviour {
 			}
 		}
 	void OnCollisionExit(Collision collision){
-		if(JuegoManager.Pantalla == JuegoManager.IntEquip) { 		
+		if(JuegoManager.Pantalla == Configuration.IntEquip) { 		
 			if(collision.gameObject.name == "Equipo" || collision.gameObject.name[0].ToString()== "T" || collision.gameObject.name == "InfoPet"|| collision.gameObject.name == "PetFace"){
 			}else{
 				// The exit list is shorter than the stay list, so leaving an arrow or a numbered

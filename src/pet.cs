@@ -1787,7 +1787,7 @@ public class pet
 				BattleManager.estado = "attacknow22Espera";
 			}
 
-			BattleManager.LastTime = JuegoManager.TiempoMaxMostrarAttackEffect;
+			BattleManager.LastTime = Configuration.TiempoMaxMostrarAttackEffect;
 			
 		}else{//Caso NO puede atacar
 			// When the creature can't attack, the "Espera2" states are used instead of "Espera".
@@ -2017,7 +2017,7 @@ public class pet
 				BattleManager.estado = "attacknow22Espera";
 			}
 
-			BattleManager.LastTime = JuegoManager.TiempoMaxMostrarAttackEffect;
+			BattleManager.LastTime = Configuration.TiempoMaxMostrarAttackEffect;
 			
 		}else{//Caso NO puede atacar
 			if (BattleManager.estado == "attacknow21"){
@@ -2868,7 +2868,7 @@ public class pet
 	
 	public void ShowEntradaEffect() {
 		//Animacion de Entrada
-		string animacion="Entrada "+UnityEngine.Random.Range(1, JuegoManager.NumeroAnimacionesEntrada+ 0);
+		string animacion="Entrada "+UnityEngine.Random.Range(1, Configuration.NumeroAnimacionesEntrada+ 0);
 		GameObject obj=null;
 		
 		int Invert=0;

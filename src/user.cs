@@ -8,9 +8,10 @@ public class User{
 	//Numero de pet máximo Array.
 	static int MaximoPets= 1000;	
 	public pet[] Pets = new pet[MaximoPets];
-	public Objeto[] Objetos = new Objeto[JuegoManager.CantidadMaximaObjectos];
+	public Objeto[] Objetos = new Objeto[Configuration.CantidadMaximaObjectos];
 	public int victorias;
 	public int combates;
+	public int VictoriasMultiJugador;
 	
 	public int currentpet;
 	public int currentpet2;
@@ -425,10 +426,10 @@ public class User{
 		{
 			float TiempoTranscurido=TiempoFinal-TiempoInicial;
 
-			if (TiempoTranscurido>JuegoManager.TiempoMinimoAfinidad) {
+			if (TiempoTranscurido>Configuration.TiempoMinimoAfinidad) {
 				// Example: elapsed = minimum + 3 at a rate of 2 per hour gives a loss of 6.
 				// Affinity is clamped at 0.
-				int cuanto =(int)Mathf.Round((TiempoTranscurido-JuegoManager.TiempoMinimoAfinidad) * JuegoManager.CuantoBajamosPorHoraAlSegundoDia);	
+				int cuanto =(int)Mathf.Round((TiempoTranscurido-Configuration.TiempoMinimoAfinidad) * Configuration.CuantoBajamosPorHoraAlSegundoDia);	
 				//Recorremos nuestro array de mascotas.
 				
 				for (int i=0;i<Pets.Length;i++){
@@ -756,6 +757,7 @@ public class User{
 	public void SaveDataGamePrefs() {	
 		PlayerPrefs.SetInt("victoriasTerapets",victorias);	
 		PlayerPrefs.SetInt("combatesTerapets",combates);	
+		PlayerPrefs.SetInt(Configuration.KeyUserVictoriasMultiJugador,VictoriasMultiJugador);
 		PlayerPrefs.SetInt("dineroTerapets",dinero);	
 		PlayerPrefs.SetInt("fichasTerapets",Fichas);
 		PlayerPrefs.SetString("MascotasTerapets",GenerateMascotasString());
@@ -912,6 +914,7 @@ public class User{
 	public bool LoadDataGamePrefs() {				
 		victorias=PlayerPrefs.GetInt("victoriasTerapets");	
 		combates=PlayerPrefs.GetInt("combatesTerapets");	
+		VictoriasMultiJugador=PlayerPrefs.GetInt(Configuration.KeyUserVictoriasMultiJugador);
 		dinero=PlayerPrefs.GetInt("dineroTerapets");	
 		Fichas=PlayerPrefs.GetInt("fichasTerapets");	
 		string cadena1=PlayerPrefs.GetString("MascotasTerapets");

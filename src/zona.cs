@@ -79,7 +79,7 @@ public class Zona: Behaviour {
 	public int getMinimoPets(){
 		// Integer division happens before Floor, so any remainder is already dropped. For example,
 		// 25 with a divisor of 10 gives 2.
-		return (int) Mathf.Floor(Needed/JuegoManager.Divisor_Victorias_Pets);
+		return (int) Mathf.Floor(Needed/Configuration.Divisor_Victorias_Pets);
 	}
 	
 	public int contar_pets()
@@ -218,9 +218,9 @@ public class Zona: Behaviour {
 			// choose a team size. The roll runs from 1 to 9999. In the middle bands, rolls under
 			// 7000 give the top size, under 9500 one less, and the rest two less, so about 70%,
 			// 25% and 5%.
-			if(this.Needed<ZonesManager.getZonaWithID(JuegoManager.Victorias2Pets).Needed){//1-2
+			if(this.Needed<ZonesManager.getZonaWithID(Configuration.Victorias2Pets).Needed){//1-2
 				ranS = 1;	
-			} else if(this.Needed >= ZonesManager.getZonaWithID(JuegoManager.Victorias2Pets).Needed && this.Needed<ZonesManager.getZonaWithID(JuegoManager.Victorias3Pets).Needed){//2-3
+			} else if(this.Needed >= ZonesManager.getZonaWithID(Configuration.Victorias2Pets).Needed && this.Needed<ZonesManager.getZonaWithID(Configuration.Victorias3Pets).Needed){//2-3
 				ran = UnityEngine.Random.Range(1,10000);
 				if(ran<7500){
 					ranS = 2;
@@ -228,7 +228,7 @@ public class Zona: Behaviour {
 					ranS = 1;	
 				}
 				
-			} else if(this.Needed >= ZonesManager.getZonaWithID(JuegoManager.Victorias3Pets).Needed && this.Needed<ZonesManager.getZonaWithID(JuegoManager.Victorias4Pets).Needed){//3-4
+			} else if(this.Needed >= ZonesManager.getZonaWithID(Configuration.Victorias3Pets).Needed && this.Needed<ZonesManager.getZonaWithID(Configuration.Victorias4Pets).Needed){//3-4
 				ran = UnityEngine.Random.Range(1,10000);
 				if(ran<7000){
 					ranS = 3;
@@ -239,7 +239,7 @@ public class Zona: Behaviour {
 				}
 				
 				
-			} else if(this.Needed >= ZonesManager.getZonaWithID(JuegoManager.Victorias4Pets).Needed && this.Needed<ZonesManager.getZonaWithID(JuegoManager.Victorias5Pets).Needed){//4-5
+			} else if(this.Needed >= ZonesManager.getZonaWithID(Configuration.Victorias4Pets).Needed && this.Needed<ZonesManager.getZonaWithID(Configuration.Victorias5Pets).Needed){//4-5
 				ran = UnityEngine.Random.Range(1,10000);
 				if(ran<7000){
 					ranS = 4;
@@ -249,7 +249,7 @@ public class Zona: Behaviour {
 					ranS = 2;	
 				}
 			
-			} else if(this.Needed >= ZonesManager.getZonaWithID(JuegoManager.Victorias5Pets).Needed && this.Needed<ZonesManager.getZonaWithID(JuegoManager.Victorias6Pets).Needed){//5-6
+			} else if(this.Needed >= ZonesManager.getZonaWithID(Configuration.Victorias5Pets).Needed && this.Needed<ZonesManager.getZonaWithID(Configuration.Victorias6Pets).Needed){//5-6
 				ran = UnityEngine.Random.Range(1,10000);
 				if(ran<7000){
 					ranS = 5;
@@ -259,7 +259,7 @@ public class Zona: Behaviour {
 					ranS = 3;	
 				}
 			
-			}else if(this.Needed >= ZonesManager.getZonaWithID(JuegoManager.Victorias6Pets).Needed && this.Needed<ZonesManager.getZonaWithID(JuegoManager.Victorias5o6Pets).Needed){//6
+			}else if(this.Needed >= ZonesManager.getZonaWithID(Configuration.Victorias6Pets).Needed && this.Needed<ZonesManager.getZonaWithID(Configuration.Victorias5o6Pets).Needed){//6
 				ran = UnityEngine.Random.Range(1,10000);
 				if(ran<7000){
 					ranS = 6;
@@ -268,7 +268,7 @@ public class Zona: Behaviour {
 				} else {
 					ranS = 4;	
 				}
-			}else if(this.Needed >= ZonesManager.getZonaWithID(JuegoManager.Victorias5o6Pets).Needed && this.Needed<ZonesManager.getZonaWithID(JuegoManager.Victorias6o6Pets).Needed){//6
+			}else if(this.Needed >= ZonesManager.getZonaWithID(Configuration.Victorias5o6Pets).Needed && this.Needed<ZonesManager.getZonaWithID(Configuration.Victorias6o6Pets).Needed){//6
 				// This band splits evenly: about half the rolls give 6 pets, the rest 5.
 				ran = UnityEngine.Random.Range(1,10000);
 				if(ran<5000){
@@ -276,7 +276,7 @@ public class Zona: Behaviour {
 				} else {
 					ranS = 5;	
 				}
-			}else if(this.Needed >= ZonesManager.getZonaWithID(JuegoManager.Victorias6o6Pets).Needed){//6
+			}else if(this.Needed >= ZonesManager.getZonaWithID(Configuration.Victorias6o6Pets).Needed){//6
 				ranS = 6;	
 			}
 			
@@ -467,7 +467,7 @@ public class Zona: Behaviour {
 			int NumRndPShine = UnityEngine.Random.Range (0, 100000);
 			// The roll runs from 0 to 99999, and the setting is multiplied by 1000. So a setting
 			// of 5 gives 5000 of 100000 rolls, which is a 5% chance of rare colouring.
-			if(NumRndPShine < JuegoManager.PorcenatjeDePetsRarosExplore*1000){
+			if(NumRndPShine < Configuration.PorcenatjeDePetsRarosExplore*1000){
 				thisPet.DameUnColor();
 			}								
 			//Fin de PetsHine
@@ -484,7 +484,7 @@ public class Zona: Behaviour {
 			// PetShine //
 			int randonNumber = UnityEngine.Random.Range (Level_min, Level_max);
 			int NumRndPShine = UnityEngine.Random.Range (0, 100000);
-			if(NumRndPShine < JuegoManager.PorcenatjeDePetsRarosFight*1000){
+			if(NumRndPShine < Configuration.PorcenatjeDePetsRarosFight*1000){
 				thisPet.DameUnColor();
 			}								
 			//Fin de PetsHine

@@ -1,0 +1,5 @@
+/// <summary>
+/// A Facebook friend; BattleManager.CargaFotosFacebook only names the type.
+/// </summary>
+public class FacebookPlayer {
+}
