@@ -7,43 +7,53 @@ using System.Globalization;
 using System.Threading;
 using UnityEngine;
 
-static class Program
+public static class Program
 {
 	const int FramesPerCommand = 10;
 
 	static int Main()
 	{
-		Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
-		new GameObject("Main").AddComponent<global::Main>();
-		Engine.Frames(FramesPerCommand);
+		Start();
 		string line;
-		bool quit = false;
-		while (!quit && !Engine.QuitRequested && (line = Console.ReadLine()) != null)
-		{
-			string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-			if (w.Length == 0 || w[0].StartsWith("#")) continue;
-			Console.WriteLine("> " + line.Trim());
-			switch (w[0])
-			{
-				case "click": if (w.Length >= 3) Engine.Click(Prepare(w)); break;
-				case "hold": if (w.Length >= 4) Engine.Hold(Prepare(w, 3), int.Parse(w[3])); break;
-				case "event": if (w.Length >= 3) GameObject.Find(w[1]).SendMessage(w[2]); break;
-				case "frames": Engine.Frames(w.Length > 1 ? int.Parse(w[1]) : 1); continue;
-				case "quit": quit = true; continue;
-				default: Console.WriteLine("unknown command: " + w[0]); continue;
-			}
-			Engine.Frames(FramesPerCommand);
-		}
+		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null && Command(line)) { }
 		Engine.Quit();
 		return 0;
 	}
 
+	// What Unity does when the scene opens: the object carrying Main comes to life and frames begin.
+	public static void Start()
+	{
+		Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
+		new GameObject("Main").AddComponent<global::Main>();
+		Engine.Frames(FramesPerCommand);
+	}
+
+	// One command of the player; false once it is "quit".
+	public static bool Command(string line)
+	{
+		string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+		if (w.Length == 0 || w[0].StartsWith("#")) return true;
+		Console.WriteLine("> " + line.Trim());
+		switch (w[0])
+		{
+			case "click": Engine.Click(Prepare(w, 3)); break;
+			case "hold": Engine.Hold(Prepare(w, 4), int.Parse(w[3])); break;
+			case "event": GameObject.Find(w[1]).SendMessage(w[2]); break;
+			case "frames": Engine.Frames(w.Length > 1 ? int.Parse(w[1]) : 1); return true;
+			case "quit": return false;
+			default: Console.WriteLine("unknown command: " + w[0]); return true;
+		}
+		Engine.Frames(FramesPerCommand);
+		return true;
+	}
+
 	// Finds the tapped object and gives it the script, tag and inspector values the scene would give it.
-	static GameObject Prepare(string[] w, int from = 3)
+	static GameObject Prepare(string[] w, int from)
 	{
 		GameObject go = GameObject.Find(w[1]);
 		Component script = go.GetComponent(w[2]) ?? go.AddComponent(w[2]);
+		Engine.Frame(); // its Start runs first, as in the scene, then the inspector values stand
 		for (int i = from; i < w.Length; i++)
 		{
 			int eq = w[i].IndexOf('=');

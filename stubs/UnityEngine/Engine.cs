@@ -12,7 +12,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();         // the scene
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>(); // scripts in the scene
         internal static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
-        internal static readonly Dictionary<string, GameObject> detached = new Dictionary<string, GameObject>();
+        internal static readonly Dictionary<string, GameObject> found = new Dictionary<string, GameObject>(); // Find's placeholders by path
         static readonly Dictionary<string, Type> typesByName = new Dictionary<string, Type>();
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
         static int frame;
@@ -34,7 +34,7 @@ namespace UnityEngine
             objects.Clear();
             behaviours.Clear();
             pendingDestroy.Clear();
-            detached.Clear();
+            found.Clear();
             coroutines.Clear();
             Exceptions.Clear();
             Resources.loaded.Clear();

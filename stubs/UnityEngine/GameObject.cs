@@ -129,12 +129,16 @@ namespace UnityEngine
             string[] seg = name.Trim('/').Split('/');
             GameObject g = Search(seg, rooted, false) ?? Search(seg, rooted, true);
             if (!(g is null)) return g;
-            if (Engine.detached.TryGetValue(name, out g) && !g.destroyed) return g;
-            if (seg.Length == 1) return Placeholder(seg[0], null);
-            GameObject first = Search(new[] { seg[0] }, rooted, false) ?? Search(new[] { seg[0] }, rooted, true)
-                ?? Placeholder(seg[0], null);
-            g = first.tr.Find(string.Join("/", seg, 1, seg.Length - 1)).gameObject;
-            if (!g.blank) Engine.detached[name] = g = Placeholder(seg[seg.Length - 1], null); // the real one is inactive
+            if (Engine.found.TryGetValue(name, out g) && !g.destroyed) return g;   // the placeholder given before
+            if (seg.Length == 1) g = Placeholder(seg[0], null);
+            else
+            {
+                GameObject first = Search(new[] { seg[0] }, rooted, false) ?? Search(new[] { seg[0] }, rooted, true)
+                    ?? Placeholder(seg[0], null);
+                g = first.tr.Find(string.Join("/", seg, 1, seg.Length - 1)).gameObject;
+                if (!g.blank) g = Placeholder(seg[seg.Length - 1], null);   // the script's own one is inactive
+            }
+            Engine.found[name] = g;
             return g;
         }
 

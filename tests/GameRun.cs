@@ -1,0 +1,84 @@
+// Plays the game as the host does (host/Program.cs: Main on an object, frames, the README's commands), each test in an
+// assembly load context of its own, so that the game's static state starts afresh as in a new run of the program.
+// The save is a PlayerPrefs file of the test run's own; the server stand-in answers as the game's HTTP proxy.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Runtime.Loader;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class GameRun
+{
+	static readonly string Bin = AppContext.BaseDirectory;
+	static readonly string Prefs = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId + ".prefs");
+	static readonly string[] Fresh = { "UnityEngine", "Plugins", "Assembly-CSharp", "Host", "Tests" };
+
+	static readonly Lazy<bool> Services = new Lazy<bool>(() =>
+	{
+		int port = 20000 + Environment.ProcessId % 20000;
+		string root = Bin;
+		while (!File.Exists(Path.Combine(root, "Game.sln"))) root = Path.GetDirectoryName(root);
+		string dll = Path.Combine(root, "stubs", "Server", "bin", "Debug", "net10.0", "Server.dll");
+		var server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port) { RedirectStandardOutput = true, UseShellExecute = false });
+		server.StandardOutput.ReadLine();
+		AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { server.Kill(); } catch (Exception) { } };
+		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Prefs);
+		Environment.SetEnvironmentVariable("UNITY_RANDOM_SEED", "7");
+		return true;
+	});
+
+	sealed class Context : AssemblyLoadContext
+	{
+		public Context() : base(true) { }
+		protected override Assembly Load(AssemblyName name)
+		{
+			return Array.IndexOf(Fresh, name.Name) < 0 ? null : LoadFromAssemblyPath(Path.Combine(Bin, name.Name + ".dll"));
+		}
+	}
+
+	// Runs the static method `body` of type t as a new run of the program; what it asserts fails the test.
+	public static void Run(Type t, string body)
+	{
+		_ = Services.Value;
+		var context = new Context();
+		try
+		{
+			Type fresh = context.LoadFromAssemblyName(t.Assembly.GetName()).GetType(t.FullName);
+			fresh.GetMethod(body, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
+		}
+		catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+		finally { context.Unload(); }
+	}
+
+	// An empty save (a new player); the test seeds it with PlayerPrefs.Set* before Start.
+	public static void NewSave()
+	{
+		File.Delete(Prefs);
+		PlayerPrefs.Reload();
+	}
+
+	// The program starts: the save is written as seeded, Main comes to life and the first frames run.
+	public static void Start()
+	{
+		PlayerPrefs.Save();
+		Program.Start();
+	}
+
+	// The player's commands, as typed to the host.
+	public static void Play(params string[] commands)
+	{
+		foreach (string c in commands) Program.Command(c);
+	}
+
+	// The text a scene object shows.
+	public static string Text(string path)
+	{
+		return GameObject.Find(path).GetComponent<TextMesh>().text;
+	}
+}
