@@ -102,6 +102,7 @@ public class JuegoManager : MonoBehaviour
 		CrearObjeto<AListenersTodos>("AListenersTodos");			// compras Google, puntos Tapjoy, popups del servidor
 		CrearObjeto<SamsungIAPListener>("SamsungIAPListener");
 		CrearObjeto<HistoriaManager>("Historia1");					// su Update avanza la historia
+		CrearObjeto<ObjetoNulo>("ObjetoNulo");						// su Start vuelve a leer los catalogos
 		if (GameObject.Find("Herb") == null) {
 			// MovHierb.Start guarda este objeto en MovHierb.Herb; Character le pone material y malla.
 			GameObject Herb = new GameObject("Herb");
