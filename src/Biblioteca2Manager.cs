@@ -371,10 +371,8 @@ public class Biblioteca2Manager : MonoBehaviour
 
         for(int i=1;i<=Slots;i++){
             
-            // This index is 1-based and the test is Numero<NumAtaques, so page 1 shows
-            // attackstotales[1..5]. Entry 0 is never shown, and the last page only fills while
-            // Numero stays below the count.
-            int Numero=((PaginaAtaques-1)*Slots)+i;
+            // attackstotales is packed from index 0, so page 1 shows attackstotales[0..4].
+            int Numero=((PaginaAtaques-1)*Slots)+i-1;
 
             // Attack names stay hidden as "--" until the creature has been seen. The type icon and
             // the level are always shown.
@@ -637,9 +635,8 @@ public class Biblioteca2Manager : MonoBehaviour
         Objeto[] Objetos=ObjectsManager.DameObjetos(Categoria,Caracter1);
         for(int i=1;i<=Slots;i++){
             
-            // This index is 1-based and the test is < Numero, so page 1 reads Objetos[1..10].
-            // Element 0 of DameObjetos is never shown.
-            int CualObjeto=((Pagina-1)*Slots)+i;
+            // DameObjetos packs its matches from index 0, so page 1 reads Objetos[0..9].
+            int CualObjeto=((Pagina-1)*Slots)+i-1;
             if(CualObjeto<Numero){
                 
                 string Descri="";

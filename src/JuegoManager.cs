@@ -103,6 +103,12 @@ public class JuegoManager : MonoBehaviour
 		CrearObjeto<SamsungIAPListener>("SamsungIAPListener");
 		CrearObjeto<HistoriaManager>("Historia1");					// su Update avanza la historia
 		CrearObjeto<ObjetoNulo>("ObjetoNulo");						// su Start vuelve a leer los catalogos
+		camara1.AddComponent<clickpet>();							// la camara: arrastre de pets y TinfoSave/TinfoCancel del equipo
+		if (GameObject.Find("Equipo") == null) {
+			// Sin escena: la pantalla de equipo esta donde EquipManager pinta sus pets (x 134 a 147), y clickpet
+			// solo actua con la camara pasada x 139.
+			Configuration.Equipo_Position = new Vector3(140.6f, 0f, 0f);
+		}
 		if (GameObject.Find("Herb") == null) {
 			// MovHierb.Start guarda este objeto en MovHierb.Herb; Character le pone material y malla.
 			GameObject Herb = new GameObject("Herb");
@@ -252,11 +258,11 @@ public class JuegoManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Corta el texto a longitud caracteres.
+	/// Corta el texto a longitud caracteres (BiblioManager.PetInfoIndividual tambien pasa huecos sin texto).
 	/// </summary>
 	public static string LimitarTexto(string texto, int longitud)
 	{
-		if (texto.Length > longitud) {
+		if (texto != null && texto.Length > longitud) {
 			return texto.Substring(0, longitud);
 		}
 		return texto;
