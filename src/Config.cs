@@ -62,6 +62,7 @@ public class Config : MonoBehaviour {
                 }
                 else {
                     JuegoManager.MoveCamera(Configuration.Menu_Position,5);
+                    JuegoManager.Pantalla = Configuration.IntMenu;
                 }
                 #endregion
                 // The flag is cleared before the settings object is destroyed, so the save runs
@@ -116,6 +117,7 @@ public class Config : MonoBehaviour {
                 }
                 else {
                     JuegoManager.MoveCamera(Configuration.Menu_Position,5);
+                    JuegoManager.Pantalla = Configuration.IntMenu;
                 }
                 #endregion
 

@@ -143,6 +143,12 @@ public class JuegoManager : MonoBehaviour
 		}
 		Jugadores = new Jugador();
 		Jugadores.CargarPersonajeMemoriaOaleatorio();
+		// El tutorial (DTutorial/DialogoTutorial) empieza, como tras reiniciar, mientras no se haya leido entero
+		// (BotonesTutorial.FinalTutorial guarda TutorialLeido).
+		BotonesTutorial Tutorial = GameObject.Find("DTutorial").transform.Find("DialogoTutorial").GetComponent<BotonesTutorial>();
+		if (!PlayerPrefs.HasKey("TutorialLeido")) {
+			Tutorial.EmpezarNuevoJuego();
+		}
 		UsersManager.UserExist();
 		if (Nueva) {
 			Pantalla = Configuration.IntHistoria;

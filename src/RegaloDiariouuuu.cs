@@ -119,7 +119,7 @@ public class RegaloDiarioManager : MonoBehaviour {
 			CantidadRegaloDiario=1;
             GuardaDatos();
             return CantidadRegaloDiario;
-		}else if(DameTiempoRegaloDiario()>=Configuration.NumeroHorasSiguienteRegalo*60*60 && DameTiempoRegaloDiario()>=Configuration.NumeroHorasFalloSiguienteRegalo*60*60){
+		}else if(DameTiempoRegaloDiario()>=Configuration.NumeroHorasSiguienteRegalo*60*60 && DameTiempoRegaloDiario()<Configuration.NumeroHorasFalloSiguienteRegalo*60*60){
 			Debug.Log("REGALO DIARIO HACE "+DameTiempoRegaloDiario());
 			CantidadRegaloDiario++;
             GuardaDatos();
