@@ -268,6 +268,8 @@ public partial class Alert : MonoBehaviour
     public static void RellenarAlertAfterBatallaLose(bool Win)
     {
         Debug.Log("RellenarAlertAfterBatallaLose");
+        // A lost battle is the occasion of the interstitial (NombreLocationChartBoost "BatallaPerdida").
+        AnunciosManager.MostrarAnuncio(Configuration.VersionVip, Estadisticas.NumeroVecesComprado, Configuration.NombreLocationChartBoost);
         PuedoPulsarBotonAlertasNuevas = false;
         Vector3 Pet1 = new Vector3(-69.21466f, -6.839242f, -58.26987f);
         Vector3 Pet2 = new Vector3(-90.72205f, -6.839187f, -58.26987f);

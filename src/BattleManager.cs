@@ -1050,6 +1050,19 @@ public class BattleManager
 			UnityEngine.Debug.Log("YOU LOSE");
 				}
 
+		// The win counts for the cups (MinimoCopasMultijugador) and, in the event's cup, for its
+		// streak of wins in a row (EventosManager), which a loss restarts.
+		if (Heganado) {
+			UsersManager.Player.VictoriasMultiJugador++;
+		}
+		if (MultiPlayerManager.UltimoIdLevel != null && MultiPlayerManager.UltimoIdLevel.SoloEvento) {
+			EventosManager.VictoriasActuales = Heganado ? EventosManager.VictoriasActuales + 1 : 0;
+			EventosManager.SavePrefs();
+			if (Heganado) {
+				EventosManager.CompruebaRegalo();
+			}
+		}
+
 		UsersManager.guardaPlayerGamePref();
 
 		if (Heganado) {
@@ -1070,7 +1083,7 @@ public class BattleManager
         }
         string tipoRecibido = cortar[0];
         string donderecibido = cortar[1];
-        string DondeEstoy=string.Empty;
+        string DondeEstoy=usuario.identificador_mutiplayer;
 
         if (donderecibido != DondeEstoy)
         {
@@ -1338,8 +1351,12 @@ public class BattleManager
     public static void SendMessageMultiplayer(string theStr)
     {
 		UnityEngine.Debug.Log("SendMessageMultiplayer"+theStr);
+#if UNITY_ANDROID
+        MultiPlayerManager.EnviarMensaje(theStr);
+#else
         byte[] b = System.Text.Encoding.UTF8.GetBytes(theStr);
         GameCenterMultiplayerBinding.sendRawMessageToAllPeers("GCTestObject", "receivedRawBytes", b, true);
+#endif
     }
 
     public static void EnvioInformacionMultiPlayer()
@@ -1356,6 +1373,8 @@ public class BattleManager
 
 		JuegoManager.Pantalla=Configuration.IntBatalla;
 		UnityEngine.Debug.Log("PostIniciaBatallaMultijugador");		
+		// The match goes ahead: the entry chosen in PrePagarMulTiPlayer is charged now.
+		MultiPlayerManager.PagarMulTiPlayer(MultiPlayerManager.UltimoIdLevel, MultiPlayerManager.UltimoPagoConQue);
 		for (int i = 0; i < Player2.Pets.Length; i++) {
 			if (Player2.Pets [i].id_pet != 0) {
 							Player2.Pets [i].stat = 0;

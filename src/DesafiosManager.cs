@@ -30,11 +30,11 @@ public class DesafiosManager : MonoBehaviour
 	public static void LoadDesafios()
 	{
 		LoadDesafiosManager();
-		// Slots 1 to Count are replaced with empty challenges whose Id is 0, so the checks below
-		// never match them. More than 99 entries would overflow the array.
-		for (int i = 1; i <= ArrayArchievement.Count; i++)
+		// Slots 1 to NumeroDesafios take the game's table (ConfigurationDesafios, filled by
+		// Configuration.Inicializar). More than 99 entries would overflow the array.
+		for (int i = 1; i <= Configuration.NumeroDesafios; i++)
 		{
-			Desafio desafio = new Desafio();
+			Desafio desafio = Configuration.Desafios[i];
 			Desafios[i] = desafio;
 		}
 	}

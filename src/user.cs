@@ -708,8 +708,13 @@ public class User{
 		return res;
 	}
 	
+	/// <summary>
+	/// The player's part of "SoyTuEnemigo", as BattleManager.LoadDataNormal reads it into Player2:
+	/// victorias,combates,dinero,Fichas,pets,look,name.
+	/// </summary>
 	public string GenerateUsuarioStringMultiplayer() {
 		string res = string.Empty;						
+		res+=victorias+","+combates+","+dinero+","+Fichas+","+getnumberDistincPets()+","+PersonajesManager.CargarPersonaje()+","+Nombre;
 		return res;
 	}
 	
