@@ -41,7 +41,7 @@ public static class Program
 			case "hold": Engine.Hold(Prepare(w, 4), int.Parse(w[3])); break;
 			case "event": GameObject.Find(w[1]).SendMessage(w[2]); break;
 			case "frames": Engine.Frames(w.Length > 1 ? int.Parse(w[1]) : 1); return true;
-			case "type": ConfigBot.keyboard.text = line.Trim().Substring(4).Trim(); break; // the open on-screen keyboard
+			case "type": iPhoneKeyboard.current.text = line.Trim().Substring(4).Trim(); break; // the open on-screen keyboard
 			case "quit": return false;
 			default: Console.WriteLine("unknown command: " + w[0]); return true;
 		}
