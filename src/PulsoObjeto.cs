@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Shop item; opens the buy alert. Only "Equipar" items pass their description along.
+/// Shop item; opens the buy alert. Only "Equipar" items pass their description along; a category
+/// tile (Tipo "Apartado") opens its category instead.
 /// </summary>
 public class PulsoObjeto : MonoBehaviour
 {
@@ -12,7 +13,11 @@ public class PulsoObjeto : MonoBehaviour
 	public string Tipo = string.Empty;
 
 	void OnMouseDown(){				
-		if(Tipo=="Equipar"){
+		if(Tipo=="Apartado"){
+			// A category tile (ShopManagerView.PintarApartadosTienda) carries the category's Id.
+			ShopManager.PintarTienda(ShopManager.DameApartadoConId(IdObjeto),"Random",false);
+		}
+		else if(Tipo=="Equipar"){
 			// Any Valor other than 1 or 2 does nothing.
 			if(Valor==1){
 				Alert.showAlertComprarTienda(IdiomaManager.GetText("Comprar"),Precio,IdObjeto,Tipo,Valor,Descripcion);	

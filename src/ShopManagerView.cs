@@ -36,13 +36,18 @@ public class ShopManagerView : MonoBehaviour {
 			}
 
 		    // Fichas is a string parsed each time; a positive value shows that price with the
-		    // green button, otherwise FichasDePago with the yellow one.
+		    // green button, otherwise FichasDePago with the yellow one. The buy button gets the same
+		    // price and currency (Valor 2 coins, 1 diamonds) for its dialog, as in TiendaManager.
 		    if(int.Parse (tobjeto.Fichas)>0){
 				ScrollObjeto.transform.Find("Precio").GetComponent<TextMesh>().text=tobjeto.Fichas.ToString();
                 ScrollObjeto.transform.Find("Comprar").GetComponent<SpriteRenderer>().sprite = Temp;
+				ScrollObjeto.transform.Find("Comprar").GetComponent<PulsoObjeto>().Precio=tobjeto.Fichas;
+				ScrollObjeto.transform.Find("Comprar").GetComponent<PulsoObjeto>().Valor=2;
 			}else{
 				ScrollObjeto.transform.Find("Precio").GetComponent<TextMesh>().text=tobjeto.FichasDePago.ToString();
                 ScrollObjeto.transform.Find("Comprar").GetComponent<SpriteRenderer>().sprite = Temp2;
+				ScrollObjeto.transform.Find("Comprar").GetComponent<PulsoObjeto>().Precio=tobjeto.FichasDePago.ToString();
+				ScrollObjeto.transform.Find("Comprar").GetComponent<PulsoObjeto>().Valor=1;
 			}
 			
 			ScrollObjeto.transform.Find("ImgObjeto").renderer.material.mainTexture= (Texture2D)Resources.Load("Objetos/"+tobjeto.Id);
