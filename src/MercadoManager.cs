@@ -93,6 +93,11 @@ public class MercadoManager : MonoBehaviour {
 			UsersManager.Player.dinero-=ListadoPets [IdP].Precio;
 			Reposicionar();
 		}
+		// Reposicionar numbers the rows left in order, so the offers close up the same way.
+		for(int i=IdP;i<ListadoPets.Length-1;i++)
+		{
+			ListadoPets[i]=ListadoPets[i+1];
+		}
 		Dinero.GetComponent<TextMesh> ().text=string.Empty+UsersManager.Player.Fichas;
 		Fichas.GetComponent<TextMesh>().text=string.Empty+UsersManager.Player.dinero;
 		UsersManager.Player.SaveDataGamePrefs ();
@@ -103,6 +108,11 @@ public class MercadoManager : MonoBehaviour {
 		Dinero.GetComponent<TextMesh> ().text=string.Empty+UsersManager.Player.Fichas;
 		Fichas.GetComponent<TextMesh>().text=string.Empty+UsersManager.Player.dinero;
 		UsersManager.Player.RemovePet(IdP);
+		// RemovePet closes up the pets and Reposicionar1 the rows: their prices close up the same way.
+		for(int i=IdP;i<misPets.Length-1;i++)
+		{
+			misPets[i]=misPets[i+1];
+		}
 		UsersManager.Player.SaveDataGamePrefs ();
 		Reposicionar1();
 	}
@@ -147,7 +157,7 @@ public class MercadoManager : MonoBehaviour {
 		int cont=0;
 		foreach(Transform t in f.transform)
 		{
-			t.name="Pet#"+cont+"#"+TMP;
+			t.name="Pet#"+cont+t.name.Substring(t.name.LastIndexOf("#"));	// each row keeps its currency
 			cont++;
 		}
 		Cantidad=cont;
@@ -199,6 +209,11 @@ public class MercadoManager : MonoBehaviour {
 			TMPL=f.transform.Find("Obj"+i);
 			if(TMPL!=null)
 			{
+				if(SumId!=0)
+				{
+					// The row above ran out and RestarObject closed up the objects: one place less.
+					TMPL.Find("Id").GetComponent<TextMesh>().text=string.Empty+(int.Parse(TMPL.Find("Id").GetComponent<TextMesh>().text)-1);
+				}
 				if((TMPL.transform.GetComponent("Pastilla") as Pastilla).Mueve){
 					Vector3 ZZT=(TMPL.transform.GetComponent("Pastilla") as Pastilla).targetPosition;
 					(TMPL.transform.GetComponent("Pastilla") as Pastilla).targetPosition=new Vector3(ZZT.x,ZZT.y+SumId,ZZT.z);
