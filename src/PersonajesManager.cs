@@ -563,6 +563,8 @@ public class PersonajesManager : MonoBehaviour
 	{
 		GameObject customize = (GameObject) Instantiate(Resources.Load("Prefabs/Escenas/Customize/Customize"), Pos, Quaternion.Euler(0,0,0));
 		customize.transform.name = "Customize";	
+		// The screen's CrearPersonaje: its Start builds the character being edited ("PersonajeC").
+		customize.AddComponent<CrearPersonaje>();
 		
 		DineroD = customize.transform.Find ("TusMonedas/DiamantesMercado").gameObject;
 		FichasD = customize.transform.Find ("TusMonedas/TeracoinsMercado").gameObject;
