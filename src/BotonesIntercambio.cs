@@ -47,7 +47,8 @@ public class BotonesIntercambio : MonoBehaviour
 				{
 				if(UsersManager.Player.TieneObjeto(int.Parse(Mision[1])))
 					{
-						UsersManager.Player.RestarObject(int.Parse(Mision[1]));
+						// RestarObject takes the slot in the bag, not the object id.
+						UsersManager.Player.RestarObject(UsersManager.Player.TieneObjetoDameID(int.Parse(Mision[1])));
 					}
 				}
 

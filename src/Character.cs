@@ -903,7 +903,7 @@ public class Character : MonoBehaviour
             if (CeldaActual.CaracteristicasObjeto != -1 && CeldaActual.CaracteristicasObjeto != 0)
             {
                 Objeto ObjetoAdquirido = ObjectsManager.GetObject(CeldaActual.CaracteristicasObjeto);
-                if (ObjetoAdquirido.Categoria == "Teracoins")
+                if (ObjetoAdquirido.Categoria == "TeraCoins")
                 {
                     UsersManager.Player.dinero += (int.Parse(ObjetoAdquirido.Caracter1));
                     JuegoManager.ActualizarHud();

@@ -102,7 +102,8 @@ public class ZonesManager : MonoBehaviour
         Zonas[1].Pets[3] = new PetsZona(4, 76, 1, 1, 18, 6, 100, 0, 0, 0);
         Zonas[1].Pets[4] = new PetsZona(5, 89, 1, 1, 0, 24, 50, 1, 0, 0);
 
-        Zonas[2] = new Zona(2, "Volcanic Badlands", 2, 0, 13, 32);
+        // Maps 13-16 already fall in zone 1 (GetIdZona takes the first range), so zone 2 starts at 17.
+        Zonas[2] = new Zona(2, "Volcanic Badlands", 2, 0, 17, 32);
         Zonas[2].ObjetosZona = "23,42,43,52,69,71,89,90,100,101,111,125";
 
         Zonas[2].Pets[0] = new PetsZona(1, 65, 3, 5, 0, 24, 100, 0, 0, 0);
