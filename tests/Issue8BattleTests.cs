@@ -1,0 +1,246 @@
+// Issue 8, battles (J5-J11): from the start through the host's commands - the joystick on the map, taps on the
+// battle's buttons and panels, and the animation events the missing clips would fire.
+using UnityEngine;
+using Xunit;
+
+public class Issue8BattleTests
+{
+	// Saved teams: id,level,name,PS,AT,DF,VE,AT_EXP,DF_EXP,exp,6 genes,TOTAL_PS,victorias,combates,sex,object,attacks,affinity,colour
+	const string Strong = "17,20,Flamy,200,90,90,90,90,90,0,1,1,1,1,1,1,200,0,0,0,-1,1@2,0,-1";
+	const string Tough = "17,5,Flamy,60,12,30,11,11,30,0,1,1,1,1,1,1,60,0,0,0,-1,1@270,0,-1";
+	const string Weak = "17,1,Flamy,1,1,1,1,1,1,0,1,1,1,1,1,1,11,0,0,0,-1,1,0,-1";
+
+	static void Start(string pets, string objects = null)
+	{
+		GameRun.NewSave();
+		PlayerPrefs.SetString(Configuration.KeyUserPets, pets);
+		if (objects != null) PlayerPrefs.SetString(Configuration.KeyUserObjetos, objects);
+		GameRun.Start();
+		GameRun.Play("frames 30", "click JugarAventura BotonesMenu", "frames 5");
+	}
+
+	// One cell a press on the map's joystick: 0 up, 1 right, 2 down, 3 left. The new game starts at 7,7 on map 1.
+	static void Walk(int direction, int cells)
+	{
+		for (int i = 0; i < cells; i++) GameRun.Play("hold BotonJoystick" + direction + " BoxCollider 2", "frames 5");
+	}
+
+	// To the grass of map 1 (x 2-4, y 2-4), then back and forth on it until a wild pet comes out.
+	static void WildBattle()
+	{
+		Walk(0, 3);
+		Walk(3, 3);
+		for (int i = 0; i < 30 && JuegoManager.Pantalla != Configuration.IntBatalla; i++) Walk(i % 2 == 0 ? 3 : 1, 1);
+	}
+
+	// The intro panel: a clip makes it tappable, the tap plays its exit, whose clip moves to the battle.
+	static void Intro(string shown, string exit)
+	{
+		GameRun.Play("click AlertComienzaPartidoNew/" + shown + " AnimacionVacia", "event AlertComienzaPartidoNew/" + shown + " ActivarPulsado",
+			"click AlertComienzaPartidoNew Button PulsarAlertaBatalla",
+			"click AlertComienzaPartidoNew/" + exit + " AnimacionVacia", "event AlertComienzaPartidoNew/" + exit + " IrABatalla", "frames 10");
+	}
+
+	// A tap on the battle's buttons, then the turn plays until the player chooses again or someone faints.
+	static void Tap(string command)
+	{
+		GameRun.Play(command);
+		for (int i = 0; i < 80 && !Choosing(); i++) GameRun.Play("frames 10");
+	}
+
+	static bool Choosing()
+	{
+		string s = BattleManager.estado;
+		return s == "luchando" || s == "getexperience" || s == "getexperienceenemy" || s == "finalizado";
+	}
+
+	static int PP(pet p)
+	{
+		int n = 0;
+		foreach (Attack a in p.attacks) if (a != null) n += a.pp;
+		return n;
+	}
+
+	// Attacks until the enemy faints, then its death clip ends and the panels (coins, experience, last) pass.
+	static void Win()
+	{
+		for (int i = 0; i < 10 && BattleManager.Player2.getPetNumberVivos() > 0; i++) Tap("click viewbattlescene.boton1 BotonesBatalla");
+		GameRun.Play("frames 90", "click Batalla/PetPlayer2/viewbattlescene.enemyimagen InjuredEffects",
+			"event Batalla/PetPlayer2/viewbattlescene.enemyimagen CalcularMuertePet", "frames 30",
+			"click NewDineroNuevo(Clone)/AlertMoney Button", "event NewDineroNuevo(Clone)/AlertMoney ExitPanelMoney", "frames 90",
+			"click NewLastAlert(Clone)/LastAlert Button", "event NewLastAlert(Clone)/LastAlert PasarAlertExp", "frames 20");
+	}
+
+	static void Story()
+	{
+		for (int i = 0; i < 20 && JuegoManager.Pantalla == Configuration.IntHistoria; i++) GameRun.Play("click HistoriaPrefb/HitHistoria BoxCollider");
+	}
+
+	[Fact] public void SteppingOnGrassStartsAWildBattle() { GameRun.Run(typeof(Issue8BattleTests), nameof(Wild)); }
+	static void Wild()
+	{
+		Start(Tough);
+		WildBattle();
+		Assert.Equal(Configuration.IntBatalla, JuegoManager.Pantalla);
+		Assert.Equal("explore", BattleManager.tipozona);
+		int wild = BattleManager.Player2.getCurrentPet().id_pet;
+		Assert.Contains(ZonesManager.getZonaWithID(1).Pets, z => z != null && z.id != 0 && !z.OnlyFight && z.Pet.id_pet == wild);
+		Intro("Player2Explore", "Player2Explore");
+		Assert.Equal("luchando", BattleManager.estado);
+		Assert.Equal("attacker", GameObject.Find("viewbattlescene.boton1").GetComponent<BotonesBatalla>().nextfunc);
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact] public void BeatingATrainerGivesAVictoryCoinsAndEndsTheTile() { GameRun.Run(typeof(Issue8BattleTests), nameof(Trainer)); }
+	static void Trainer()
+	{
+		Start(Strong);
+		Walk(0, 4);
+		Walk(1, 2);		// 9,3: the trainer at 9,2 faces down
+		Assert.Equal("fight", BattleManager.tipozona);
+		Intro("Player1/Pet1", "Player2Fight");
+		Win();
+		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
+		Assert.Equal(1, PlayerPrefs.GetInt(Configuration.KeyUserVictorias));
+		Assert.Equal(1, PlayerPrefs.GetInt(Configuration.KeyUserCombates));
+		Assert.Equal(JuegoManager.MinimoDinero + JuegoManager.DineroMultiplicator + JuegoManager.DineroMultiplicator2, PlayerPrefs.GetInt(Configuration.KeyUserDinero));
+		Assert.False(AventuraManager.MiMapa.Tiles[9, 2].Activo);
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	// The loss counts one battle (the lost fight counted two) and the player steps back off the trainer's cell.
+	[Fact] public void LosingToATrainerCountsOneBattleAndStepsBack() { GameRun.Run(typeof(Issue8BattleTests), nameof(Loss)); }
+	static void Loss()
+	{
+		Start(Weak);
+		Walk(0, 4);
+		Walk(1, 2);
+		Intro("Player1/Pet1", "Player2Fight");
+		for (int i = 0; i < 5 && BattleManager.estado != "finalizado"; i++) Tap("click viewbattlescene.boton1 BotonesBatalla");
+		Assert.Equal("finalizado", BattleManager.estado);
+		Assert.Equal(1, UsersManager.Player.combates);
+		Assert.Equal(1, PlayerPrefs.GetInt(Configuration.KeyUserCombates));
+		Assert.Equal(0, PlayerPrefs.GetInt(Configuration.KeyUserVictorias));
+		Assert.Equal(new[] { 8, 3 }, new[] { AventuraManager.PersonajePlayer.Xtile, AventuraManager.PersonajePlayer.Ytile });
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact] public void BeatingTheBossOpensTheNextZoneAndPlaysItsStory() { GameRun.Run(typeof(Issue8BattleTests), nameof(Boss)); }
+	static void Boss()
+	{
+		Start(Strong);
+		Walk(0, 3);
+		Walk(1, 8);		// through the door at 14,4 to map 13
+		Walk(1, 1);
+		Walk(0, 2);		// 2,2: the boss of map 13 at 2,1 (EnemigosFinales[1]) tells its story first
+		Assert.Equal(Configuration.IntHistoria, JuegoManager.Pantalla);
+		Story();
+		Assert.Equal(Configuration.IntBatalla, JuegoManager.Pantalla);
+		Intro("Player1/Pet1", "Player2Fight");
+		Win();
+		Assert.Equal(1, ZonesManager.UltimaZonaActiva);
+		Assert.Equal(0, AventuraManager.TileActivo(13, 2, 1));
+		Assert.True(AventuraManager.MiMapa.Tiles[2, 1].Caminable);
+		Assert.Equal(Configuration.IntHistoria, JuegoManager.Pantalla);	// the story after the win
+		Story();
+		Assert.True(UsersManager.Player.TieneObjeto(341));
+		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact] public void AnAttackDamagesSpendsPPGetsAnAnswerSetsAStateAndFaints() { GameRun.Run(typeof(Issue8BattleTests), nameof(Attack)); }
+	static void Attack()
+	{
+		Start(Tough);
+		WildBattle();
+		Intro("Player2Explore", "Player2Explore");
+		pet mine = BattleManager.usuario.getCurrentPet(), wild = BattleManager.Player2.getCurrentPet();
+		int myPP = mine.attacks[0].pp, wildPP = PP(wild);
+		Tap("click viewbattlescene.boton1 BotonesBatalla");
+		Assert.True(wild.PS < wild.TOTAL_PS);
+		Assert.Equal(myPP - 1, mine.attacks[0].pp);
+		Assert.Equal(wildPP - 1, PP(wild));		// the enemy answered
+		Tap("click viewbattlescene.boton2 BotonesBatalla");	// Materia Oscura: paralyses for sure
+		Assert.Equal(4, wild.stat);
+		for (int i = 0; i < 10 && wild.PS > 0; i++) Tap("click viewbattlescene.boton1 BotonesBatalla");
+		Assert.Equal(0, wild.PS);
+		Assert.Equal(0, BattleManager.Player2.getPetNumberVivos());
+		Assert.Equal("getexperience", BattleManager.estado);
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact] public void SwitchingPetGivesTheEnemyAFreeAttackAndAFaintedPetCantBeChosen() { GameRun.Run(typeof(Issue8BattleTests), nameof(Switch)); }
+	static void Switch()
+	{
+		Start(Tough + "#17,5,Sparky,20,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1#17,5,Ashy,0,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1");
+		WildBattle();
+		Intro("Player2Explore", "Player2Explore");
+		pet wild = BattleManager.Player2.getCurrentPet();
+		int wildPP = PP(wild);
+		GameRun.Play("click Batalla/BtnChangePet Button BtnChangePet");	// the team panel: Pet1 Sparky, Pet2 Ashy (fainted)
+		GameRun.Play("click ChangePetNuevo(Clone)/BaseChangePetBattle/Pet2/SelectPet Button Alert AlertsNumber=9");
+		Assert.Equal(0, BattleManager.usuario.currentpet);
+		Assert.Equal(IdiomaManager.GetText("MascotaMuerta"), GameRun.Text("Alertas(Clone)/AlertRect/AlertText"));
+		Tap("click ChangePetNuevo(Clone)/BaseChangePetBattle/Pet1/SelectPet Button Alert AlertsNumber=9");
+		Assert.Equal("Sparky", BattleManager.usuario.getCurrentPet().Name);
+		Assert.Equal(wildPP - 1, PP(wild));		// the enemy's free attack
+		Assert.Equal(35, BattleManager.usuario.getCurrentPet().attacks[0].pp);
+		Assert.Equal("luchando", BattleManager.estado);
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact] public void AnObjectFromTheBagActsOnTheChosenPetAndIsSpent() { GameRun.Run(typeof(Issue8BattleTests), nameof(Bag)); }
+	static void Bag()
+	{
+		Start(Tough + "#17,5,Sparky,5,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1", "13,2");	// two Cherries (+30 PS)
+		WildBattle();
+		Intro("Player2Explore", "Player2Explore");
+		pet wild = BattleManager.Player2.getCurrentPet(), sparky = BattleManager.usuario.Pets[1];
+		int wildPP = PP(wild);
+		GameRun.Play("click viewbattlescene.boton7 BotonesBatalla", "click BagBattle/BaseObjectsBattle/MisPets/Pet2 Button Alert AlertsNumber=8 NumPet=2");
+		Tap("click BagBattle/BaseObjectsBattle/MisObjetos/Objeto1 Button Alert AlertsNumber=8");
+		Assert.Equal(sparky.TOTAL_PS, sparky.PS);
+		Assert.Equal(1, BattleManager.usuario.Objetos[0].Quantity);
+		Assert.Equal(wildPP - 1, PP(wild));		// the enemy attacks next
+		Assert.Equal("luchando", BattleManager.estado);
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	// The escape panel is a prefab that the battle's escape button holds, an inspector reference the host's
+	// commands can't give: EscaparManager with the glow it flashes, and five drums SimBot0..4 with BotonSimon.
+	static void EscapePanel()
+	{
+		GameObject panel = Resources.Load<GameObject>("Batalla/PantallaEscape");
+		panel.AddComponent<EscaparManager>().BotonBrillo = Resources.Load<GameObject>("Batalla/BotonBrillo");
+		for (int i = 0; i < 5; i++)
+		{
+			GameObject drum = Resources.Load<GameObject>("Batalla/PantallaEscape/SimBot" + i);
+			drum.transform.parent = panel.transform;
+			drum.AddComponent<BoxCollider>();
+			drum.AddComponent<BotonSimon>();
+		}
+		GameObject.Find("Batalla/Escapar").AddComponent<Escapar>().PantallaEscape = panel;
+	}
+
+	// A wrong drum fails and the battle goes on (it was left stuck); the sequence repeated right flees.
+	[Fact] public void RepeatingTheDrumsRightFleesAndAWrongDrumFails() { GameRun.Run(typeof(Issue8BattleTests), nameof(Flee)); }
+	static void Flee()
+	{
+		Start(Tough);
+		WildBattle();
+		Intro("Player2Explore", "Player2Explore");
+		EscapePanel();
+		GameRun.Play("click Batalla/Escapar Escapar", "frames 200");	// the drums play the sequence
+		GameRun.Play("click Simon/SimBot" + (EscaparManager.Cadena[0] - '0' + 1) % 5 + " BotonSimon");
+		Assert.Equal(IdiomaManager.GetTextMulti("NoEscapar", 20), GameRun.Text("Alertas(Clone)/AlertRect/AlertText"));
+		Assert.Equal(Configuration.IntBatalla, JuegoManager.Pantalla);
+		Assert.Equal("luchando", BattleManager.estado);
+		Tap("click viewbattlescene.boton1 BotonesBatalla");
+		Assert.Equal(34, BattleManager.usuario.getCurrentPet().attacks[0].pp);
+		GameRun.Play("click Batalla/Escapar Escapar", "frames 200");
+		foreach (char drum in EscaparManager.Cadena) GameRun.Play("click Simon/SimBot" + drum + " BotonSimon");
+		GameRun.Play("frames 40");
+		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
+		Assert.Empty(Engine.Exceptions);
+	}
+}
