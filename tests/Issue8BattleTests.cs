@@ -5,10 +5,11 @@ using Xunit;
 
 public class Issue8BattleTests
 {
-	// Saved teams: id,level,name,PS,AT,DF,VE,AT_EXP,DF_EXP,exp,6 genes,TOTAL_PS,victorias,combates,sex,object,attacks,affinity,colour
-	const string Strong = "17,20,Flamy,200,90,90,90,90,90,0,1,1,1,1,1,1,200,0,0,0,-1,1@2,0,-1";
-	const string Tough = "17,5,Flamy,60,12,30,11,11,30,0,1,1,1,1,1,1,60,0,0,0,-1,1@270,0,-1";
-	const string Weak = "17,1,Flamy,1,1,1,1,1,1,0,1,1,1,1,1,1,11,0,0,0,-1,1,0,-1";
+	// Saved pets: id,level,name,PS,AT,DF,VE,AT_EXP,DF_EXP,exp,6 genes,TOTAL_PS,victorias,combates,sex,object,attacks,
+	// affinity,colour. The load works the stats out again from level and genes (SetLevel), PS keeping its loss.
+	const string Strong = "17,20,Flamy,50,26,23,29,31,25,0,1,1,1,1,1,1,50,0,0,0,-1,1@2,0,-1";
+	const string Young = "17,5,Flamy,20,12,10,11,9,9,0,1,1,1,1,1,1,20,0,0,0,-1,1@270,0,-1";	// Spark, Materia Oscura
+	const string Weak = "17,1,Flamy,1,6,6,6,6,6,0,1,1,1,1,1,1,11,0,0,0,-1,1,0,-1";
 
 	static void Start(string pets, string objects = null)
 	{
@@ -61,7 +62,8 @@ public class Issue8BattleTests
 		return n;
 	}
 
-	// Attacks until the enemy faints, then its death clip ends and the panels (coins, experience, last) pass.
+	// Attacks until the enemy faints, then its death clip ends and the panels pass: coins and the last one end on
+	// clips calling their panel's Button, experience runs by itself.
 	static void Win()
 	{
 		for (int i = 0; i < 10 && BattleManager.Player2.getPetNumberVivos() > 0; i++) Tap("click viewbattlescene.boton1 BotonesBatalla");
@@ -79,7 +81,7 @@ public class Issue8BattleTests
 	[Fact] public void SteppingOnGrassStartsAWildBattle() { GameRun.Run(typeof(Issue8BattleTests), nameof(Wild)); }
 	static void Wild()
 	{
-		Start(Tough);
+		Start(Young);
 		WildBattle();
 		Assert.Equal(Configuration.IntBatalla, JuegoManager.Pantalla);
 		Assert.Equal("explore", BattleManager.tipozona);
@@ -151,7 +153,7 @@ public class Issue8BattleTests
 	[Fact] public void AnAttackDamagesSpendsPPGetsAnAnswerSetsAStateAndFaints() { GameRun.Run(typeof(Issue8BattleTests), nameof(Attack)); }
 	static void Attack()
 	{
-		Start(Tough);
+		Start(Young);
 		WildBattle();
 		Intro("Player2Explore", "Player2Explore");
 		pet mine = BattleManager.usuario.getCurrentPet(), wild = BattleManager.Player2.getCurrentPet();
@@ -172,7 +174,7 @@ public class Issue8BattleTests
 	[Fact] public void SwitchingPetGivesTheEnemyAFreeAttackAndAFaintedPetCantBeChosen() { GameRun.Run(typeof(Issue8BattleTests), nameof(Switch)); }
 	static void Switch()
 	{
-		Start(Tough + "#17,5,Sparky,20,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1#17,5,Ashy,0,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1");
+		Start(Young + "#17,5,Sparky,20,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1#17,5,Ashy,0,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1");
 		WildBattle();
 		Intro("Player2Explore", "Player2Explore");
 		pet wild = BattleManager.Player2.getCurrentPet();
@@ -192,7 +194,7 @@ public class Issue8BattleTests
 	[Fact] public void AnObjectFromTheBagActsOnTheChosenPetAndIsSpent() { GameRun.Run(typeof(Issue8BattleTests), nameof(Bag)); }
 	static void Bag()
 	{
-		Start(Tough + "#17,5,Sparky,5,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1", "13,2");	// two Cherries (+30 PS)
+		Start(Young + "#17,5,Sparky,5,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1", "13,2");	// two Cherries (+30 PS)
 		WildBattle();
 		Intro("Player2Explore", "Player2Explore");
 		pet wild = BattleManager.Player2.getCurrentPet(), sparky = BattleManager.usuario.Pets[1];
@@ -226,7 +228,7 @@ public class Issue8BattleTests
 	[Fact] public void RepeatingTheDrumsRightFleesAndAWrongDrumFails() { GameRun.Run(typeof(Issue8BattleTests), nameof(Flee)); }
 	static void Flee()
 	{
-		Start(Tough);
+		Start(Young);
 		WildBattle();
 		Intro("Player2Explore", "Player2Explore");
 		EscapePanel();
