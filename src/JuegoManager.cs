@@ -99,6 +99,7 @@ public class JuegoManager : MonoBehaviour
 		// Objetos de la escena que llevan los scripts que arrancan solos.
 		CrearObjeto<BattleManagerObjectSC>("BattleManagerObject");	// receptor de SendMessage
 		CrearObjeto<Estadisticas>("Estadisticas");					// sus corrutinas de peticiones
+		CrearObjeto<HospitalManager>("PantallaHospital");			// su Update cura (cuenta atras o CurarAhoraConDinero)
 		CrearObjeto<AListenersTodos>("AListenersTodos");			// compras Google, puntos Tapjoy, popups del servidor
 		CrearObjeto<SamsungIAPListener>("SamsungIAPListener");
 		CrearObjeto<HistoriaManager>("Historia1");					// su Update avanza la historia
