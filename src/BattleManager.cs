@@ -1749,7 +1749,6 @@ public class BattleManager
 
 				estado="finalizado";
 				if(tipozona=="fight"){
-					usuario.combates++;
 					
 					if(PulsarTutorial.transform.Find("DialogoTutorial").GetComponent<BotonesTutorial>().TutorialNum==14){
 						

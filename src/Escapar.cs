@@ -4,7 +4,7 @@ public class Escapar : MonoBehaviour
 {
 	public GameObject PantallaEscape;
 
-	public string Oldestado;
+	public static string Oldestado;
 
 	private void OnMouseDown()
 	{

@@ -174,6 +174,8 @@ public class EscaparManager : MonoBehaviour
 					SoundsManager.PlayEffect("Fxmp3/Fail");
 					JuegoManager.DesactivarTambores();
 					Alert.showAlert( IdiomaManager.GetTextMulti("NoEscapar",20) );
+					// The escape failed: the battle goes on from the state Escapar kept.
+					BattleManager.estado = Escapar.Oldestado;
 					// Destroy takes effect at frame end, so the lines below and the rest of this
 					// Update still run.
 					Destroy(gameObject);

@@ -104,12 +104,27 @@ public class JuegoManager : MonoBehaviour
 		CrearObjeto<SamsungIAPListener>("SamsungIAPListener");
 		CrearObjeto<HistoriaManager>("Historia1");					// su Update avanza la historia
 		CrearObjeto<ObjetoNulo>("ObjetoNulo");						// su Start vuelve a leer los catalogos
+		CrearObjeto<BotonesZonaManager>("BotonesZonaManager");		// su Update lee el joystick del mapa (BotonJoystick0..3)
 		if (GameObject.Find("Herb") == null) {
 			// MovHierb.Start guarda este objeto en MovHierb.Herb; Character le pone material y malla.
 			GameObject Herb = new GameObject("Herb");
 			Herb.AddComponent<MeshFilter>();
 			Herb.AddComponent<MeshRenderer>();
 			Herb.AddComponent<MovHierb>();
+		}
+		if (GameObject.Find("FondoTiles") == null) {
+			// Rejilla de celdas del mapa de aventura: DuplicarTiles.Start la llena (CeldasMouseDown.ObjetosTiles).
+			GameObject Fondo = new GameObject("FondoTiles");
+			Fondo.AddComponent<CeldasMouseDown>();
+			Fondo.AddComponent<DuplicarTiles>();
+		}
+		if (GameObject.Find("FondoTiles2") == null) {
+			// Rejilla de las decoraciones encima (Mapa.ObjetosTiles2): las mismas 10 x 15 celdas.
+			CeldasMouseDown Decoraciones = new GameObject("FondoTiles2").AddComponent<CeldasMouseDown>();
+			for (int i = 0; i < Decoraciones.ObjetosTiles.Length; i++) {
+				Decoraciones.ObjetosTiles[i] = (GameObject)Instantiate(Resources.Load("Tiles/TileBase"), new Vector3(i % 15, -(i / 15), -0.1f), Quaternion.Euler(90f, -540, 0));
+				Decoraciones.ObjetosTiles[i].transform.parent = Decoraciones.transform;
+			}
 		}
 		if (GameObject.Find("atakmanager") == null) {
 			// Solo para las corrutinas de descarga de zonas: su Update repite el bucle de Main, asi que va

@@ -19,10 +19,18 @@ namespace UnityEngine
         {
             get
             {
-                if (mat is null || !ReferenceEquals(mat.owner, this)) { mat = mat is null ? new Material() : mat.Copy(); mat.owner = this; }
+                if (mat is null || !ReferenceEquals(mat.owner, this)) { mat = mat is null ? NewMaterial() : mat.Copy(); mat.owner = this; }
                 return mat;
             }
             set { mat = value; }
+        }
+
+        // On a scene object or prefab whose art is missing, the material's texture is missing art too: a blank one.
+        Material NewMaterial()
+        {
+            Material m = new Material();
+            if (gameObject.autoFill) m.mainTexture = new Texture2D(256, 256) { name = gameObject.name };
+            return m;
         }
 
         public Material[] materials
