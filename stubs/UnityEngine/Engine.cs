@@ -77,6 +77,11 @@ namespace UnityEngine
             for (int i = 0; i < n; i++) Frame();
         }
 
+        internal static void StartNow(MonoBehaviour b)
+        {
+            if (b.live && !b.started && Runs(b)) { b.started = true; Call(b, "Start", null, false); }
+        }
+
         static bool Runs(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
 
         // The player taps go: a frame pressed (OnMouseDown), then a frame released (OnMouseUp).

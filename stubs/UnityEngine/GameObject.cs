@@ -10,6 +10,7 @@ namespace UnityEngine
         [NonSerialized] internal readonly List<Component> components = new List<Component>();
         [NonSerialized] internal bool asset;     // a prefab as Resources.Load gives it: outside the scene
         [NonSerialized] internal bool autoFill;  // placeholder, prefab or prefab instance: absent components are attached blank
+        [NonSerialized] internal readonly float born = Time.time;   // the frame it was made in
         readonly Transform tr;
 
         public GameObject() : this("New Game Object") { }
@@ -64,6 +65,10 @@ namespace UnityEngine
             {
                 c = Attach(type);
                 Engine.Awaken(c);
+                // It stands for a script the scene or prefab carried: on a scene object, or on an instance made before
+                // this frame, Unity has run its Start already, before the caller reads or sets its fields.
+                GameObject root = tr.root.gameObject;
+                if (c is MonoBehaviour b && (root.blank || root.born < Time.time)) Engine.StartNow(b);
             }
             return c;
         }
