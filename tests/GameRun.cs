@@ -26,6 +26,7 @@ public static class GameRun
 		string dll = Path.Combine(root, "stubs", "Server", "bin", "Debug", "net10.0", "Server.dll");
 		var server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port) { RedirectStandardOutput = true, UseShellExecute = false });
 		server.StandardOutput.ReadLine();
+		server.StandardOutput.BaseStream.CopyToAsync(Stream.Null);	// its log of requests, so that it never blocks
 		AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { server.Kill(); } catch (Exception) { } };
 		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Prefs);
