@@ -47,9 +47,9 @@ public class Issue6Tests
 		GameRun.Play("click Customizacion BotonesMenu", "click Customize CrearPersonaje", "click Customize/Guradar AccionesBotones");
 		Assert.Equal(Configuration.FichasAlEmpezar, UsersManager.Player.Fichas);	// the first look is free
 		Assert.NotEqual(string.Empty, PersonajesManager.CargarPersonaje());
-		Assert.Empty(Engine.Exceptions);
 		GameRun.Play("click JugarAventura BotonesMenu", "frames 10");
 		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
+		Assert.Empty(Engine.Exceptions);
 	}
 
 	[Fact] public void ContinueLoadsTheSavedGame() { GameRun.Run(typeof(Issue6Tests), nameof(Continue)); }
@@ -210,13 +210,13 @@ public class Issue6Tests
 		SavedGame();
 		PlayerPrefs.SetString("FechaUltimaSesion", new DateTime(2020, 1, 1).ToBinary().ToString());
 		GameRun.Start();
-		Assert.Empty(Engine.Exceptions);
 		GameRun.Play("click JugarAventura BotonesMenu", "click MenuAventura/IrAlCerrar VolverMenu");
 		Assert.True(Engine.QuitRequested);
 		Engine.Quit();	// what the host does once Application.Quit has stopped it
 		PlayerPrefs.Reload();
 		Assert.Equal(DateTime.Now.Date, DateTime.FromBinary(long.Parse(PlayerPrefs.GetString("FechaUltimaSesion"))).Date);
 		Assert.Equal(1234, PlayerPrefs.GetInt(Configuration.KeyUserDinero));
+		Assert.Empty(Engine.Exceptions);
 	}
 
 	// A gift the next day carries the streak on; two days missed start it again at day 1.

@@ -104,6 +104,7 @@ public class Issue8BattleTests
 		Win();
 		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
 		Assert.Equal(1, PlayerPrefs.GetInt(Configuration.KeyUserVictorias));
+		Assert.Equal("First Victory", GameRun.Text("AlertasDesafio_Nuevo(Clone)/AlertRectDesafio/TituloDesafio"));	// the table's achievement for 1 victory
 		Assert.Equal(1, PlayerPrefs.GetInt(Configuration.KeyUserCombates));
 		Assert.Equal(JuegoManager.MinimoDinero + JuegoManager.DineroMultiplicator + JuegoManager.DineroMultiplicator2, PlayerPrefs.GetInt(Configuration.KeyUserDinero));
 		Assert.False(AventuraManager.MiMapa.Tiles[9, 2].Activo);
@@ -136,8 +137,12 @@ public class Issue8BattleTests
 		Walk(1, 1);
 		Walk(0, 2);		// 2,2: the boss of map 13 at 2,1 (EnemigosFinales[1]) tells its story first
 		Assert.Equal(Configuration.IntHistoria, JuegoManager.Pantalla);
+		Assert.Equal(1, HistoriaManager.InicioGlobal);	// its first story, lines 1-4: line 4 returns 2, the battle
 		Story();
+		Assert.False(HistoriaManager.HistoriaActiva);
 		Assert.Equal(Configuration.IntBatalla, JuegoManager.Pantalla);
+		Assert.Equal("fight", BattleManager.tipozona);
+		Assert.Empty(Engine.Exceptions);
 		Intro("Player1/Pet1", "Player2Fight");
 		Win();
 		Assert.Equal(1, ZonesManager.UltimaZonaActiva);
