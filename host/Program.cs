@@ -63,6 +63,7 @@ public static class Program
 				System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
 			string value = w[i].Substring(eq + 1);
 			field.SetValue(script, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, value)
+				: typeof(UnityEngine.Object).IsAssignableFrom(field.FieldType) ? Resources.Load(value, field.FieldType) // an asset, by its path
 				: Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
 		}
 		return go;

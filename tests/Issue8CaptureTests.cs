@@ -216,9 +216,7 @@ public class Issue8CaptureTests
 		GameRun.Play("click Hospital BotonesMenu", "frames 60", "click PantallaHospital HospitalManager");
 		Assert.True(JuegoManager.IsHealing);
 		Assert.Equal(60f, JuegoManager.TotalPS_mayor * Configuration.MultiplicadorTiempoCurarPets);	// 20 PS x 3 s
-		// The bubble prefab carries RandomBtnHospital and its explosion; the host gives no object-valued inspector fields.
-		GameObject.Find("BtnTipe2(Clone)").AddComponent<RandomBtnHospital>().EffectExplosion = (GameObject)Resources.Load("particulas/Explosion");
-		GameRun.Play("click BtnTipe2(Clone) RandomBtnHospital", "frames 1740");	// 58 s in all: under the 60 s of the timer
+		GameRun.Play("click BtnTipe2(Clone) RandomBtnHospital EffectExplosion=particulas/Explosion", "frames 1740");	// 58 s in all: under the 60 s of the timer
 		Assert.False(JuegoManager.IsHealing);
 		AllHealedAndSaved();
 		Assert.Empty(Engine.Exceptions);
