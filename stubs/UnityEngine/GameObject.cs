@@ -24,11 +24,18 @@ namespace UnityEngine
             if (!asset) Engine.objects.Add(this);
         }
 
-        // A blank stand-in for a scene object that no script has made: compares equal to null, yet works.
+        [NonSerialized] internal bool prefabRoot;   // a prefab or an instance of it (not its children)
+        [NonSerialized] internal bool untried;      // a placeholder right under such a root that no script has used yet
+
+        // A blank stand-in for a scene object that no script has made: compares equal to null, yet works. Under a
+        // prefab or its instance it stands for the prefab's own child, which exists: below a child, always; right
+        // under the root, once a script uses it (takes a component or looks through it); only tested, it stays null.
         internal static GameObject Placeholder(string name, Transform parent)
         {
             GameObject g = new GameObject(name, !(parent is null) && parent.gameObject.asset);
-            g.blank = true;
+            GameObject p = parent is null ? null : parent.gameObject;
+            g.blank = p is null || p.blank || !p.autoFill || p.prefabRoot;
+            g.untried = !(p is null) && !p.blank && p.autoFill && p.prefabRoot;
             g.autoFill = true;
             if (!(parent is null)) g.tr.SetParentRaw(parent);
             return g;
@@ -60,6 +67,7 @@ namespace UnityEngine
 
         Component Fetch(Type type)
         {
+            Use();
             Component c = Get(type);
             if (c is null && autoFill && !type.IsAbstract && typeof(Component).IsAssignableFrom(type))
             {
@@ -72,6 +80,8 @@ namespace UnityEngine
             }
             return c;
         }
+
+        internal void Use() { if (untried) blank = untried = false; }
 
         internal Component Attach(Type type)
         {
@@ -141,7 +151,7 @@ namespace UnityEngine
                 GameObject first = Search(new[] { seg[0] }, rooted, false) ?? Search(new[] { seg[0] }, rooted, true)
                     ?? Placeholder(seg[0], null);
                 g = first.tr.Find(string.Join("/", seg, 1, seg.Length - 1)).gameObject;
-                if (!g.blank) g = Placeholder(seg[seg.Length - 1], null);   // the script's own one is inactive
+                if (!g.blank && !g.activeInHierarchy) g = Placeholder(seg[seg.Length - 1], null);   // the script's own one is inactive
             }
             Engine.found[name] = g;
             return g;

@@ -54,6 +54,7 @@ namespace UnityEngine
             GameObject clone = source is null ? new GameObject("") { autoFill = true } : CloneTree(source, null, made);
             clone.name = original.name + "(Clone)";
             clone.blank = false;
+            clone.prefabRoot = true;
             clone.transform.position = position;
             clone.transform.rotation = rotation;
             foreach (Component c in made) Engine.Awaken(c);
@@ -68,6 +69,7 @@ namespace UnityEngine
             go.activeSelf = source.activeSelf;
             go.blank = source.blank;
             go.autoFill = source.autoFill;
+            go.untried = source.untried;
             Transform st = source.transform, t = go.transform;
             t.localPosition = st.localPosition;
             t.localRotation = st.localRotation;

@@ -30,7 +30,7 @@ namespace UnityEngine
             Object o;
             if (loaded.TryGetValue(key, out o) && !o.destroyed) return o;
             string name = path.Substring(path.LastIndexOf('/') + 1);
-            if (systemTypeInstance == typeof(GameObject)) o = new GameObject(name, true) { autoFill = true };
+            if (systemTypeInstance == typeof(GameObject)) o = new GameObject(name, true) { autoFill = true, prefabRoot = true };
             else if (systemTypeInstance == typeof(Texture) || systemTypeInstance == typeof(Texture2D)) o = new Texture2D(256, 256);
             else o = (Object)Activator.CreateInstance(systemTypeInstance, true);
             o.name = name;

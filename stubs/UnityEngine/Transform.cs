@@ -74,7 +74,12 @@ namespace UnityEngine
         public Transform Find(string name)
         {
             Transform t = this;
-            foreach (string part in name.Split('/')) t = t.Child(part);
+            string[] parts = name.Split('/');
+            for (int i = 0; i < parts.Length; i++)
+            {
+                t = t.Child(parts[i]);
+                if (i < parts.Length - 1) t.gameObject.Use();   // looked through: it exists
+            }
             return t;
         }
 
