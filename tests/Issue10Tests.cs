@@ -243,15 +243,14 @@ public class Issue10Tests
 		SavedGame(10);
 		GameRun.Play("click Config BotonesMenu", "click Configuration/Codigo ConfigBot", "type POCION", "frames 30");
 		Assert.Equal("+500", GameRun.Text("PublicarFB/AlertaFB/Money"));			// the share prompt after an object
-		// The prompt's buttons carry its kind and id (AlertFbPublicar gives them; its prefab is missing art).
-		string log = Log("click PublicarFB/AlertaFB/FBSi BtnPublicar Ptipo=Objeto Pid=7", "frames 10");
+		string log = Log("click PublicarFB/AlertaFB/FBSi BtnPublicar", "frames 10");	// AlertFbPublicar gave it its kind and id
 		Assert.Contains("shareDialogFailedEvent", log);							// the social stand-in could not post
 		Assert.Equal(0, UsersManager.Player.dinero);
 		Raise(typeof(Prime31.FacebookManager), "shareDialogSucceededEvent", new System.Collections.Generic.Dictionary<string, object>());
 		Assert.Equal(Configuration.DineroPorPublicar, UsersManager.Player.dinero);	// a post that succeeded
 		Assert.Equal(Configuration.DineroPorPublicar, PlayerPrefs.GetInt(Configuration.KeyUserDinero));
 		GameRun.Play("click PublicarFB/AlertaFB DeleteAlertss", "event PublicarFB/AlertaFB DeleteAlerts");
-		GameRun.Play("click CapturarPantalla CapturarPantalla", "frames 60", "click PublicarFB/AlertaFB/FBSi BtnPublicar Ptipo=Pantalla Pid=1");
+		GameRun.Play("click CapturarPantalla CapturarPantalla", "frames 60", "click PublicarFB/AlertaFB/FBSi BtnPublicar");
 		Assert.False(FacebookManager2.EstaFacebookActivo());
 		GameRun.Play("click ComenzarConFB(Clone)/AlertaFb/FBSi BtnFaceBook");		// never connected: connect
 		Assert.True(FacebookManager2.EstaFacebookActivo());

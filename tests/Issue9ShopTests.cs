@@ -183,7 +183,7 @@ public class Issue9ShopTests
 		Assert.Equal(before, Engine.Exceptions.Count);
 	}
 
-	[Fact] public void CustomizeSavesTheFirstLookForFree() { GameRun.Run(typeof(Issue9ShopTests), nameof(Customize)); }
+	[Fact] public void CustomizeSavesTheFirstLookForFree() { GameRun.Run(typeof(Issue9ShopTests), nameof(Customize)); GameRun.Run(typeof(Issue9ShopTests), nameof(CustomizedStart)); }
 	static void Customize()
 	{
 		SavedGame(100, 50);
@@ -198,9 +198,19 @@ public class Issue9ShopTests
 		Assert.Equal((hair + 1) % PersonajesManager.MaximoColorPelo, AccionesBotones.NumColorPelo);
 		Assert.Equal(AccionesBotones.NumColorPelo, PlayerPrefs.GetInt(Configuration.KeyPrimeraVEz.Replace("PrimeraVez", "ColorPelo")));
 		Assert.Equal(JuegoManager.Jugadores.Person.CadenaTexto, PersonajesManager.CargarPersonaje());
+		Assert.Equal(28, PersonajesManager.CargarPersonaje().Length);	// two characters for each of the fourteen parts and colours
 		Assert.True(PlayerPrefs.HasKey(Configuration.KeyPrimeraVEzCustomize));
 		Assert.Equal(50, PlayerPrefs.GetInt(Configuration.KeyUserFichas));
 		Assert.True(GameObject.Find("Customize") == null);
+		Assert.Empty(Engine.Exceptions);
+		Engine.Quit();	// the host stops: the save is written
+	}
+	static void CustomizedStart()
+	{
+		GameRun.Start();
+		GameRun.Play("frames 30");
+		Assert.Equal(28, PersonajesManager.CargarPersonaje().Length);
+		Assert.Equal(PersonajesManager.CargarPersonaje(), JuegoManager.Jugadores.Person.CadenaTexto);	// the saved look, loaded
 		Assert.Empty(Engine.Exceptions);
 	}
 
