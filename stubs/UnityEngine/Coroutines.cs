@@ -51,8 +51,8 @@ namespace UnityEngine
             if (endOfFrame) return false;
             if (co.wait is WaitForSeconds) return Time.time >= co.readyTime - 0.0001f;
             if (co.wait is Coroutine c) return c.done;
-            // A download: the frame waits a little for it (the server is near), else it is polled next frame.
-            if (co.wait is WWW w) return w.isDone || SpinWait.SpinUntil(() => w.isDone, 5000);
+            // A download: the frame waits for it (the server is near; a WWW gives up after 15 s), so runs are repeatable.
+            if (co.wait is WWW w) return w.isDone || SpinWait.SpinUntil(() => w.isDone, 16000);
             return true;
         }
 
