@@ -2662,7 +2662,7 @@ public class BattleManager
 
     public static void show_pets_team(bool IsClk)
     {
-		if (usuario.getnumberDistincPets() > 1) {
+		if (usuario.getnumberTotalPets() > 1) {
 			Debug.Log("show_pets_team");
 
 

@@ -1010,6 +1010,7 @@ public class User{
 		for (int i=0;i<Pets.Length;i++){						
 			tmp[i]= Pets[i].id_pet;
 		}
+		System.Array.Sort(tmp);	// empty slots (0) first and each species together, so each one counts once
 		
 		int anterior=0;
 		int  num=0;

@@ -80,6 +80,7 @@ public class Issue8CaptureTests
 		Assert.Equal(UsersManager.Player.Pets[1].TOTAL_PS, UsersManager.Player.Pets[1].PS);
 		Assert.Equal(wild + ",", PlayerPrefs.GetString(Configuration.KeyUserPets).Split('#')[1].Substring(0, wild.ToString().Length + 1));
 		Assert.Equal('1', PlayerPrefs.GetString(Configuration.KeyUserBiblioteca)[wild]);
+		Assert.Equal("2 Dragons Caught", GameRun.Text("AlertasDesafio_Nuevo(Clone)/AlertRectDesafio/TituloDesafio"));	// the table's achievement for 2 species
 		// "No share" on the captured pet's panel; its exit clip goes back to the map.
 		GameRun.Play("click AlertNewPetCaptured/FBNo BtnPublicar", "click AlertNewPetCaptured AnimacionVacia", "event AlertNewPetCaptured CerrarNewPet");
 		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
