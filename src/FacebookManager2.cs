@@ -4,7 +4,7 @@ using Prime31;
 /// <summary>
 /// The game's wrapper of the Facebook plug-in. No login call exists in the plug-in, so no session
 /// ever opens: EstaFacebookActivoAhora is false and NumeroAmigos stays 0. EstaFacebookActivo tells
-/// whether the player ever agreed to connect (saved by BtnFaceBook before the login).
+/// whether the player agreed to connect (BtnFaceBook calls ConectarFacebook).
 /// </summary>
 public class FacebookManager2 {
 
@@ -12,9 +12,10 @@ public class FacebookManager2 {
 	public static string url_facebook = Configuration.UrlFacebook;
 	public static int NumeroAmigos = 0;
 	static bool Sesion = false;
+	static bool Activado = false;
 
 	public static bool EstaFacebookActivo(){
-		return PlayerPrefs.HasKey("AdvTerapetsConFaceBook") && PlayerPrefs.GetInt("AdvTerapetsConFaceBook") == 1;
+		return Activado;
 	}
 
 	public static bool EstaFacebookActivoAhora(){
@@ -22,6 +23,7 @@ public class FacebookManager2 {
 	}
 
 	public static void ConectarFacebook(){
+		Activado = true;
 		FacebookCombo.init();
 	}
 
