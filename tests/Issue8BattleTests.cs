@@ -213,22 +213,6 @@ public class Issue8BattleTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	// The escape panel is a prefab that the battle's escape button holds, an inspector reference the host's
-	// commands can't give: EscaparManager with the glow it flashes, and five drums SimBot0..4 with BotonSimon.
-	static void EscapePanel()
-	{
-		GameObject panel = Resources.Load<GameObject>("Batalla/PantallaEscape");
-		panel.AddComponent<EscaparManager>().BotonBrillo = Resources.Load<GameObject>("Batalla/BotonBrillo");
-		for (int i = 0; i < 5; i++)
-		{
-			GameObject drum = Resources.Load<GameObject>("Batalla/PantallaEscape/SimBot" + i);
-			drum.transform.parent = panel.transform;
-			drum.AddComponent<BoxCollider>();
-			drum.AddComponent<BotonSimon>();
-		}
-		GameObject.Find("Batalla/Escapar").AddComponent<Escapar>().PantallaEscape = panel;
-	}
-
 	// A wrong drum fails and the battle goes on (it was left stuck); the sequence repeated right flees.
 	[Fact] public void RepeatingTheDrumsRightFleesAndAWrongDrumFails() { GameRun.Run(typeof(Issue8BattleTests), nameof(Flee)); }
 	static void Flee()
@@ -236,15 +220,16 @@ public class Issue8BattleTests
 		Start(Young);
 		WildBattle();
 		Intro("Player2Explore", "Player2Explore");
-		EscapePanel();
-		GameRun.Play("click Batalla/Escapar Escapar", "frames 200");	// the drums play the sequence
+		// The escape button holds the panel prefab; the panel carries EscaparManager with the glow it flashes.
+		GameRun.Play("click Batalla/Escapar Escapar PantallaEscape=Batalla/PantallaEscape",
+			"click Simon EscaparManager BotonBrillo=Batalla/BotonBrillo", "frames 200");	// the drums play the sequence
 		GameRun.Play("click Simon/SimBot" + (EscaparManager.Cadena[0] - '0' + 1) % 5 + " BotonSimon");
 		Assert.Equal(IdiomaManager.GetTextMulti("NoEscapar", 20), GameRun.Text("Alertas(Clone)/AlertRect/AlertText"));
 		Assert.Equal(Configuration.IntBatalla, JuegoManager.Pantalla);
 		Assert.Equal("luchando", BattleManager.estado);
 		Tap("click viewbattlescene.boton1 BotonesBatalla");
 		Assert.Equal(34, BattleManager.usuario.getCurrentPet().attacks[0].pp);
-		GameRun.Play("click Batalla/Escapar Escapar", "frames 200");
+		GameRun.Play("click Batalla/Escapar Escapar", "click Simon EscaparManager BotonBrillo=Batalla/BotonBrillo", "frames 200");
 		foreach (char drum in EscaparManager.Cadena) GameRun.Play("click Simon/SimBot" + drum + " BotonSimon");
 		GameRun.Play("frames 40");
 		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
