@@ -67,29 +67,36 @@ public class Zona1 : MonoBehaviour {
 	
 	#region METODOS PRINCIPALES
 	public static void CargarMapas()	{
-		string[] Datos = HiperCadena.Split('@');
-		NumeroTiles = int.Parse(Datos[0]);
-		ZonaId = int.Parse(Datos[1]);
-		DesfaseMapa = int.Parse(Datos[2]);
+		LeerMapas(HiperCadena, Maps, out NumeroTiles, out ZonaId, out DesfaseMapa);
+	}
+
+	/// <summary>
+	/// Lee una cadena de mapas en el formato de arriba; la usan tambien Zona2, Zona30 y Zona31.
+	/// </summary>
+	public static void LeerMapas(string Cadena, Mapa[] Mapas, out int Tiles, out int Zona, out int Desfase)	{
+		string[] Datos = Cadena.Split('@');
+		Tiles = int.Parse(Datos[0]);
+		Zona = int.Parse(Datos[1]);
+		Desfase = int.Parse(Datos[2]);
 		string[] CadenasMapas = Datos[3].Split('#');
 		for(int i = 0; i < CadenasMapas.Length; i++){
 			string[] Campos = CadenasMapas[i].Split('|');
 			int Indice = int.Parse(Campos[0]);
-			Maps[Indice] = new Mapa(int.Parse(Campos[1]), AventuraManager.DefaultXMLMapaAncho, AventuraManager.DefaultXMLMapaAlto, AventuraManager.DefaultVisibleAncho, AventuraManager.DefaultVisibleAlto, NumeroTiles, ZonaId);
-			Maps[Indice].Ancho = 15;
-			Maps[Indice].Alto = 15;
-			Maps[Indice].Tiles = new Tile[Maps[Indice].Ancho, Maps[Indice].Alto];
-			string[] Tiles = Campos[2].Split('=');
-			for(int j = 0; j < Tiles.Length; j++){
-				string[] t = Tiles[j].Split(',');
+			Mapas[Indice] = new Mapa(int.Parse(Campos[1]), AventuraManager.DefaultXMLMapaAncho, AventuraManager.DefaultXMLMapaAlto, AventuraManager.DefaultVisibleAncho, AventuraManager.DefaultVisibleAlto, Tiles, Zona);
+			Mapas[Indice].Ancho = 15;
+			Mapas[Indice].Alto = 15;
+			Mapas[Indice].Tiles = new Tile[Mapas[Indice].Ancho, Mapas[Indice].Alto];
+			string[] Casillas = Campos[2].Split('=');
+			for(int j = 0; j < Casillas.Length; j++){
+				string[] t = Casillas[j].Split(',');
 				int x = int.Parse(t[0]);
 				int y = int.Parse(t[1]);
-				Maps[Indice].Tiles[x, y] = new Tile(x, y, int.Parse(t[2]), t[3] != "false", t[4], int.Parse(t[5]));
+				Mapas[Indice].Tiles[x, y] = new Tile(x, y, int.Parse(t[2]), t[3] != "false", t[4], int.Parse(t[5]));
 			}
 			string[] Decoraciones = Campos[3].Split('=');
 			for(int j = 0; j < Decoraciones.Length; j++){
 				string[] d = Decoraciones[j].Split(',');
-				Maps[Indice].Tiles[int.Parse(d[0]), int.Parse(d[1])].TipoDecoracion = int.Parse(d[2]);
+				Mapas[Indice].Tiles[int.Parse(d[0]), int.Parse(d[1])].TipoDecoracion = int.Parse(d[2]);
 			}
 		}
 	}
