@@ -46,10 +46,10 @@ namespace Prime31
 		static ThreadingCallbackHelper helper;
 
 		// The helper lives on its own object, as the plug-in's managers do, and survives scene loads; it is made
-		// again when its object is gone (destroyed, or the engine stand-in started a fresh run).
+		// again when its object is gone.
 		public static ThreadingCallbackHelper getThreadingCallbackHelper()
 		{
-			if (helper == null || GameObject.Find("ThreadingCallbackHelper") != helper.gameObject)
+			if (helper == null)
 			{
 				GameObject go = new GameObject("ThreadingCallbackHelper");
 				UnityEngine.Object.DontDestroyOnLoad(go);

@@ -25,26 +25,8 @@ namespace UnityEngine
 
         public static bool QuitRequested { get; internal set; }
 
-        // Exceptions the scripts threw into the engine (Unity logs them and goes on) since the last Reset.
+        // Exceptions the scripts threw into the engine (Unity logs them and goes on).
         public static readonly List<Exception> Exceptions = new List<Exception>();
-
-        // Forgets every object, placeholder, loaded asset, pending start, coroutine and destroy: a fresh run.
-        public static void Reset()
-        {
-            objects.Clear();
-            behaviours.Clear();
-            pendingDestroy.Clear();
-            found.Clear();
-            coroutines.Clear();
-            Exceptions.Clear();
-            Resources.loaded.Clear();
-            frame = 0;
-            Time.time = 0f;
-            pressed = null;
-            mouseDown = mouseHeld = mouseUp = false;
-            mousePosition = Vector3.zero;
-            QuitRequested = false;
-        }
 
         // One frame as Unity runs it: Start, mouse events, Update, coroutines, OnGUI, end of frame, destroys.
         // Scripts added during the frame start on the next one.
@@ -53,8 +35,7 @@ namespace UnityEngine
             frame++;
             Time.time += Time.deltaTime;
             MonoBehaviour[] now = behaviours.ToArray();
-            foreach (MonoBehaviour b in now)
-                if (!b.started && Runs(b)) { b.started = true; Call(b, "Start", null, false); }
+            foreach (MonoBehaviour b in now) StartNow(b);
             if (!(pressed is null))
                 SendMouse(mouseDown ? "OnMouseDown" : mouseUp ? "OnMouseUp" : "OnMouseDrag");
             foreach (MonoBehaviour b in now)

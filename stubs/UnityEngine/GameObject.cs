@@ -34,8 +34,8 @@ namespace UnityEngine
         {
             GameObject g = new GameObject(name, !(parent is null) && parent.gameObject.asset);
             GameObject p = parent is null ? null : parent.gameObject;
-            g.blank = p is null || p.blank || !p.autoFill || p.prefabRoot;
             g.untried = !(p is null) && !p.blank && p.autoFill && p.prefabRoot;
+            g.blank = p is null || p.blank || !p.autoFill || g.untried;
             g.autoFill = true;
             if (!(parent is null)) g.tr.SetParentRaw(parent);
             return g;
