@@ -19,11 +19,8 @@ public class IdiomaManager
 
 	public static void SetIdioma(string idioma)
 	{
-		if (GetNumberIdioma(idioma) < 0)
-			idioma = IdiomaDelSistema();
-		PlayerPrefs.SetString("Idioma", idioma);
-		IdIdioma = idioma;
-		CargarTextos();
+		PlayerPrefs.SetString("Idioma", GetNumberIdioma(idioma) < 0 ? IdiomaDelSistema() : idioma);
+		loadIdioma();
 	}
 
 	/// <summary>

@@ -22,9 +22,7 @@ public class PetsManager {
 	/// the catalogue entry never changes.
 	/// </summary>
 	public static pet DameMascota(int idPet) {
-		pet mascota = new pet();
-		mascota = CopiaMascota(Pets[idPet]);
-		return mascota;
+		return CopiaMascota(Pets[idPet]);
 	}
 
 	/// <summary>
@@ -162,8 +160,6 @@ public class PetsManager {
 	/// Number of species in the catalogue (ids 1 to this number).
 	/// </summary>
 	public static int getNumberPets() {
-		if (Configuration.Pets == null)
-			ConfigurationPets.Inicializar();
-		return Configuration.CantidadPets;
+		return Pets.Length - 1;
 	}
 }
