@@ -103,7 +103,6 @@ public class JuegoManager : MonoBehaviour
 		CrearObjeto<AListenersTodos>("AListenersTodos");			// compras Google, puntos Tapjoy, popups del servidor
 		CrearObjeto<SamsungIAPListener>("SamsungIAPListener");
 		CrearObjeto<HistoriaManager>("Historia1");					// su Update avanza la historia
-		CrearObjeto<ObjetoNulo>("ObjetoNulo");						// su Start vuelve a leer los catalogos
 		camara1.AddComponent<clickpet>();							// la camara: arrastre de pets y TinfoSave/TinfoCancel del equipo
 		if (GameObject.Find("Equipo") == null) {
 			// Sin escena: la pantalla de equipo esta donde EquipManager pinta sus pets (x 134 a 147), y clickpet
@@ -147,7 +146,8 @@ public class JuegoManager : MonoBehaviour
 		Configuration.Inicializar();
 		IdiomaManager.loadIdioma();
 		SoundsManager.getSoundsManager();
-		// Catalogos (lo que hace ObjetoNulo.Start), antes de cargar la partida que los usa.
+		// Catalogos (lo que hace ObjetoNulo.Start), antes de cargar la partida que los usa; ObjetoNulo no se crea,
+		// pues su Start los volveria a leer un frame despues y la mochila cargada apuntaria al catalogo viejo.
 		ObjectsManager.LeerXML();
 		ZonesManager.LeerXML();		// empieza con ZonesManager.LoadZonesManager
 		DesafiosManager.getDesafiosManager();
