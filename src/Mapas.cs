@@ -25,7 +25,12 @@ public class Mapas : MonoBehaviour
 
 	public static AssetBundle Bundle;
 	// Sprites de los malos normales: 4 direcciones por malo, indice Num*4+Dir (CambioImagenMalo).
-	public static Sprite[] Malos = new Sprite[CrearPersonaje.TotalMalosNormal * 4];
+	public static Sprite[] Malos = CargarMalos();
+	static Sprite[] CargarMalos(){
+		Sprite[] Sprites = new Sprite[CrearPersonaje.TotalMalosNormal * 4];
+		for(int i = 0; i < Sprites.Length; i++) Sprites[i] = Resources.Load<Sprite>("Texturas/Malos/Normal/" + (i / 4).ToString("000") + (i % 4));
+		return Sprites;
+	}
 	
 	private static int DesfaseMapa = 0;
 	
@@ -78,7 +83,6 @@ public class Mapas : MonoBehaviour
 		 ComprovamosSiHemosPerdidoAlgo(zona);
         // Set before the load, so a later ComprobarSiEsZonanueva call for this zone returns false.
         UltimaZona = zona;
-		for(int i = 0; i < Malos.Length; i++) Malos[i] = Resources.Load<Sprite>("Texturas/Malos/Normal/" + (i / 4).ToString("000") + (i % 4));
 		//Se lee el array de mapas que define cada objeto (que realmente es donde estan los mapas todos.)
 		//Cuando devuelve el array hacemos el stati y cargamos el array de mapas que solo son de la zona que mapaId lea.
 		//si lo que quieres saber lo que lee un array tienes que ir a Zona3 que es donde estan definidos todos los mapas.
