@@ -106,8 +106,8 @@ public class Issue6Tests
 		GameRun.Play("click Config BotonesMenu");
 		// The settings prefab carries ConfigBot on each button; they all start together when it opens.
 		foreach (string b in new[] { "SonidoSi", "EfectosSi", "IdiomaMas", "BotGrabar" })
-			GameObject.Find("Configuration/" + b).AddComponent<ConfigBot>();
-		GameRun.Play("frames 1", "click Configuration/SonidoSi ConfigBot", "click Configuration/EfectosSi ConfigBot",
+			GameRun.Play("attach Configuration/" + b + " ConfigBot");
+		GameRun.Play("click Configuration/SonidoSi ConfigBot", "click Configuration/EfectosSi ConfigBot",
 			"click Configuration/IdiomaMas ConfigBot", "click Configuration/BotGrabar ConfigBot");
 		Assert.Equal(1, PlayerPrefs.GetInt("Sonidos"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Efectos"));
