@@ -1,6 +1,7 @@
 // The engine's part, as Unity plays it: one object carries Main, frames are stepped, and the player's input is
 // read from standard input, one command a line (see README):
 //   click <object path> <Script> [tag] [field=value ...]   hold <path> <Script> <frames>
+//   drag <path> <Script> <frames> <onto path>
 //   attach <object path> <Script> [tag] [field=value ...]   event <object path> <Method>   frames <n>   type <text>   quit
 using System;
 using System.Globalization;
@@ -39,6 +40,7 @@ public static class Program
 		{
 			case "click": Engine.Click(Prepare(w, 3)); break;
 			case "hold": Engine.Hold(Prepare(w, 4), int.Parse(w[3])); break;
+			case "drag": Engine.Hold(Prepare(w, 5), int.Parse(w[3]), GameObject.Find(w[4])); break;
 			case "attach": Prepare(w, 3); break; // a prefab's script, started when the prefab appears, before any tap
 			case "event": GameObject.Find(w[1]).SendMessage(w[2]); break;
 			case "frames": Engine.Frames(w.Length > 1 ? int.Parse(w[1]) : 1); return true;

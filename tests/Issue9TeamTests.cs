@@ -29,18 +29,12 @@ public class Issue9TeamTests
 	static void ReorderTeam()
 	{
 		SavedTeam("17,1");
-		// The stand-in has no physics and the host no drag gesture: the contact collision.OnCollisionStay records
-		// when the held pet is dropped on slot 2 is set here by hand.
-		GameRun.Play("click EquipoBotonMenu BotonesMenu");
-		EquipManager.tempobj2 = GameObject.Find("2");
-		GameRun.Play("hold 0 BoxCollider 3", "click TinfoCancel BoxCollider", "frames 40");
+		GameRun.Play("click EquipoBotonMenu BotonesMenu", "drag 0 BoxCollider 3 2", "click TinfoCancel BoxCollider", "frames 40");
 		Assert.Equal(Configuration.IntMenu, JuegoManager.Pantalla);
 		Assert.Equal("17 20 35", SavedIds());
 		Assert.Equal(17, UsersManager.Player.Pets[0].id_pet);
 
-		GameRun.Play("click EquipoBotonMenu BotonesMenu");
-		EquipManager.tempobj2 = GameObject.Find("2");
-		GameRun.Play("hold 0 BoxCollider 3", "click TinfoSave BoxCollider", "frames 40");
+		GameRun.Play("click EquipoBotonMenu BotonesMenu", "drag 0 BoxCollider 3 2", "click TinfoSave BoxCollider", "frames 40");
 		Assert.Equal(Configuration.IntMenu, JuegoManager.Pantalla);
 		Assert.Equal("35 20 17", SavedIds());
 		Assert.Equal("Flamy", UsersManager.Player.Pets[2].Name);

@@ -69,14 +69,23 @@ namespace UnityEngine
         public static void Click(GameObject go) { Hold(go, 1); }
 
         // Pressed for `frames` frames (OnMouseDown, then OnMouseDrag on each further frame), then a release frame.
-        public static void Hold(GameObject go, int frames)
+        // Dragged onto another object (physics is not simulated): the pointer moves over it and, while held, the two
+        // touch as the scene's colliders would report it (OnCollisionStay to the scripts on go, before Update).
+        public static void Hold(GameObject go, int frames, GameObject onto = null)
         {
             pressed = go;
             mousePosition = Camera.main.WorldToScreenPoint(go.transform.position);
             mouseDown = mouseHeld = true;
             Frame();
             mouseDown = false;
-            for (int i = 1; i < frames; i++) Frame();
+            if (!(onto is null)) mousePosition = Camera.main.WorldToScreenPoint(onto.transform.position);
+            for (int i = 1; i < frames; i++)
+            {
+                if (!(onto is null))
+                    foreach (Component s in go.components.ToArray())
+                        if (s is MonoBehaviour b && !b.destroyed) Call(b, "OnCollisionStay", new Collision { gameObject = onto }, true);
+                Frame();
+            }
             mouseHeld = false;
             mouseUp = true;
             Frame();
