@@ -81,9 +81,7 @@ namespace UnityEngine
             if (!(onto is null)) mousePosition = Camera.main.WorldToScreenPoint(onto.transform.position);
             for (int i = 1; i < frames; i++)
             {
-                if (!(onto is null))
-                    foreach (Component s in go.components.ToArray())
-                        if (s is MonoBehaviour b && !b.destroyed) Call(b, "OnCollisionStay", new Collision { gameObject = onto }, true);
+                if (!(onto is null)) go.Send("OnCollisionStay", new Collision { gameObject = onto }, true, SendMessageOptions.DontRequireReceiver);
                 Frame();
             }
             mouseHeld = false;
@@ -99,8 +97,7 @@ namespace UnityEngine
             if (pressed.destroyed || pressed.layer == 2) return;
             Collider c = (Collider)pressed.Get(typeof(Collider));
             if (!(c is null) && !c.enabled) return;
-            foreach (Component s in pressed.components.ToArray())
-                if (s is MonoBehaviour b && !b.destroyed) Call(b, message, null, false);
+            pressed.Send(message, null, false, SendMessageOptions.DontRequireReceiver);
         }
 
         // OnApplicationQuit to every script, then the save game is written.
