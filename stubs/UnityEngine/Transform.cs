@@ -1,6 +1,6 @@
 // Stand-in for the Unity 4 engine (UnityEngine): Transform - parent/child, Find with "A/B" paths (absent
-// children are blank placeholders), positions as translation and scale (rotation kept, not applied to
-// children's positions). Not a renderer.
+// children are blank placeholders, which iterating leaves out), positions as translation and scale (rotation
+// kept, not applied to children's positions). Not a renderer.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -98,7 +98,8 @@ namespace UnityEngine
             return placeholder ?? GameObject.Placeholder(name, this).transform;
         }
 
-        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
+        // The children that exist: a placeholder that compares equal to null stands for none (Find of an absent child).
+        public IEnumerator GetEnumerator() { return children.FindAll(c => c.gameObject).GetEnumerator(); }
 
         static Vector3 Mul(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
         static Vector3 Div(Vector3 a, Vector3 b) { return new Vector3(D(a.x, b.x), D(a.y, b.y), D(a.z, b.z)); }
