@@ -168,18 +168,25 @@ public class Issue9ShopTests
 		Assert.Equal(before, Engine.Exceptions.Count);
 	}
 
-	[Fact] public void MarketKeepsTheLastPetAndSendsShortDiamondsToTheStore() { GameRun.Run(typeof(Issue9ShopTests), nameof(MarketRules)); }
+	// Selling counts the rows left (Reposicionar1): with two pets one sells, the last one is refused.
+	[Fact] public void MarketSellsOneOfTwoPetsKeepsTheLastAndSendsShortDiamondsToTheStore() { GameRun.Run(typeof(Issue9ShopTests), nameof(MarketRules)); }
 	static void MarketRules()
 	{
-		SavedGame(100000, 0);
+		SavedGame(100000, 0, Flamy + "#" + Flamy.Replace("Flamy", "Second"));
 		int before = EnterMarket();
 		Deal(0);
-		Assert.Equal(1, UsersManager.Player.getnumberTotalPets());
+		Assert.Equal(2, UsersManager.Player.getnumberTotalPets());
 		Assert.True(GameObject.Find("AlertComprarTeraCoinNew") != null);
 		GameRun.Play("click VenderPets MercadoBotones");
-		Deal(0);
-		Assert.Equal(1, UsersManager.Player.getnumberTotalPets());
-		Assert.Equal(100000, UsersManager.Player.dinero);
+		int coins = 100000 + MercadoManager.misPets[0].Precio;
+		Deal(0);                                                  // Flamy: sold
+		Assert.Equal(coins, UsersManager.Player.dinero);
+		Deal(0);                                                  // Second, the last: refused
+		Assert.Equal(IdiomaManager.GetTextMulti("NoPuedesVenderPet", 25), GameRun.Text("AlertaEquiparObjeto(Clone)/AlertRect/AlertText"));
+		Assert.Equal(coins, PlayerPrefs.GetInt(Configuration.KeyUserDinero));
+		string[] saved = PlayerPrefs.GetString(Configuration.KeyUserPets).Split('#');
+		Assert.Single(saved);
+		Assert.StartsWith("17,5,Second,", saved[0]);
 		Assert.Equal(before, Engine.Exceptions.Count);
 	}
 
