@@ -110,8 +110,8 @@ public class CrearPersonaje : MonoBehaviour {
 		string PersNum = PersonajesManager.CargarPersonaje();
 		AccionesBotones.CadenaAleatoria = false;
 		print("ESTOY AQUI FUERA" + PersNum);
-		// With no saved code this reuses PersonajeTemporal, so it expects CargarMiPersonajeMapa to
-		// have run earlier.
+		// With no saved code this reuses PersonajeTemporal, the random look the start (or the map)
+		// made.
 		if(PersNum == string.Empty) {
 			print("AccionesBotones.PersonajeTemporal" + AccionesBotones.PersonajeTemporal);
 

@@ -280,7 +280,8 @@ public class PersonajesManager : MonoBehaviour
 
 	/// <summary>
 	/// The stored code takes precedence. A random one is used only when CargarPersonaje returns
-	/// empty. The random code is not saved here.
+	/// empty. The random code is not saved here; it is kept as AccionesBotones.PersonajeTemporal, the
+	/// look the story and the social prompts draw while no character is saved.
 	/// </summary>
 	public static string DamePersonajeGuardadoOAleatorio()
 	{
@@ -289,7 +290,7 @@ public class PersonajesManager : MonoBehaviour
 		string CadenaPerso = CargarPersonaje();
 		
 		if (CadenaPerso == string.Empty) // No tiene personaje guardado -> crear personaje aleatorio e iniciar
-			CadenaPerso = CreateCadenaRandomPersonaje ();
+			CadenaPerso = AccionesBotones.PersonajeTemporal = CreateCadenaRandomPersonaje ();
 
 		return CadenaPerso;
 	}
