@@ -11,16 +11,28 @@ public class Issue10Tests
 	const string Rival = "SoyTuEnemigo|G:2|20,7,Rival,30,30,12,10,11,9,9,0,1,1,1,-1,-1,1@2@0@0@0|3,5,100,7,12,,Rival";
 
 	// A saved game (the player made a character), started; the menu is open.
-	static void SavedGame(int fichas, int dinero = 0, int victorias = 0)
+	static void SavedGame(int fichas, int dinero = 0)
 	{
 		GameRun.NewSave();
 		PlayerPrefs.SetString(Configuration.KeyUserPets, Pets);
 		PlayerPrefs.SetInt(Configuration.KeyUserFichas, fichas);
 		PlayerPrefs.SetInt(Configuration.KeyUserDinero, dinero);
-		PlayerPrefs.SetInt(Configuration.KeyUserVictorias, victorias);
 		PersonajesManager.GuardarPersonaje(PersonajesManager.CreateCadenaRandomPersonaje());
 		GameRun.Start();
 		GameRun.Play("frames 30");
+	}
+
+	// A new game from the start: the intro story tapped along, the second starter pet chosen, the story to its end on
+	// the menu. The player has made no character: the start gave a random one.
+	static void NewGame()
+	{
+		GameRun.NewSave();
+		GameRun.Start();
+		for (int i = 0; i < 40 && GameObject.Find("SetPet(Clone)") == null; i++) GameRun.Play("click HistoriaPrefb/HitHistoria BoxCollider");
+		GameRun.Play("click SetPet(Clone)/SelPet2 SeleccionaPet", "click AlertasSeguroSelPet(Clone)/AlertRect/HitHistoriaBtnAceptar AceptarPet");
+		for (int i = 0; i < 40 && HistoriaManager.HistoriaActiva; i++) GameRun.Play("click HistoriaPrefb/HitHistoria BoxCollider");
+		Assert.Equal(Configuration.IntMenu, JuegoManager.Pantalla);
+		Assert.Equal(string.Empty, PersonajesManager.CargarPersonaje());
 	}
 
 	// What the game and the stand-ins logged meanwhile.
@@ -240,32 +252,50 @@ public class Issue10Tests
 	[Fact] public void SharePostsThroughTheSocialPlugInAndConnects() { GameRun.Run(typeof(Issue10Tests), nameof(Share)); }
 	static void Share()
 	{
-		SavedGame(10);
+		NewGame();
+		int dinero = UsersManager.Player.dinero;
 		GameRun.Play("click Config BotonesMenu", "click Configuration/Codigo ConfigBot", "type POCION", "frames 30");
 		Assert.Equal("+500", GameRun.Text("PublicarFB/AlertaFB/Money"));			// the share prompt after an object
 		string log = Log("click PublicarFB/AlertaFB/FBSi BtnPublicar", "frames 10");	// AlertFbPublicar gave it its kind and id
 		Assert.Contains("shareDialogFailedEvent", log);							// the social stand-in could not post
-		Assert.Equal(0, UsersManager.Player.dinero);
+		Assert.Equal(dinero, UsersManager.Player.dinero);
 		Raise(typeof(Prime31.FacebookManager), "shareDialogSucceededEvent", new System.Collections.Generic.Dictionary<string, object>());
-		Assert.Equal(Configuration.DineroPorPublicar, UsersManager.Player.dinero);	// a post that succeeded
-		Assert.Equal(Configuration.DineroPorPublicar, PlayerPrefs.GetInt(Configuration.KeyUserDinero));
+		Assert.Equal(dinero + Configuration.DineroPorPublicar, UsersManager.Player.dinero);	// a post that succeeded
+		Assert.Equal(dinero + Configuration.DineroPorPublicar, PlayerPrefs.GetInt(Configuration.KeyUserDinero));
 		GameRun.Play("click PublicarFB/AlertaFB DeleteAlertss", "event PublicarFB/AlertaFB DeleteAlerts");
-		GameRun.Play("click CapturarPantalla CapturarPantalla", "frames 60", "click PublicarFB/AlertaFB/FBSi BtnPublicar");
+		log = Log("click CapturarPantalla CapturarPantalla", "frames 60", "click PublicarFB/AlertaFB/FBSi BtnPublicar");
 		Assert.False(FacebookManager2.EstaFacebookActivo());
+		Assert.Contains("CrearPersonaje : " + JuegoManager.Jugadores.Person.CadenaTexto, log);	// the connect prompt draws the player's character
 		GameRun.Play("click ComenzarConFB(Clone)/AlertaFb/FBSi BtnFaceBook");		// never connected: connect
 		Assert.True(FacebookManager2.EstaFacebookActivo());
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void SocialOfferRewardsLikeFollowInviteOnce() { GameRun.Run(typeof(Issue10Tests), nameof(SocialOffer)); }
+	[Fact] public void SocialOfferRewardsLikeFollowInviteOnce()
+	{
+		GameRun.Run(typeof(Issue10Tests), nameof(FirstVictory));
+		GameRun.Run(typeof(Issue10Tests), nameof(SocialOffer));
+	}
+	// A new game, then its first victory as a won battle leaves it on the player (Issue8BattleTests plays battles); the
+	// host stops, which writes the save.
+	static void FirstVictory()
+	{
+		NewGame();
+		UsersManager.Player.victorias = 1;
+		UsersManager.guardaPlayerGamePref();
+		Engine.Quit();
+	}
+	// The next start offers it.
 	static void SocialOffer()
 	{
-		SavedGame(10, 0, 1);
+		GameRun.Start();
+		GameRun.Play("frames 30");
 		string log = Log("click AlertOfertas/AlertRect/Btn1 BotonesOferta", "click AlertOfertas/AlertRect/Btn2 BotonesOferta");
 		Assert.Contains("OpenURL: " + OfertasManager.Ofertas[0].Url[0], log);
 		Assert.Contains("OpenURL: " + OfertasManager.Ofertas[0].Url[1], log);
 		Assert.Equal(1, UsersManager.Player.getnumberTotalPets());
 		log = Log("click AlertOfertas/AlertRect/Btn3 BotonesOferta", "click InvitarConFB(Clone)/AlertaFb/IFBSi BtnFaceBook");
+		Assert.Contains("CrearPersonaje : " + JuegoManager.Jugadores.Person.CadenaTexto, log);	// the invite prompt draws the player's character
 		Assert.Contains("showInviteData", log);
 		Assert.Equal(2, UsersManager.Player.getnumberTotalPets());
 		Assert.Equal(80, UsersManager.Player.Pets[1].id_pet);
