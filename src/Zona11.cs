@@ -108,7 +108,7 @@ public class Zona11 : MonoBehaviour {
 		}
 	}
 
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 
 	private static string HiperCadena;
 

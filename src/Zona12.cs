@@ -18,7 +18,7 @@ public class Zona12 : MonoBehaviour {
 	public static AssetBundle Bundle;
 	public static int Columnas = 10, Celdas = 7;
 	
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	static string HiperCadena;
 	public static bool CargarServer;
 	public static int ZonaIdMapa;

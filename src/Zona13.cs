@@ -21,7 +21,7 @@ public partial class Zona13 : MonoBehaviour
 
 
 
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	
 	//Manejamos por el momento los mapas desde un string porque esta sencillito y facil de modificar
 	private static string HiperCadena;

@@ -12,7 +12,7 @@ public partial class Zona15 : MonoBehaviour
 	public static AssetBundle Bundle;
 	public static int Columnas = 10, Celdas = 18;
 
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	private static string HiperCadena = "172@15@-62@0|3,4|0,9,false,null,-1=0,10,172,false,null,-1=0,11,172,false,null,-1=1,9,6,false,null,-1=1,10,6,false,null,-1=1,11,8,false,null,-1=2,9,5,false,null,-1=2,10,5,false,null,-1=2,11,7,false,null,-1=12,8,3,false,null,-1=12,9,3,false,null,-1=12,10,3,false,null,-1=13,8,2,false,null,-1=13,9,2,false,null,-1=13,10,2,false,null,-1=14,8,0,false,null,-1=14,9,0,false,null,-1=14,10,1,false,null,-1=14,11,1,false,null,-1| |1,1|0,7,false,null,-1=0,13,14,false,null,-1=1,7,7,true,Housing_Legwork,103=1,13,12,true,Spot_Zone,82=2,0,8,true,Spot_Zone,96=2,7,15,false,null,-1=2,13,27,true,Farm,2=2,14,10,true,Build_Spot_Medium,85=3,0,8,false,null,-1=3,1,9,false,null,-1=3,2,10,false,null,-1=3,7,0,false,null,-1=3,8,1,false,null,-1=3,10,0,false,null,-1=3,11,1,false,null,-1=3,12,18,true,Build_Spot,77=3,13,2,false,null,-1=3,14,16,false,null,-1=4,0,15,false,null,-1=4,8,2,false,null,-1=4,11,2,false,null,-1=5,0,25,false,null,-1=6,8,3,false,null,-1=6,11,3,false,null,-1=7,11,0,false,null,-1=7,12,8,true,Building_Dressmaker,57=7,13,11,true,AnimalShelter,106=8,8,11,false,null,-1=8,11,9,false,null,-1=8,12,12,false,null,-1=9,8,14,false,null,-1=9,9,4,false,null,-1=9,11,27,false,null,-1=9,12,5,false,null,-1=10,12,0,false,null,-1=10,13,16,false,null,-1=10,14,16,false,null,-1=13,10,26,false,null,-1=14,13,10,false,null,-1|0,1,|7,13,farm|1,13,house_fantasy|2,0,house_western| | |2,14,arbol_roto2"
 ;
 	public static bool CargarServer;

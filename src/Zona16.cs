@@ -14,7 +14,7 @@ public class Zona16 : MonoBehaviour {
     public static Texture2D[] Textures;
     public static AssetBundle Bundle;
     public static int Columnas = 10, Celdas = 1;
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	static string HiperCadena;
 	public static bool CargarServer;
 	public static int ZonaIdMapa;

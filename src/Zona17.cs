@@ -16,7 +16,7 @@ public partial class Zona17 : MonoBehaviour {
 
 	#region PROPIEDADES DE CLASE
 	
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	
 	
 	 

@@ -14,7 +14,7 @@ public static int DesfaseMapa;
 public static  Texture2D[] Textures;
 public static int Columnas = 10, Celdas = 12;
 
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	
 	// HiperCadena => "numTiles@ZonaId@DesfaseMapa@Mapa1#Mapa2#Mapa3..."
 	static string HiperCadena = "0@19@0@4|0|761,1,0,false,arbol,0=1,2,0,false,arbol,0=2,1,0,false,arbol,0=2,4,0,false,arbol,0=3,3,0,false,00000000000000000000000000@207,1,0,false,arbol,0=2,2,0,false,arbol,0=3,1,0,false,arbol,0=3,4,0,false,arbol,0=4,3,0,false,arbol,0=4,4,0,false,arbol,0=4,5,0,false,arbol,0";

@@ -12,7 +12,7 @@ public partial class Zona20 : MonoBehaviour
     public static int Columnas = 10, Celdas = 12;
 
 
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 
 	static string HiperCadena;
 	public static bool CargarServer;

@@ -123,7 +123,7 @@ public partial class Zona22 : MonoBehaviour {
 
     }
 
-    public static Mapa[] Maps; 
+    public static Mapa[] Maps = new Mapa[32]; 
 	
 	private static string HiperCadena; 
 

@@ -17,7 +17,7 @@ public partial class Zona23 : MonoBehaviour {
     public static int Columnas = 10, Celdas = 12;
 
 
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	private static string HiperCadena;
 	public static bool CargarServer;
 	public static int ZonaIdMapa;

@@ -14,7 +14,7 @@ public class Zona24 : MonoBehaviour
     public static Texture2D[] Textures;
     public static AssetBundle Bundle;
     public static int Columnas = 10, Celdas = 12;
-	public static Mapa[] Maps; //Mapas de la aventura
+	public static Mapa[] Maps = new Mapa[32]; //Mapas de la aventura
 
 	static string HiperCadena;
     public static bool CargarServer;

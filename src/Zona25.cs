@@ -14,7 +14,7 @@ public partial class Zona25 : MonoBehaviour
     public static AssetBundle Bundle;
     public static int Columnas = 10, Celdas = 12;
 	
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	static string HiperCadena;
 	
 	public static bool CargarServer;

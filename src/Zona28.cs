@@ -10,7 +10,7 @@ public partial class Zona28 : MonoBehaviour {
 	public static int Columnas = 10, Celdas = 1;
 
 
-    public static Mapa[] Maps = null;
+    public static Mapa[] Maps = new Mapa[1993];
 
     static string HiperCadena = "10@5@101@1992|2640,15,47,false,13,1||2642,14,47,false,13,0|2642,15,47,false,13,0=3096,1,55,0";
 

@@ -15,7 +15,7 @@ public class Zona3 : MonoBehaviour {
 	
 	
 	
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	static string HiperCadena;
 	
 	

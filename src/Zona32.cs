@@ -20,7 +20,7 @@ public class Zona32 : MonoBehaviour
 	// -----------------------------------------------
 	public static Texture2D[]		Textures;
 	public static int Columnas = 10, Celdas = 12;
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	static string HiperCadena;
 
 	public static void CargarMapas(){

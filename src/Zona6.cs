@@ -14,7 +14,7 @@ public partial class Zona6 : MonoBehaviour {
     public static Texture2D[] Textures;//el listado de texturas con la posicion util para la carga-->tiene que empezar desde 1 y terminar en NumeroTiles
     public static AssetBundle Bundle; //el bundle de la zona, que s eutilizava para gestionar las texturas, pero ahora queda obsoleto
     public static int Columnas = 10, Celdas = 12;
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 	
 	
 	static string HiperCadena;

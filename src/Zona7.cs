@@ -101,7 +101,7 @@ public partial class Zona7 : MonoBehaviour
 		}
 	}
 
-	public static Mapa[] Maps;
+	public static Mapa[] Maps = new Mapa[32];
 
 	private static string HiperCadena;
 

@@ -14,7 +14,7 @@ public partial class Zona8 : MonoBehaviour {
 	public static AssetBundle Bundle;
 	public static int Columnas = 10, Celdas = 5;
 
-    public static Mapa[] Maps;
+    public static Mapa[] Maps = new Mapa[32];
 
     private static string HiperCadena;
 
