@@ -25,8 +25,11 @@ public class Zona1 : MonoBehaviour {
 	//   #.............#
 	//   #.............#
 	//   ###############
-	// Mapa 13: ademas un personaje de historia en 2,1 (malo final 1), monedas en 2,8 (objeto 321), la llave 315
-	// en 11,6 y una puerta con llave 315 en 13,7 que guarda diamantes en 13,8 (objeto 318; 12,8 muro).
+	// Mapa 13: ademas monedas en 2,8 (objeto 321), la llave 315 en 11,6 y una puerta con llave 315 en 13,7 que
+	// guarda diamantes en 13,8 (objeto 318; 12,8 muro). La escalera (10,2) queda entre muros (9,2, 11,2 y 10,3):
+	// solo se llega por 10,1, donde esta el personaje de historia (malo final 1). Vencido, pide la llave inglesa
+	// (objeto 349, en 8,2); el intercambio libera su casilla, caminable en los datos para que siga libre al
+	// volver a cargar la zona.
 	static string HiperCadena = "7@1@0@"
 		+ "1|1|"
 		+ "0,0,2,false,NO,0=1,0,2,false,NO,0=2,0,2,false,NO,0=3,0,2,false,NO,0=4,0,2,false,NO,0=5,0,2,false,NO,0=6,0,2,false,NO,0=7,0,2,false,NO,0=8,0,2,false,NO,0=9,0,2,false,NO,0=10,0,2,false,NO,0=11,0,2,false,NO,0=12,0,2,false,NO,0=13,0,2,false,NO,0=14,0,2,false,NO,0="
@@ -47,9 +50,9 @@ public class Zona1 : MonoBehaviour {
 		+ "|2,2,6=3,2,6=4,2,6=2,3,6=3,3,6=4,3,6=2,4,6=3,4,6=4,4,6"
 		+ "#13|13|"
 		+ "0,0,2,false,NO,0=1,0,2,false,NO,0=2,0,2,false,NO,0=3,0,2,false,NO,0=4,0,2,false,NO,0=5,0,2,false,NO,0=6,0,2,false,NO,0=7,0,2,false,NO,0=8,0,2,false,NO,0=9,0,2,false,NO,0=10,0,2,false,NO,0=11,0,2,false,NO,0=12,0,2,false,NO,0=13,0,2,false,NO,0=14,0,2,false,NO,0="
-		+ "0,1,2,false,NO,0=1,1,1,true,NO,0=2,1,1,false,Enemigo Final,1=3,1,1,true,NO,0=4,1,1,true,NO,0=5,1,1,true,NO,0=6,1,1,true,NO,0=7,1,1,true,NO,0=8,1,1,true,NO,0=9,1,1,true,NO,0=10,1,1,true,NO,0=11,1,1,true,NO,0=12,1,1,true,NO,0=13,1,1,true,NO,0=14,1,2,false,NO,0="
-		+ "0,2,2,false,NO,0=1,2,1,true,NO,0=2,2,1,true,NO,0=3,2,1,true,NO,0=4,2,1,true,NO,0=5,2,1,true,NO,0=6,2,1,true,NO,0=7,2,1,true,NO,0=8,2,1,true,NO,0=9,2,1,true,NO,0=10,2,5,true,Escalera,17=11,2,1,true,NO,0=12,2,1,true,NO,0=13,2,1,true,NO,0=14,2,2,false,NO,0="
-		+ "0,3,2,false,NO,0=1,3,1,true,NO,0=2,3,1,true,NO,0=3,3,1,true,NO,0=4,3,1,true,NO,0=5,3,1,true,NO,0=6,3,1,true,NO,0=7,3,1,true,NO,0=8,3,1,true,NO,0=9,3,1,true,NO,0=10,3,1,true,NO,0=11,3,1,true,NO,0=12,3,1,true,NO,0=13,3,1,true,NO,0=14,3,2,false,NO,0="
+		+ "0,1,2,false,NO,0=1,1,1,true,NO,0=2,1,1,true,NO,0=3,1,1,true,NO,0=4,1,1,true,NO,0=5,1,1,true,NO,0=6,1,1,true,NO,0=7,1,1,true,NO,0=8,1,1,true,NO,0=9,1,1,true,NO,0=10,1,1,true,Enemigo Final,1=11,1,1,true,NO,0=12,1,1,true,NO,0=13,1,1,true,NO,0=14,1,2,false,NO,0="
+		+ "0,2,2,false,NO,0=1,2,1,true,NO,0=2,2,1,true,NO,0=3,2,1,true,NO,0=4,2,1,true,NO,0=5,2,1,true,NO,0=6,2,1,true,NO,0=7,2,1,true,NO,0=8,2,1,true,Objeto,349=9,2,2,false,NO,0=10,2,5,true,Escalera,17=11,2,2,false,NO,0=12,2,1,true,NO,0=13,2,1,true,NO,0=14,2,2,false,NO,0="
+		+ "0,3,2,false,NO,0=1,3,1,true,NO,0=2,3,1,true,NO,0=3,3,1,true,NO,0=4,3,1,true,NO,0=5,3,1,true,NO,0=6,3,1,true,NO,0=7,3,1,true,NO,0=8,3,1,true,NO,0=9,3,1,true,NO,0=10,3,2,false,NO,0=11,3,1,true,NO,0=12,3,1,true,NO,0=13,3,1,true,NO,0=14,3,2,false,NO,0="
 		+ "0,4,4,true,Puerta,1=1,4,1,true,NO,0=2,4,1,true,NO,0=3,4,1,true,NO,0=4,4,1,true,NO,0=5,4,1,true,NO,0=6,4,1,true,NO,0=7,4,1,true,NO,0=8,4,1,true,NO,0=9,4,1,true,NO,0=10,4,1,true,NO,0=11,4,1,true,NO,0=12,4,1,true,NO,0=13,4,1,true,NO,0=14,4,2,false,NO,0="
 		+ "0,5,2,false,NO,0=1,5,1,true,NO,0=2,5,1,true,NO,0=3,5,1,true,NO,0=4,5,1,true,NO,0=5,5,3,true,Caza,0=6,5,3,true,Caza,0=7,5,3,true,Caza,0=8,5,1,true,NO,0=9,5,1,true,NO,0=10,5,1,true,NO,0=11,5,1,true,NO,0=12,5,1,true,NO,0=13,5,1,true,NO,0=14,5,2,false,NO,0="
 		+ "0,6,2,false,NO,0=1,6,1,true,NO,0=2,6,1,true,NO,0=3,6,1,true,NO,0=4,6,1,true,NO,0=5,6,3,true,Caza,0=6,6,3,true,Caza,0=7,6,3,true,Caza,0=8,6,1,true,NO,0=9,6,1,true,NO,0=10,6,1,true,NO,0=11,6,1,true,Objeto,315=12,6,1,true,NO,0=13,6,1,true,NO,0=14,6,2,false,NO,0="
