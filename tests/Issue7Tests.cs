@@ -1,5 +1,6 @@
 // Issue 7: explore a zone (J4), story scenes (J16), trade with a story character (J17), fly to a zone (J26),
-// rate the app (J37). Zone 1's map 13 (src/Zona1.cs) holds the story character, the chests and the key door.
+// rate the app (J37). Zone 1's map 13 (src/Zona1.cs) holds the story character, which stands before the stairs to
+// zone 2, the wrench it asks for, the chests and the key door.
 using System;
 using System.IO;
 using UnityEngine;
@@ -49,6 +50,7 @@ public class Issue7Tests
 		Assert.True(UsersManager.Player.TieneObjeto(13));
 		Walk("17 02 11 11");                // through the door at 14,4 into map 13
 		Cell(13, 1, 4);
+		Assert.Contains("2MapaActual|13", Saved());
 		Walk("24 11");                      // onto the coins (321: 5000)
 		Assert.Equal(5000, PlayerPrefs.GetInt(Configuration.KeyUserDinero));
 		Walk("01 110");                     // up to the key door at 13,7: locked
@@ -58,11 +60,6 @@ public class Issue7Tests
 		Cell(13, 13, 8);
 		Assert.Equal(20, PlayerPrefs.GetInt(Configuration.KeyUserFichas));
 		Assert.Contains("315,1", PlayerPrefs.GetString(Configuration.KeyUserObjetos));
-		Walk("06 33");                      // the stair at 10,2 down to map 17, zone 2
-		Cell(17, 10, 2);
-		Assert.Equal(2, AventuraManager.ZonaActual);
-		Assert.Equal(IdiomaManager.GetText("ZONA2"), GameRun.Text("AlertNewZoneNew/ZoneTitle"));
-		Assert.Contains("2MapaActual|17", Saved());
 		Assert.Empty(Engine.Exceptions);
 	}
 
@@ -75,10 +72,10 @@ public class Issue7Tests
 	static void Story()
 	{
 		SavedGame(5);
-		AventuraManager.EliminarObjeto(2, 1, 13, 2);   // met before: the character's later story (lines 5-8)
+		AventuraManager.EliminarObjeto(10, 1, 13, 2);  // beaten before: the character's later story (lines 5-8)
 		GameRun.Start();
 		GameRun.Play("click JugarAventura BotonesMenu");
-		Walk("03 17 11 11 03");                         // map 13, up to 1,1 beside the story character at 2,1
+		Walk("03 17 11 03 18");                         // map 13, up to 1,1 and on to 9,1 beside the story character at 10,1
 		Assert.Equal(Configuration.IntHistoria, JuegoManager.Pantalla);
 		Assert.Equal(5, HistoriaManager.InicioGlobal);
 		Tap(1);
@@ -97,28 +94,34 @@ public class Issue7Tests
 	static void Trade()
 	{
 		SavedGame(5);
-		PlayerPrefs.SetString(Configuration.KeyUserObjetos, "349,1");
-		AventuraManager.EliminarObjeto(2, 1, 13, 2);
+		AventuraManager.EliminarObjeto(10, 1, 13, 2);   // as the boss's win leaves it (Issue8BattleTests Boss): on its mission
 		GameRun.Start();
 		GameRun.Play("click JugarAventura BotonesMenu");
-		Walk("03 17 11 11 03");
+		Walk("03 17 11 03 17 21");                     // map 13: the wrench at 8,2
+		Assert.Contains("349,1", PlayerPrefs.GetString(Configuration.KeyUserObjetos));
+		Walk("01 11");                                  // 9,1, beside the boss at 10,1
 		Tap(4);
 		GameRun.Play("click AlertaIntercambio/AlertRect/CancelarIntercambio BotonesIntercambio");
 		Assert.True(UsersManager.Player.TieneObjeto(349));
 		Assert.False(UsersManager.Player.TieneObjeto(343));
-		Assert.Equal(2, AventuraManager.TileActivo(13, 2, 1));
+		Assert.Equal(2, AventuraManager.TileActivo(13, 10, 1));
 		// The alert's exit clip ends it; then the character is met again.
 		GameRun.Play("click AlertaIntercambio/AlertRect DeleteAlertss", "event AlertaIntercambio/AlertRect DeleteAlerts");
-		Walk("21 01");
+		Walk("31 11");
 		Tap(4);
 		GameRun.Play("click AlertaIntercambio/AlertRect/AceptarIntercambio BotonesIntercambio");
 		Assert.DoesNotContain("349,", PlayerPrefs.GetString(Configuration.KeyUserObjetos));
 		Assert.Contains("343,1", PlayerPrefs.GetString(Configuration.KeyUserObjetos));
-		Assert.Equal(0, AventuraManager.TileActivo(13, 2, 1));
+		Assert.Equal(0, AventuraManager.TileActivo(13, 10, 1));
 		Assert.Equal(9, HistoriaManager.InicioGlobal);   // its story (lines 9-11)
 		Tap(3);
 		Assert.False(HistoriaManager.HistoriaActiva);
 		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
+		Walk("11 21");                                  // through its cell, down the stair at 10,2 to map 17, zone 2
+		Cell(17, 10, 2);
+		Assert.Equal(2, AventuraManager.ZonaActual);
+		Assert.Equal(IdiomaManager.GetText("ZONA2"), GameRun.Text("AlertNewZoneNew/ZoneTitle"));
+		Assert.Contains("2MapaActual|17", Saved());
 		Assert.Empty(Engine.Exceptions);
 	}
 
@@ -152,10 +155,11 @@ public class Issue7Tests
 	static void Rate()
 	{
 		SavedGame(5);
+		PlayerPrefs.SetString("AdventureOfTerapetsFinales", "13,10,1,0");   // the boss traded with: its cell is open
 		GameRun.Start();
 		GameRun.Play("click JugarAventura BotonesMenu");
 		Assert.True(GameObject.Find("RateAppP") == null);
-		Walk("03 17 11 19 02");                          // through map 13 down the stair to zone 2
+		Walk("03 17 11 03 19 21");                       // through map 13 and the boss's cell down the stair to zone 2
 		Cell(17, 10, 2);
 		Assert.True(GameObject.Find("RateAppP") != null);
 		GameRun.Play("click RateAppP/RateApp/No RateBotones");
@@ -173,7 +177,8 @@ public class Issue7Tests
 		Assert.Contains("OpenURL: market://details?id=" + Configuration.appAndroidTHISAPP, opened.ToString());
 		Assert.Contains("2RatedApp|1", Saved());
 		GameRun.Play("click RateAppP/RateApp DeleteAlertss", "event RateAppP/RateApp DeleteAlerts");
-		Walk("21 01");                                   // zone 2 again: not asked any more
+		Walk("01 21");                                   // zone 2 again (zone 1 loaded afresh, the cell still open): not asked any more
+		Cell(17, 10, 2);
 		Assert.True(GameObject.Find("RateAppP") == null);
 		Assert.Empty(Engine.Exceptions);
 	}

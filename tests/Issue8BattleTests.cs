@@ -10,6 +10,8 @@ public class Issue8BattleTests
 	const string Strong = "17,20,Flamy,50,26,23,29,31,25,0,1,1,1,1,1,1,50,0,0,0,-1,1@2,0,-1";
 	const string Young = "17,5,Flamy,20,12,10,11,9,9,0,1,1,1,1,1,1,20,0,0,0,-1,1@270,0,-1";	// Spark, Materia Oscura
 	const string Weak = "17,1,Flamy,1,6,6,6,6,6,0,1,1,1,1,1,1,11,0,0,0,-1,1,0,-1";
+	// A new game's starter as its story saves it (Issue6Tests NewGame plays that story), with objects 341 and 342.
+	const string Starter = "20,3,Hojarelito,15,8,9,8,9,8,27,0,10,25,4,19,5,15,0,0,2,0,70@229,0,-1";
 
 	static void Start(string pets, string objects = null)
 	{
@@ -131,11 +133,15 @@ public class Issue8BattleTests
 	[Fact] public void BeatingTheBossOpensTheNextZoneAndPlaysItsStory() { GameRun.Run(typeof(Issue8BattleTests), nameof(Boss)); }
 	static void Boss()
 	{
-		Start(Strong);
+		Start(Starter, "341,1#342,1");
 		Walk(0, 3);
 		Walk(1, 8);		// through the door at 14,4 to map 13
-		Walk(1, 1);
-		Walk(0, 2);		// 2,2: the boss of map 13 at 2,1 (EnemigosFinales[1]) tells its story first
+		Walk(1, 9);
+		Walk(0, 2);		// the walls around the stairs at 10,2 stop it at 10,4
+		Assert.Equal(new[] { 13, 10, 4 }, new[] { AventuraManager.MiMapa.Id, AventuraManager.PersonajePlayer.Xtile, AventuraManager.PersonajePlayer.Ytile });
+		Walk(3, 3);
+		Walk(0, 3);
+		Walk(1, 2);		// 9,1: the boss at 10,1, above the stairs (EnemigosFinales[1]), tells its story first
 		Assert.Equal(Configuration.IntHistoria, JuegoManager.Pantalla);
 		Assert.Equal(1, HistoriaManager.InicioGlobal);	// its first story, lines 1-4: line 4 returns 2, the battle
 		Story();
@@ -146,11 +152,12 @@ public class Issue8BattleTests
 		Intro("Player1/Pet1", "Player2Fight");
 		Win();
 		Assert.Equal(1, ZonesManager.UltimaZonaActiva);
-		Assert.Equal(0, AventuraManager.TileActivo(13, 2, 1));
-		Assert.True(AventuraManager.MiMapa.Tiles[2, 1].Caminable);
-		Assert.Equal(Configuration.IntHistoria, JuegoManager.Pantalla);	// the story after the win
+		Assert.Equal(0, AventuraManager.TileActivo(13, 10, 1));
+		Assert.Equal(Configuration.IntHistoria, JuegoManager.Pantalla);	// the story after the win, lines 5-8
 		Story();
-		Assert.True(UsersManager.Player.TieneObjeto(341));
+		// Line 8 sets its mission: it stands in the way again, asking for the wrench (349; Issue7Tests Trade).
+		Assert.Equal(2, AventuraManager.TileActivo(13, 10, 1));
+		Assert.False(AventuraManager.MiMapa.Tiles[10, 1].Caminable);
 		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
 		Assert.Empty(Engine.Exceptions);
 	}
