@@ -57,9 +57,10 @@ public class Issue6Tests
 	{
 		SavedGame();
 		string prefijo = Configuration.KeyUserPets.Substring("Mascotas".Length);
-		PlayerPrefs.SetInt(prefijo + "2MapaActual", 2);
-		PlayerPrefs.SetInt(prefijo + "2CeldaX", 5);
-		PlayerPrefs.SetInt(prefijo + "2CeldaY", 6);
+		// As Character.SavePosition saves it when the player goes through map 1's door: map 13, its door cell 0,4.
+		PlayerPrefs.SetInt(prefijo + "2MapaActual", 13);
+		PlayerPrefs.SetInt(prefijo + "2CeldaX", 0);
+		PlayerPrefs.SetInt(prefijo + "2CeldaY", 4);
 		GameRun.Start();
 		GameRun.Play("frames 20");
 		User u = UsersManager.Player;
@@ -69,9 +70,10 @@ public class Issue6Tests
 		Assert.True(u.TieneObjeto(341) && u.TieneObjeto(13));
 		Assert.Equal(new[] { 1234, 56, 7, 10 }, new[] { u.dinero, u.Fichas, u.victorias, u.combates });
 		Assert.NotNull(HistoriaManager.HistoriaNumero[1]);
+		GameRun.Play("click JugarAventura BotonesMenu", "frames 10");
+		Assert.Equal(13, AventuraManager.MapaId);
+		Assert.Equal(new[] { 0, 4 }, new[] { AventuraManager.PersonajePlayer.Xtile, AventuraManager.PersonajePlayer.Ytile });
 		Assert.Empty(Engine.Exceptions);
-		GameRun.Play("click JugarAventura BotonesMenu");
-		Assert.Equal(2, AventuraManager.MapaId);
 	}
 
 	[Fact] public void MenuButtonsOpenTheirScreensAndTheHudShowsTheRecord() { GameRun.Run(typeof(Issue6Tests), nameof(MenuAndHud)); }
