@@ -106,11 +106,7 @@ public class Issue6Tests
 		SavedGame();
 		GameRun.Start();
 		GameRun.Play("click Config BotonesMenu");
-		// The settings prefab carries ConfigBot on each button; they all start together when it opens.
-		foreach (string b in new[] { "SonidoSi", "EfectosSi", "IdiomaMas", "BotGrabar" })
-			GameRun.Play("attach Configuration/" + b + " ConfigBot");
-		GameRun.Play("click Configuration/SonidoSi ConfigBot", "click Configuration/EfectosSi ConfigBot",
-			"click Configuration/IdiomaMas ConfigBot", "click Configuration/BotGrabar ConfigBot");
+		Guardar("SonidoSi", "EfectosSi", "IdiomaMas");	// en -> fr
 		Assert.Equal(1, PlayerPrefs.GetInt("Sonidos"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Efectos"));
 		Assert.Equal("fr", PlayerPrefs.GetString("Idioma"));
@@ -119,7 +115,30 @@ public class Issue6Tests
 		Assert.Equal(1, sonido.GetValue(null));
 		Assert.True(GameObject.Find("Configuration") == null);
 		Assert.Equal(Configuration.IntMenu, JuegoManager.Pantalla);
+		Textos("Victoires = 7", "Enregistrer", "Langue");
+		Guardar("IdiomaMas");	// fr -> es
+		Assert.Equal("es", PlayerPrefs.GetString("Idioma"));
+		Textos("Victorias = 7", "Guardar", "Idioma");
 		Assert.Empty(Engine.Exceptions);
+	}
+	// On the open settings screen: taps the buttons, then Save. The prefab carries ConfigBot on each button; they all
+	// start together when it opens.
+	static void Guardar(params string[] botones)
+	{
+		foreach (string b in botones)
+			GameRun.Play("attach Configuration/" + b + " ConfigBot");
+		GameRun.Play("attach Configuration/BotGrabar ConfigBot");
+		foreach (string b in botones)
+			GameRun.Play("click Configuration/" + b + " ConfigBot");
+		GameRun.Play("click Configuration/BotGrabar ConfigBot");
+	}
+	// The texts the menu's record and the settings screen, opened again, show.
+	static void Textos(string victorias, string salvar, string idioma)
+	{
+		GameRun.Play("frames 60", "click HubBotFon3 Button ObternerTeraCoinsMenu");	// once the camera is back on the menu
+		Assert.Equal(victorias, GameRun.Text("InfoMenu/Victorias"));
+		GameRun.Play("click InfoMenu AnimacionVacia", "event InfoMenu DestruirGameObject", "frames 2", "click Config BotonesMenu");
+		Assert.Equal(new[] { salvar, idioma }, new[] { GameRun.Text("Configuration/Salvartxt"), GameRun.Text("Configuration/Txt_IDIOMA") });
 	}
 
 	[Fact] public void ResetWipesTheSaveKeepsDiamondsAndStartsANewGame() { GameRun.Run(typeof(Issue6Tests), nameof(Reset)); }
