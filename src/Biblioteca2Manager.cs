@@ -759,7 +759,14 @@ public class Biblioteca2Manager : MonoBehaviour
         IniciarItemsCategoria(PaginaActual,CategoriaActual,Caracter1Actual);
     }
 
+    /// <summary>
+    /// The types chart. As in IniciarAtaques, only the prefab is built here.
+    /// </summary>
     public static void IniciarTipos(){
+
+        if(BiBlioteca!=null)
+            GameObject.Destroy(BiBlioteca);
+        BiBlioteca=(GameObject)GameObject.Instantiate(Resources.Load ("Biblioteca2/BiblioTipos"),new Vector3(Configuration.Biblioteca_Position.x,Configuration.Biblioteca_Position.y,Configuration.Biblioteca_Position.z),Quaternion.Euler(0,0,0)); 
 
     }
 

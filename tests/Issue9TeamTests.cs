@@ -146,6 +146,10 @@ public class Issue9TeamTests
 		Assert.Equal("1/1", GameRun.Text("Biblioteca2ItemsListado(Clone)/Pagina/Texto"));
 		Assert.Equal(7, GameObject.Find("Biblioteca2ItemsListado(Clone)/Item1").GetComponent<BotonesBiblioteca2>().IdQue);
 		Assert.Equal(16, GameObject.Find("Biblioteca2ItemsListado(Clone)/Item10").GetComponent<BotonesBiblioteca2>().IdQue);
+
+		GameRun.Play("click Biblioteca2ItemsListado(Clone)/VolverItemsListado BotonesBiblioteca2",
+			"click Biblioteca2(Clone)/BiblioBotonTipos BotonesBiblioteca2");
+		Assert.True(GameObject.Find("BiblioTipos(Clone)") != null && GameObject.Find("Biblioteca2(Clone)") == null);
 		Assert.Empty(Engine.Exceptions);
 	}
 }
