@@ -67,25 +67,26 @@ public class DesafiosManager : MonoBehaviour
 		}
 	}
 
-	// Sign-in, achievement and leaderboard screens belong to the Google Play Games plug-in, whose
-	// stand-in has no such calls: without a session they ask for sign-in, otherwise they log.
+	// Google Play Games: with MostrarLogin a player who is not signed in is asked to sign in (the plug-in's
+	// sign-in screen); the achievement and leaderboard screens are the plug-in's, shown once signed in.
 	public static void Inicializar(bool MostrarLogin)
 	{
 		Debug.Log("DesafiosManager.Inicializar MostrarLogin:" + MostrarLogin + " isSignedIn:" + PlayGameServices.isSignedIn());
+		if (MostrarLogin && !PlayGameServices.isSignedIn()) PlayGameServices.authenticate();
 	}
 
 	public static void ShowAllAchievements()
 	{
-		if (PlayGameServices.isSignedIn()) Debug.Log("ShowAllAchievements"); else Inicializar(true);
+		if (PlayGameServices.isSignedIn()) PlayGameServices.showAchievements(); else Inicializar(true);
 	}
 
 	public static void ShowAllLeaderboard()
 	{
-		if (PlayGameServices.isSignedIn()) Debug.Log("ShowAllLeaderboard"); else Inicializar(true);
+		if (PlayGameServices.isSignedIn()) PlayGameServices.showLeaderboards(); else Inicializar(true);
 	}
 
 	public static void ShowLeaderboard(string IdGameCenter, string IdAndroid)
 	{
-		if (PlayGameServices.isSignedIn()) Debug.Log("ShowLeaderboard " + IdAndroid); else Inicializar(true);
+		if (PlayGameServices.isSignedIn()) PlayGameServices.showLeaderboard(IdAndroid); else Inicializar(true);
 	}
 }

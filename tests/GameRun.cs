@@ -1,6 +1,7 @@
 // Plays the game as the host does (host/Program.cs: Main on an object, frames, the README's commands), each test in an
 // assembly load context of its own, so that the game's static state starts afresh as in a new run of the program.
-// The save is a PlayerPrefs file of the test run's own; the server stand-in answers as the game's HTTP proxy.
+// The save is a PlayerPrefs file of the test run's own; the server stand-in answers as the game's HTTP proxy (and
+// relays the Google Play Games rooms).
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -29,7 +30,6 @@ public static class GameRun
 		server.StandardOutput.BaseStream.CopyToAsync(Stream.Null);	// its log of requests, so that it never blocks
 		AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { server.Kill(); } catch (Exception) { } };
 		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
-		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Prefs);
 		Environment.SetEnvironmentVariable("UNITY_RANDOM_SEED", "7");
 		return true;
 	});
@@ -43,24 +43,47 @@ public static class GameRun
 		}
 	}
 
-	// Runs the static method `body` of type t as a new run of the program; what it asserts fails the test.
-	public static void Run(Type t, string body)
+	// Runs the static method `body` of type t as a new run of the program; what it asserts fails the test. jugador is
+	// the Google Play Games player's number (GPG_PLAYER_ID); with none the device has no account to sign in with.
+	public static void Run(Type t, string body, string jugador = null)
 	{
-		_ = Services.Value;
-		var context = new Context();
-		try
+		using (Juego juego = new Juego(jugador)) juego.Run(t, body);
+	}
+
+	// A run of the program that a test drives step by step (two of them play each other): its own context, save file
+	// and player, whose settings each step sets, as the run's own process would have them.
+	public sealed class Juego : IDisposable
+	{
+		readonly Context context = new Context();
+		readonly string prefs, jugador;
+
+		public Juego(string jugador)
 		{
-			Type fresh = context.LoadFromAssemblyName(t.Assembly.GetName()).GetType(t.FullName);
-			fresh.GetMethod(body, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
+			_ = Services.Value;
+			this.jugador = jugador;
+			prefs = jugador == null ? Prefs : Prefs + "." + jugador;
 		}
-		catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-		finally { context.Unload(); }
+
+		// Calls the static method `body` of type t in this run.
+		public object Run(Type t, string body, params object[] args)
+		{
+			Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+			Environment.SetEnvironmentVariable("GPG_PLAYER_ID", jugador);
+			try
+			{
+				Type fresh = context.LoadFromAssemblyName(t.Assembly.GetName()).GetType(t.FullName);
+				return fresh.GetMethod(body, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, args);
+			}
+			catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+		}
+
+		public void Dispose() { context.Unload(); }
 	}
 
 	// An empty save (a new player); the test seeds it with PlayerPrefs.Set* before Start.
 	public static void NewSave()
 	{
-		File.Delete(Prefs);
+		File.Delete(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
 		PlayerPrefs.Reload();
 	}
 

@@ -197,12 +197,18 @@ public class Issue10Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void AchievementsAndLeaderboardsAskGooglePlayGames() { GameRun.Run(typeof(Issue10Tests), nameof(Achievements)); }
+	[Fact] public void AchievementsAndLeaderboardsAskGooglePlayGames() { GameRun.Run(typeof(Issue10Tests), nameof(Achievements), "7"); }
 	static void Achievements()
 	{
 		SavedGame(10);
-		string log = Log("click SocialDesafios BotonesMenu", "click SocialRanking BotonesMenu", "click SocialRankingMultiPlayer BotonesMenu", "click SocialRankingPets BotonesMenu");
-		Assert.Equal(4, log.Split("DesafiosManager.Inicializar MostrarLogin:True isSignedIn:False").Length - 1);	// sign-in first
+		string log = Log("click SocialDesafios BotonesMenu");
+		Assert.Contains("DesafiosManager.Inicializar MostrarLogin:True isSignedIn:False", log);	// sign-in first
+		Assert.Contains("signed in as G:7", log);
+		log = Log("click SocialDesafios BotonesMenu", "click SocialRanking BotonesMenu", "click SocialRankingMultiPlayer BotonesMenu", "click SocialRankingPets BotonesMenu");
+		Assert.Contains("achievements of G:7", log);												// the plug-in's screens
+		Assert.Contains("leaderboards of G:7", log);
+		Assert.Contains("leaderboard " + Configuration.NombreLeaderboardGameCenterMultiPlayerAndroid + " of G:7", log);
+		Assert.Contains("leaderboard " + Configuration.NombreLeaderboardGameCenterCazadoAndroid + " of G:7", log);
 		Assert.Empty(Engine.Exceptions);
 	}
 

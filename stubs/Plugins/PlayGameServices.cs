@@ -1,20 +1,56 @@
-// Stand-in for the Google Play game services plug-in (sign-in and real-time multiplayer rooms, Android).
-// No network: nobody is signed in, a room can never connect and no message is delivered. Room answers come on the
-// next frame, as the service's do.
+// Stand-in for the Google Play game services plug-in (sign-in, achievement and leaderboard screens, real-time
+// multiplayer rooms, Android). Sign-in succeeds, on the next frame, for the local player whose number the setting
+// GPG_PLAYER_ID gives (the environment variable; id "G:<number>"); unset, the device has no account and sign-in
+// fails. The achievement and leaderboard screens print what they show. No room can connect and no message is
+// delivered. Room answers come on the next frame, as the service's do.
 using System;
+using UnityEngine;
 
 public class PlayGameServices
 {
+	static string jugador;
+
 	public static bool isSignedIn()
 	{
-		return false;
+		return jugador != null;
 	}
 
 	public static GPGPlayerInfo getLocalPlayerInfo()
 	{
 		GPGPlayerInfo info = new GPGPlayerInfo();
-		info.playerId = string.Empty;
+		info.playerId = jugador ?? string.Empty;
 		return info;
+	}
+
+	public static void authenticate()
+	{
+		Prime31.AbstractManager.getThreadingCallbackHelper().addActionToQueue(() =>
+		{
+			string numero = Environment.GetEnvironmentVariable("GPG_PLAYER_ID");
+			if (string.IsNullOrEmpty(numero))
+			{
+				Debug.Log("Google Play Games: sign-in failed, no account (GPG_PLAYER_ID is not set)");
+				return;
+			}
+			jugador = "G:" + numero;
+			Debug.Log("Google Play Games: signed in as " + jugador);
+		});
+	}
+
+	// The game reports no achievement and no score to the service, so its screens list none.
+	public static void showAchievements()
+	{
+		Debug.Log("Google Play Games: achievements of " + jugador + ": none unlocked");
+	}
+
+	public static void showLeaderboards()
+	{
+		Debug.Log("Google Play Games: leaderboards of " + jugador + ": no scores");
+	}
+
+	public static void showLeaderboard(string leaderboardId)
+	{
+		Debug.Log("Google Play Games: leaderboard " + leaderboardId + " of " + jugador + ": no scores");
 	}
 }
 
