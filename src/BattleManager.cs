@@ -1257,7 +1257,11 @@ public class BattleManager
 
                 int AtaqueDEnemigoRecibido = int.Parse(cortar[2]);
                 VolverMenuDespuesMultiplayer(true);
+#if UNITY_ANDROID
+                MultiPlayerManager.Desconectar();
+#else
                 GameCenterMultiplayerBinding.disconnectFromMatch();
+#endif
 				UnityEngine.Debug.Log("HE GANADO "+AtaqueDEnemigoRecibido+ " dinero.");
             }else if (tipoRecibido == "ChangePet" && cortar.Length >= 4)
             {
@@ -2468,7 +2472,11 @@ public class BattleManager
 				theStr="HasGanado|"+usuario.identificador_mutiplayer+"|"+Configuration.DineroMultiplayer;
 				SendMessageMultiplayer(theStr);
 				VolverMenuDespuesMultiplayer(false);
+#if UNITY_ANDROID
+				MultiPlayerManager.Desconectar();
+#else
 				GameCenterMultiplayerBinding.disconnectFromMatch();
+#endif
 			}
 		}else if (estado == "muerto2") {
 			Player2.getCurrentPet().playSonidoMuerto();

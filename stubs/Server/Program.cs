@@ -4,6 +4,7 @@
 //   AppsManager.php   the first entry of the data file for CodigoGratuito (if given) or else Lugar, skipping entries
 //                     whose IdUnica the Bloqueados parameter lists ("id;binaryDate!..."); otherwise "NADA PARA TI"
 //   verification.php  always refuses ("1")
+//   sala              the relay of the Google Play Games real-time rooms (Sala below)
 //   *.unity3d, images 200 with an empty body (missing art)
 //   anything else     404
 // Usage: Server [port] [data file]   (or SERVER_PORT / SERVER_DATA; defaults 8787 and popups.txt beside the program)
@@ -52,7 +53,8 @@ class Program
 				while (!string.IsNullOrEmpty(cabecera = lector.ReadLine()))
 				{
 				}
-				Console.WriteLine(linea);
+				if (!linea.Contains("accion=recibir"))	// the rooms' polls, each frame
+					Console.WriteLine(linea);
 
 				int estado;
 				string cuerpo = Responder(linea, out estado);
@@ -88,6 +90,8 @@ class Program
 			return Popup(Parametros(consulta));
 		if (nombre == "verification.php")
 			return "1";
+		if (nombre == "sala")
+			return Sala(Parametros(consulta));
 		string[] arte = { ".unity3d", ".png", ".jpg", ".jpeg", ".gif", ".bmp" };
 		foreach (string extension in arte)
 			if (nombre.EndsWith(extension, StringComparison.Ordinal))
@@ -106,6 +110,68 @@ class Program
 				p[par.Substring(0, igual)] = Uri.UnescapeDataString(par.Substring(igual + 1));
 		}
 		return p;
+	}
+
+	// The plug-in stand-in's rooms, `sala?accion=A&jugador=ID`: "crear&mascara=M" pairs the player with one who
+	// waits with the same exclusive bitmask or one sharing no bit with it (the service's rule for a cup's two
+	// masks), else the player waits; both are told "conectada|<peer>". "enviar&mensaje=<base64>" passes a
+	// reliable message to the peer ("mensaje|<base64>"); "salir" leaves and tells the peer ("salio|<id>"). Every
+	// answer holds what came for the player since its last request, one a line.
+	class Jugador
+	{
+		public long Mascara;
+		public bool Esperando = true;
+		public string Rival;
+		public List<string> Pendientes = new List<string>();
+	}
+
+	static readonly Dictionary<string, Jugador> jugadores = new Dictionary<string, Jugador>();
+
+	static string Sala(Dictionary<string, string> p)
+	{
+		string accion, id;
+		p.TryGetValue("accion", out accion);
+		if (!p.TryGetValue("jugador", out id))
+			return string.Empty;
+		lock (jugadores)
+		{
+			Jugador j;
+			if (accion == "crear")
+			{
+				Salir(id);
+				j = new Jugador { Mascara = long.Parse(p["mascara"]) };
+				foreach (KeyValuePair<string, Jugador> otro in jugadores)
+					if (otro.Value.Esperando && (otro.Value.Mascara == j.Mascara || (otro.Value.Mascara & j.Mascara) == 0))
+					{
+						j.Esperando = otro.Value.Esperando = false;
+						j.Rival = otro.Key;
+						otro.Value.Rival = id;
+						j.Pendientes.Add("conectada|" + otro.Key);
+						otro.Value.Pendientes.Add("conectada|" + id);
+						break;
+					}
+				jugadores[id] = j;
+			}
+			else if (accion == "enviar" && jugadores.TryGetValue(id, out j) && j.Rival != null)
+				jugadores[j.Rival].Pendientes.Add("mensaje|" + p["mensaje"]);
+			else if (accion == "salir")
+				Salir(id);
+			if (!jugadores.TryGetValue(id, out j))
+				return string.Empty;
+			string respuesta = string.Join("\n", j.Pendientes);
+			j.Pendientes.Clear();
+			return respuesta;
+		}
+	}
+
+	static void Salir(string id)
+	{
+		Jugador j;
+		if (!jugadores.Remove(id, out j) || j.Rival == null)
+			return;
+		Jugador rival = jugadores[j.Rival];
+		rival.Rival = null;
+		rival.Pendientes.Add("salio|" + id);
 	}
 
 	static string Popup(Dictionary<string, string> p)
