@@ -164,7 +164,7 @@ public class Issue10Tests
 		Assert.Equal(0, EncryptedPlayerPrefs.GetInt("EventosVictoriasActuales", -1));
 	}
 
-	[Fact] public void MultiplayerCupChecksWinsAndPriceAndPlaysOnMessages() { GameRun.Run(typeof(Issue10Tests), nameof(Multiplayer)); }
+	[Fact] public void MultiplayerCupChecksWinsAndPrice() { GameRun.Run(typeof(Issue10Tests), nameof(Multiplayer)); }
 	static void Multiplayer()
 	{
 		SavedGame(0);
@@ -176,24 +176,9 @@ public class Issue10Tests
 		GoogleIABManager.RaisePurchaseSucceeded(Configuration.PagoTeraCoins1);	// the player buys 33 (the test marks it paid)
 		GameRun.Play("frames 10");
 		string log = Log("click FondoMenuMultiPlayer/ModosJuegoMultijugador/Torneo1Base/BotonDiamantes BotonesMenu Parametro1=2");
-		Assert.Contains("isSignedIn:False", log);								// Google Play Games: nobody signed in
+		Assert.Contains("isSignedIn:False", log);								// Google Play Games: no account to sign in with
 		Assert.Equal(Configuration.IntMultiPlayer, JuegoManager.Pantalla);
-		Assert.Equal(33, UsersManager.Player.Fichas);
-		log = Log(RoomConnected);
-		Assert.Matches(@"ENVIO SoyTuEnemigo\|G:1\|17,5,Flamy,[^|]*\|0,0,0,33,\d+,\d+,", log);	// what the rival's LoadDataNormal reads
-		Assert.Equal(Configuration.IntBatalla, JuegoManager.Pantalla);
-		Assert.Equal("Rival", BattleManager.Player2.Nombre);
-		Assert.Equal(20, BattleManager.Player2.Pets[0].id_pet);
-		Assert.Equal(32, UsersManager.Player.Fichas);							// charged as the match goes ahead
-		GameRun.Play("frames 120");
-		log = Log("click Batalla/viewbattlescene.boton1 BotonesBatalla");
-		Assert.Contains("ENVIO SetFast|G:1|0|", log);							// the attack chosen goes to the rival
-		Receive("QuienMasRapido|G:2|YO|0|50|50|90|50|50");						// the rival (the server) is faster
-		GameRun.Play("frames 150");
-		Assert.True(UsersManager.Player.Pets[0].PS < 20);
-		Receive("HasGanado|G:2|500");
-		Assert.Equal(1, UsersManager.Player.VictoriasMultiJugador);
-		Assert.Equal(1, PlayerPrefs.GetInt(Configuration.KeyUserVictoriasMultiJugador));
+		Assert.Equal(33, UsersManager.Player.Fichas);							// nothing charged (the match, tests/Issue16Tests.cs)
 		Assert.Empty(Engine.Exceptions);
 	}
 
