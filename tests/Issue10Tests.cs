@@ -69,7 +69,7 @@ public class Issue10Tests
 		GameRun.Play("frames 5");
 	}
 
-	// The stand-in has no sign-in, so a room never connects: the test does what the signed-in branch of
+	// Run with no Google Play Games account, so a room never connects: the test does what the signed-in branch of
 	// MultiPlayerManager.EntrarMultiPlayer does (the player's id, IniciaBatallaMultijugador), then the rival's
 	// messages start the battle.
 	static void RoomConnected()

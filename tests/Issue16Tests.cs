@@ -14,7 +14,6 @@ public class Issue16Tests
 		GameRun.NewSave();
 		PlayerPrefs.SetString(Configuration.KeyUserPets, id + ",5,Pet," + ps + ",12,10,11,9,9,0,1,1,1,1,1,1,20,0,0,0,-1,1@2,0,-1");
 		PlayerPrefs.SetInt(Configuration.KeyUserFichas, 10);
-		PersonajesManager.GuardarPersonaje(PersonajesManager.CreateCadenaRandomPersonaje());
 		GameRun.Start();
 		GameRun.Play("frames 30");
 	}
