@@ -100,6 +100,14 @@ public static class GameRun
 		foreach (string c in commands) Program.Command(c);
 	}
 
+	// Taps the story on until it stands at line `hasta` (0: until it ends); the first tap on a line still typing only
+	// completes its text.
+	public static void Historia(int hasta)
+	{
+		for (int i = 0; i < 40 && (hasta == 0 ? HistoriaManager.HistoriaActiva : HistoriaManager.InicioGlobal < hasta); i++)
+			Play("click HistoriaPrefb/HitHistoria BoxCollider");
+	}
+
 	// The text a scene object shows.
 	public static string Text(string path)
 	{

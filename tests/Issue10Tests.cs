@@ -28,9 +28,9 @@ public class Issue10Tests
 	{
 		GameRun.NewSave();
 		GameRun.Start();
-		for (int i = 0; i < 40 && GameObject.Find("SetPet(Clone)") == null; i++) GameRun.Play("click HistoriaPrefb/HitHistoria BoxCollider");
+		GameRun.Historia(1216);
 		GameRun.Play("click SetPet(Clone)/SelPet2 SeleccionaPet", "click AlertasSeguroSelPet(Clone)/AlertRect/HitHistoriaBtnAceptar AceptarPet");
-		for (int i = 0; i < 40 && HistoriaManager.HistoriaActiva; i++) GameRun.Play("click HistoriaPrefb/HitHistoria BoxCollider");
+		GameRun.Historia(0);
 		Assert.Equal(Configuration.IntMenu, JuegoManager.Pantalla);
 		Assert.Equal(string.Empty, PersonajesManager.CargarPersonaje());
 	}

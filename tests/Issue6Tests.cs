@@ -23,22 +23,14 @@ public class Issue6Tests
 		if (tutorialLeido) PlayerPrefs.SetInt("TutorialLeido", 1);
 	}
 
-	// Taps the story on until it stands at line `hasta` (0: until it ends); the first tap on a line still typing only
-	// completes its text.
-	static void Historia(int hasta)
-	{
-		for (int i = 0; i < 40 && (hasta == 0 ? HistoriaManager.HistoriaActiva : HistoriaManager.InicioGlobal < hasta); i++)
-			GameRun.Play("click HistoriaPrefb/HitHistoria BoxCollider");
-	}
-
 	[Fact] public void NewGameStoryStarterPetAndMap() { GameRun.Run(typeof(Issue6Tests), nameof(NewGame)); }
 	static void NewGame()
 	{
 		GameRun.NewSave();
 		GameRun.Start();
-		Historia(1216);
+		GameRun.Historia(1216);
 		GameRun.Play("click SetPet(Clone)/SelPet2 SeleccionaPet", "click AlertasSeguroSelPet(Clone)/AlertRect/HitHistoriaBtnAceptar AceptarPet");
-		Historia(0);
+		GameRun.Historia(0);
 		Assert.Equal(Configuration.IntMenu, JuegoManager.Pantalla);
 		Assert.StartsWith("20," + Configuration.level_in_start + ",", PlayerPrefs.GetString(Configuration.KeyUserPets));
 		Assert.Equal(1, UsersManager.Player.getnumberTotalPets());
@@ -151,7 +143,7 @@ public class Issue6Tests
 		Assert.False(PlayerPrefs.HasKey(Configuration.KeyUserPets));
 		Assert.False(PlayerPrefs.HasKey("TutorialLeido"));
 		Assert.Equal(1207, HistoriaManager.InicioGlobal);
-		Historia(1216);
+		GameRun.Historia(1216);
 		GameRun.Play("click SetPet(Clone)/SelPet1 SeleccionaPet", "click AlertasSeguroSelPet(Clone)/AlertRect/HitHistoriaBtnAceptar AceptarPet");
 		Assert.StartsWith("17,", PlayerPrefs.GetString(Configuration.KeyUserPets));
 		Assert.Equal(77, PlayerPrefs.GetInt(Configuration.KeyUserFichas));
