@@ -53,6 +53,8 @@ void OnMouseDown ()
 			// rebuilt player.
 			UsersManager.UserExist ();
 			UsersManager.Player.combates = 0;
+			// The saved look is gone too: the new game gets a random one, as a new player's start does.
+			PersonajesManager.DamePersonajeGuardadoOAleatorio ();
 			JuegoManager.ActualizarHud ();
 			
 			Vector3 

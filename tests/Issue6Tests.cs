@@ -138,6 +138,7 @@ public class Issue6Tests
 	{
 		SavedGame();
 		PlayerPrefs.SetInt(Configuration.KeyUserFichas, 77);
+		PersonajesManager.GuardarPersonaje(PersonajesManager.CreateCadenaRandomPersonaje());	// a customized look
 		GameRun.Start();
 		GameRun.Play("click Config BotonesMenu", "click Configuration/Reiniciar BotonReinicio", "click ReiniciarMenu/SiReinicio BotonReinicio");
 		Assert.False(PlayerPrefs.HasKey(Configuration.KeyUserPets));
@@ -147,6 +148,9 @@ public class Issue6Tests
 		GameRun.Play("click SetPet(Clone)/SelPet1 SeleccionaPet", "click AlertasSeguroSelPet(Clone)/AlertRect/HitHistoriaBtnAceptar AceptarPet");
 		Assert.StartsWith("17,", PlayerPrefs.GetString(Configuration.KeyUserPets));
 		Assert.Equal(77, PlayerPrefs.GetInt(Configuration.KeyUserFichas));
+		GameRun.Historia(0);
+		GameRun.Play("click CapturarPantalla CapturarPantalla", "frames 60", "click PublicarFB/AlertaFB/FBSi BtnPublicar");
+		Assert.True(GameObject.Find("ComenzarConFB(Clone)") != null);	// the connect prompt draws the new game's look
 		Assert.Empty(Engine.Exceptions);
 	}
 
