@@ -108,6 +108,14 @@ public static class GameRun
 			Play("click HistoriaPrefb/HitHistoria BoxCollider");
 	}
 
+	// A new game's story played through: tapped to the starter pets, pet n (1..3) chosen, tapped to its end on the menu.
+	public static void NuevaPartida(int n)
+	{
+		Historia(1216);
+		Play("click SetPet(Clone)/SelPet" + n + " SeleccionaPet", "click AlertasSeguroSelPet(Clone)/AlertRect/HitHistoriaBtnAceptar AceptarPet");
+		Historia(0);
+	}
+
 	// The text a scene object shows.
 	public static string Text(string path)
 	{

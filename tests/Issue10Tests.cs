@@ -28,9 +28,7 @@ public class Issue10Tests
 	{
 		GameRun.NewSave();
 		GameRun.Start();
-		GameRun.Historia(1216);
-		GameRun.Play("click SetPet(Clone)/SelPet2 SeleccionaPet", "click AlertasSeguroSelPet(Clone)/AlertRect/HitHistoriaBtnAceptar AceptarPet");
-		GameRun.Historia(0);
+		GameRun.NuevaPartida(2);
 		Assert.Equal(Configuration.IntMenu, JuegoManager.Pantalla);
 		Assert.Equal(string.Empty, PersonajesManager.CargarPersonaje());
 	}

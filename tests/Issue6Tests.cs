@@ -28,9 +28,7 @@ public class Issue6Tests
 	{
 		GameRun.NewSave();
 		GameRun.Start();
-		GameRun.Historia(1216);
-		GameRun.Play("click SetPet(Clone)/SelPet2 SeleccionaPet", "click AlertasSeguroSelPet(Clone)/AlertRect/HitHistoriaBtnAceptar AceptarPet");
-		GameRun.Historia(0);
+		GameRun.NuevaPartida(2);
 		Assert.Equal(Configuration.IntMenu, JuegoManager.Pantalla);
 		Assert.StartsWith("20," + Configuration.level_in_start + ",", PlayerPrefs.GetString(Configuration.KeyUserPets));
 		Assert.Equal(1, UsersManager.Player.getnumberTotalPets());
@@ -144,11 +142,9 @@ public class Issue6Tests
 		Assert.False(PlayerPrefs.HasKey(Configuration.KeyUserPets));
 		Assert.False(PlayerPrefs.HasKey("TutorialLeido"));
 		Assert.Equal(1207, HistoriaManager.InicioGlobal);
-		GameRun.Historia(1216);
-		GameRun.Play("click SetPet(Clone)/SelPet1 SeleccionaPet", "click AlertasSeguroSelPet(Clone)/AlertRect/HitHistoriaBtnAceptar AceptarPet");
+		GameRun.NuevaPartida(1);
 		Assert.StartsWith("17,", PlayerPrefs.GetString(Configuration.KeyUserPets));
 		Assert.Equal(77, PlayerPrefs.GetInt(Configuration.KeyUserFichas));
-		GameRun.Historia(0);
 		GameRun.Play("click CapturarPantalla CapturarPantalla", "frames 60", "click PublicarFB/AlertaFB/FBSi BtnPublicar");
 		Assert.True(GameObject.Find("ComenzarConFB(Clone)") != null);	// the connect prompt draws the new game's look
 		Assert.Empty(Engine.Exceptions);
