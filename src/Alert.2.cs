@@ -7,7 +7,7 @@ public partial class Alert : MonoBehaviour
 {
 	public static void showAlertChooseCapture(pet ThisPet)
 	{
-		GameObject alertChoose = GameObject.Find("AlertChooseCapture");
+		GameObject alertChoose = GameObject.Find("AlertChooseCapture(Clone)");
 		if(alertChoose == null)
 		{
 
@@ -274,7 +274,7 @@ public partial class Alert : MonoBehaviour
 	/// </summary>
 	public static void ShowAlertOutGameObjects(string Text, string Pantalla = "Mochila", int IdObjectTienda = 0)
 	{
-		GameObject usar = GameObject.Find("AlertUsar(Clone)");
+		GameObject usar = GameObject.Find("AlertComprado");
 		if(usar == null)
 		{
 			GameObject AlertaUsarObjeto = (GameObject)Instantiate(Resources.Load("Alertas/AlertUsar"),  new Vector3(6, 16, 2.1f), Quaternion.Euler(0, 0, 0));
@@ -431,7 +431,13 @@ public partial class Alert : MonoBehaviour
 	{   
         Debug.Log("showAlertObtenerTeraCoinsNew");
             
-			// This method has no lookup guard, so each call creates a new instance.
+			// An open instance is looked up first, so a second call does not create another.
+			GameObject alertacomprarteracoinnew = GameObject.Find("AlertComprarTeraCoinNew");
+			if(alertacomprarteracoinnew != null)
+			{
+				Estadisticas.Request("AbrirComprarTeracoins", string.Empty);
+				return;
+			}
 			GameObject AlertaComprarTeraCoin = (GameObject)Instantiate(Resources.Load("Alertas/AlertComprarTeraCoinNew"), new Vector3(6, 16, 3), Quaternion.Euler(0, 0, 0));
 			AlertaComprarTeraCoin.name = "AlertComprarTeraCoinNew";
 			Vector3 Pos = AlertaComprarTeraCoin.transform.position;
@@ -457,8 +463,8 @@ public partial class Alert : MonoBehaviour
 			AlertaComprarTeraCoin.transform.FindChild("AlertRectCoins").animation.Play("EnterNewAlerts");
 
 
-			// The hospital flag is cleared and the stats request is sent on every call, just as in
-			// the old layout.
+			// The hospital flag is cleared when the store opens and the stats request is sent on
+			// every call, just as in the old layout.
 			HospitalManager.MostrandoAlertCurar = false;
             Estadisticas.Request("AbrirComprarTeracoins", string.Empty);					
 		
