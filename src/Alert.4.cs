@@ -129,7 +129,7 @@ public partial class Alert : MonoBehaviour {
 			// A rival with no character string gets the same fixed low-detail model as a
 			// low-quality local player.
 			if (string.IsNullOrEmpty(BattleManager.Player2.CadenaPersonaje)) {
-				PersonajeJugador2=(GameObject)Instantiate(Resources.Load("Tiles/CharacterLow"),Posicion,Quaternion.Euler(90f,180f,0));
+				PersonajeJugador2=(GameObject)Instantiate(Resources.Load("Tiles/CharacterLow"),Posicion2,Quaternion.Euler(90f,180f,0));
 				PersonajeJugador2.transform.Find("Cuerpo").renderer.materials[0].mainTexture=Resources.Load("Texturas/Personaje/Unico/"+21) as Texture2D;
 				PersonajeJugador2.transform.localScale=new Vector3(0.2f,0.2f,0.2f);
 				PersonajeJugador2.transform.name="Borrarme2";
