@@ -136,10 +136,11 @@ public partial class Alert : MonoBehaviour
                 //transparencia
 
                 Color color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-                // Every part of a filled slot is set to opaque white.
+                // Every part of a filled slot is set to opaque white, except that the picture of a
+                // pet with less than 1 PS stays grey.
                 transform.transform.Find("FondoCara").renderer.material.color = color;
 
-                color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+                color = UsersManager.Player.Pets[i].PS < 1 ? new Color(0.2235294f, 0.2235294f, 0.2235294f, 1.0f) : new Color(1.0f, 1.0f, 1.0f, 1.0f);
                 transform.transform.Find("PetBatalla").renderer.material.color = color;
 
 
@@ -383,7 +384,7 @@ public partial class Alert : MonoBehaviour
                 Color color = new Color(1.0f, 1.0f, 1.0f, 0.0f);
                 transform.transform.Find("FondoCara").renderer.material.color = color;
 
-                color = new Color(1.0f, 1.0f, 1.0f, 0.0f);
+                color = UsersManager.Player.Pets[i].PS < 1 ? new Color(0.2235294f, 0.2235294f, 0.2235294f, 0.0f) : new Color(1.0f, 1.0f, 1.0f, 0.0f);
                 transform.transform.Find("PetBatalla").renderer.material.color = color;
 
 
