@@ -125,7 +125,7 @@ public partial class Alert : MonoBehaviour{
 		Zone.transform.Find("BasePlane/Pets_Zones").GetComponent<TextMesh>().text=PlayerPets+"/"+NeedPets;
 		Zone.transform.Find("BasePlane/FondoZona").renderer.material.mainTexture=(Texture2D)Resources.Load("Zonas/"+Values.ToString());
 
-		Rndpet1=Random.Range(0,ZonesManager.getZonaWithID(Values).contar_pets()-1);
+		Rndpet1=Random.Range(0,ZonesManager.getZonaWithID(Values).contar_pets());
 		Rndpet2=Random.Range(0,ZonesManager.getZonaWithID(Values).contar_pets()-1);
 		if(Rndpet1==ZonesManager.getZonaWithID(Values).Pets.Length){
 			Rndpet2=Rndpet1-1;
@@ -147,7 +147,7 @@ public partial class Alert : MonoBehaviour{
 
 	/// <summary>
 	/// Pushes every open alert 20 units further along z so a new panel can sit in front. Each moved
-	/// panel except the attack and last alerts loses its "(Clone)" suffix. MueveAlertDelante finds
+	/// panel loses its "(Clone)" suffix. MueveAlertDelante finds
 	/// them again by the plain name, so the two methods must keep the same names and offset.
 	/// </summary>
 	public static void MueveAlertAtras(){
@@ -178,6 +178,7 @@ public partial class Alert : MonoBehaviour{
 					Vector3 Posicion=NAttack.transform.position;
 					Posicion.z=NAttack.transform.position.z+20;
 					NAttack.transform.position=Posicion;
+					NAttack.transform.name="NewAttack"+j;
 				}
 			}
 			
@@ -223,7 +224,7 @@ public partial class Alert : MonoBehaviour{
 			}
 			
 			GameObject NZone=GameObject.Find("NewZone(Clone)");
-			if(NZone!=null && !NZone.transform.Find("Alert").animation.IsPlaying("ExitNewAttack"))
+			if(NZone!=null && !NZone.transform.Find("AlertZone").animation.IsPlaying("ExitNewAttack"))
 			{
 				Vector3 Posicion=NZone.transform.position;
 				Posicion.z=NZone.transform.position.z+20;
@@ -237,6 +238,7 @@ public partial class Alert : MonoBehaviour{
 				Vector3 Posicion=NLastAlert.transform.position;
 				Posicion.z=NLastAlert.transform.position.z+20;
 				NLastAlert.transform.position=Posicion;
+				NLastAlert.transform.name="NewLastAlert";
 			}
 		}
 	}
@@ -262,12 +264,12 @@ public partial class Alert : MonoBehaviour{
 			
 			
 			for(int j=0;j<Alert.Numeracion;j++){
-				GameObject NAttack=GameObject.Find("NewAttack(Clone)"+j);
+				GameObject NAttack=GameObject.Find("NewAttack"+j);
 				if(NAttack!=null)
 				{
 					NAttack.transform.Translate(0,0,-20);
 					
-					NAttack.transform.name="NewAttack(Clone)";
+					NAttack.transform.name="NewAttack(Clone)"+j;
 					
 					NAttack.transform.Find("Alert").animation.Play("EnterNewAttack");
 				}
@@ -321,12 +323,13 @@ public partial class Alert : MonoBehaviour{
 				
 				NZone.transform.name="NewZone(Clone)";
 				
-				NZone.transform.Find("Alert").animation.Play("EnterNewAttack");
+				NZone.transform.Find("AlertZone").animation.Play("EnterNewAttack");
 			}
 			
 			GameObject NLastAlert=GameObject.Find("NewLastAlert");
 			if(NLastAlert!=null){
 				NLastAlert.transform.Translate(0,0,-20);
+				NLastAlert.transform.name="NewLastAlert(Clone)";
 				
 				NLastAlert.transform.Find("LastAlert").animation.Play("EnterNewLastAlert");
 			}

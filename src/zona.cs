@@ -96,9 +96,9 @@ public class Zona: Behaviour {
         int[] Res = new int[cuantos];
         for (int i = 0; i < cuantos; i++)
         {
-            // Range(0, n-1) excludes n-1, so only the first n-1 packed slots can be picked. With a
-            // single pet the range is (0,0), which returns 0.
-            Rndpet1 = Random.Range(0, contar_pets()-1);
+            // Range(0, n) picks any of the n packed slots. With a single pet the range is (0,1),
+            // which returns 0.
+            Rndpet1 = Random.Range(0, contar_pets());
             Res[i]=Pets[Rndpet1].Pet.id_pet;
         }
         return Res;
