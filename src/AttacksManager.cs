@@ -705,9 +705,9 @@ public class AttacksManager : MonoBehaviour {
         
         string config = AttacksEffects[pos1, pos2];
         // The effect that plays is the cell chosen by the attack's own animation1 (row) and
-        // animation2 (column). A pair that points at an unfilled cell gives a null config, and the
-        // Split below then throws.
-        config = AttacksEffects[currentAttack.animation1, currentAttack.animation2];
+        // animation2 (column). A pair that points at an unfilled cell keeps the random pick above.
+        if (AttacksEffects[currentAttack.animation1, currentAttack.animation2] != null)
+            config = AttacksEffects[currentAttack.animation1, currentAttack.animation2];
         
        
         // Splits only on the first character of ",", which is the comma. A cell without a comma

@@ -183,6 +183,19 @@ public class Issue8BattleTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
+	// Megathunder (61) names an effect cell that its table leaves empty: the effect drawn at random stands.
+	[Fact] public void AnAttackWithoutItsOwnEffectStillPlays() { GameRun.Run(typeof(Issue8BattleTests), nameof(Megathunder)); }
+	static void Megathunder()
+	{
+		Start(Young.Replace("1@270", "61"));
+		WildBattle();
+		Intro("Player2Explore", "Player2Explore");
+		pet wild = BattleManager.Player2.getCurrentPet();
+		Tap("click viewbattlescene.boton1 BotonesBatalla");
+		Assert.True(wild.PS < wild.TOTAL_PS);
+		Assert.Empty(Engine.Exceptions);
+	}
+
 	[Fact] public void SwitchingPetGivesTheEnemyAFreeAttackAndAFaintedPetCantBeChosen() { GameRun.Run(typeof(Issue8BattleTests), nameof(Switch)); }
 	static void Switch()
 	{
