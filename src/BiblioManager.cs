@@ -623,7 +623,7 @@ public class BiblioManager : MonoBehaviour {
 						if(PetsManager.Pets[IdPets[i]].type2!=0){
 							Principal2=Tipos[PetsManager.Pets[IdPets[i]].type2-1];
 						}else{
-							Principal2=Tipos[13];
+							Principal2=Tipos[17];
 						}
 						// Zones with Id 18 and 26 show no time-of-day or difficulty icon. The
 						// detail sheet also reports their creatures' location as unknown.
@@ -1421,7 +1421,7 @@ public class BiblioManager : MonoBehaviour {
 				if(EquipManager.misPets[IdPet].attackstotales[i].namee==AtaquesMyPetGuardados[Contador]){
 					NivelAtaquesMyPet[Contador]=EquipManager.misPets[IdPet].attackstotales[i].level;
 					Contador++;
-					i=0;
+					i=-1;
 				}else{
 		
 				}
@@ -1487,6 +1487,9 @@ public class BiblioManager : MonoBehaviour {
 		FichaPetNumero=IdPetEvolucion;
 		IdPetEvolucion=PetsManager.Pets[FichaPetNumero].evolution_to;
 		TextoNombre=PetsManager.Pets[FichaPetNumero].Name;
+		CogerZona=false;
+		CanCalculate=true;
+		CalcularNumeroAtaquesFichaPet(FichaPetNumero);
 		AumentaPaginaPet++;
 		TexturaPetSeleccionado();
 		EstadoBiblio="FichaPet";
@@ -1503,6 +1506,8 @@ public class BiblioManager : MonoBehaviour {
 		CameraToReset.transform.position=Configuration.Biblioteca_Position;
 		FichaPetNumero=IdPetEvolucion;
 		IdPetEvolucion=PetsManager.Pets[FichaPetNumero].evolution_to;
+		CogerZona=false;
+		CanCalculate=true;
 		CalcularNumeroAtaquesFichaPet(PetsManager.Pets[FichaPetNumero].id_pet);
 		TextoNombre=PetsManager.Pets[FichaPetNumero].Name;
 		AumentaPaginaPet++;
