@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class BotonIdioma : MonoBehaviour {
 
+	[SerializeField]
 	private string
 	Idioma;
 
