@@ -539,10 +539,10 @@ public class CaptureManager : MonoBehaviour
 		string capcambio;
 		
 		
-		// Integer division again: PS/TOTAL_PS is 0 below full health, so potionbase is 0 unless
-		// full, and then it is 100*level. Level 50 at full health gives 5000, so vel = 5000/150 =
+		// PS/TOTAL_PS is the health fraction, so potionbase scales with health up to 100*level at
+		// full health. Level 50 at full health gives 5000, so vel = 5000/150 =
 		// 33.
-		int potionbase = (((PetCapture.PS / PetCapture.TOTAL_PS) * 100) * PetCapture.level);
+		int potionbase = (int)(((PetCapture.PS / (float)PetCapture.TOTAL_PS) * 100) * PetCapture.level);
 		float multiplicadorcapture = 1;
 		if (PetCapture.stat == 1)
 		{			
@@ -654,9 +654,9 @@ public class CaptureManager : MonoBehaviour
 		// Each note is worth at most 3 points (a Perfect hit), so MaximoAciertos is the score of
 		// hitting every scored note perfectly.
 		MaximoAciertos = (mensajefinal.Length * 3);
-		// PS/TOTAL_PS is integer division, so the factor is 0 unless PS equals TOTAL_PS. With
-		// MaximoAciertos 60 the threshold is 30, or 60 at full health.
-		MinimoAciertos = (int)Mathf.Round( MaximoAciertos/2 + ((MaximoAciertos/2) * (PetCapture.PS/PetCapture.TOTAL_PS)) );
+		// PS/TOTAL_PS is the health fraction, so the threshold scales with health. With
+		// MaximoAciertos 60 the threshold runs from 30 at no health to 60 at full health.
+		MinimoAciertos = (int)Mathf.Round( MaximoAciertos/2 + ((MaximoAciertos/2) * (PetCapture.PS/(float)PetCapture.TOTAL_PS)) );
 		
 		
 		for (int i=0;i < mensajefinal.Length;i++)

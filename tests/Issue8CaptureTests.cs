@@ -169,7 +169,14 @@ public class Issue8CaptureTests
 	static void CaptureFails()
 	{
 		WildBattle(Young, AllOcarinas, 0);
+		pet wild = BattleManager.Player2.getCurrentPet();
+		GameRun.Play("click viewbattlescene.boton1 BotonesBatalla");
+		for (int i = 0; i < 60 && BattleManager.estado != "luchando"; i++) GameRun.Play("frames 10");
+		Assert.InRange(wild.PS, 1, wild.TOTAL_PS - 1);
 		Capture("Ocarina Button CaptureNormal");
+		// A hurt pet needs more than half of all the song's points, and less than all of them.
+		int all = (int)Field("MaximoAciertos"), needed = (int)Field("MinimoAciertos");
+		Assert.InRange(needed, all / 2 + 1, all - 1);
 		pet mine = BattleManager.usuario.getCurrentPet();
 		int ps = mine.PS;
 		GameRun.Play("frames 1300");	// no note tapped: the song ends, the pet escapes, the battle goes on
@@ -178,6 +185,11 @@ public class Issue8CaptureTests
 		Assert.Equal("luchando", BattleManager.estado);
 		Assert.Equal(1, UsersManager.Player.getnumberTotalPets());
 		Assert.Empty(Engine.Exceptions);
+	}
+
+	static object Field(string name)
+	{
+		return typeof(CaptureManager).GetField(name, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
 	}
 
 	[Fact] public void HealingNowAfterALossTakesDiamondsOrOffersThem()
