@@ -87,6 +87,7 @@ public class CharacterTexture : MonoBehaviour {
 			PersonajesTexturas=GameObject.Find("PersonajeC");
 			if(GameObject.Find("PersonajeC")==null){
 				CrearPersonaje.CargarMiPersonajeMapa();
+				PersonajesTexturas=GameObject.Find("PersonajeC");
 			}
 			Transform PTranform=PersonajesTexturas.transform;
 
