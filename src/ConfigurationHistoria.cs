@@ -659,7 +659,7 @@ public class ConfigurationHistoria
         Configuration.Historias[594] = "2,Historia594,0,0,NADA,NADA,NADA,0";
         Configuration.Historias[595] = "2,Historia595,0,2,NADA,NADA,NADA,0";
         Configuration.Historias[596] = "2,Historia596,0,0,NADA,NADA,NADA,0";
-        Configuration.Historias[597] = "2,Historia597,0,1,NADA,NADA,NADA,0,TengoItem|328|Item|23|0|525|527";
+        Configuration.Historias[597] = "2,Historia597,0,1,NADA,NADA,NADA,0,TengoItem|328|Item|23|0|598|600";
         Configuration.Historias[598] = "2,Historia598,0,0,NADA,NADA,NADA,0";
         Configuration.Historias[599] = "2,Historia599,0,0,NADA,NADA,NADA,0";
         Configuration.Historias[600] = "2,Historia600,0,1,NADA,NADA,NADA,0";
