@@ -205,11 +205,11 @@ public class ObjectsManager : MonoBehaviour {
 		Objects[148] = new Objeto(148 ,"Equipar", "Dado Acuatico" , "Quemar - 40%" , "Potenciador Estados,2,5,40", 0, 174,"0");
 		Objects[149] = new Objeto(149 ,"Equipar", "Caracola de Pinchos" , "Quemar - 50%" , "Potenciador Estados,2,5,50", 0, 329,"0");
 		
-		Objects[150] = new Objeto(150 ,"Equipar", "Figura de Oro" , "Quemar - 50%" , "Potenciador Estados,2,4,50", 0, 225,"0");
-		Objects[151] = new Objeto(151 ,"Equipar", "Corona Luminosa" , "Quemar - 40%" , "Potenciador Estados,2,4,40", 0, 184,"0");
-		Objects[152] = new Objeto(152 ,"Equipar", "Campana Cristalina" , "Quemar - 30%" , "Potenciador Estados,2,4,30", 0, 110,"0");
-		Objects[153] = new Objeto(153 ,"Equipar", "Collar de Conchas" , "Quemar - 20%" , "Potenciador Estados,2,4,20", 0, 59,"0");
-		Objects[154] = new Objeto(154 ,"Equipar", "Flor Amarga" , "Quemar - 10%" , "Potenciador Estados,2,4,10", 0, 15,"0");
+		Objects[150] = new Objeto(150 ,"Equipar", "Figura de Oro" , "Paralizar - 50%" , "Potenciador Estados,2,4,50", 0, 225,"0");
+		Objects[151] = new Objeto(151 ,"Equipar", "Corona Luminosa" , "Paralizar - 40%" , "Potenciador Estados,2,4,40", 0, 184,"0");
+		Objects[152] = new Objeto(152 ,"Equipar", "Campana Cristalina" , "Paralizar - 30%" , "Potenciador Estados,2,4,30", 0, 110,"0");
+		Objects[153] = new Objeto(153 ,"Equipar", "Collar de Conchas" , "Paralizar - 20%" , "Potenciador Estados,2,4,20", 0, 59,"0");
+		Objects[154] = new Objeto(154 ,"Equipar", "Flor Amarga" , "Paralizar - 10%" , "Potenciador Estados,2,4,10", 0, 15,"0");
 
 		Objects[155] = new Objeto(155 ,"Equipar", "Petalo de Luz" , "Envenenar - 10%" , "Potenciador Estados,2,3,10", 0, 11,"0");
 		Objects[156] = new Objeto(156 ,"Equipar", "Esfera de Aislamiento" , "Envenenar - 20%" , "Potenciador Estados,2,3,20", 0, 37,"0");
