@@ -36,7 +36,7 @@ public class DragMochila : MonoBehaviour {
 
                                 // Movement above 1 pixel per frame marks a drag, which other
                                 // scripts can read to tell a scroll from a tap.
-                                if(Diferencia >1) {
+                                if(Mathf.Abs(Diferencia) >1) {
                                     StartDrag =true;
                                 }
                                 if(hit.transform.tag == "ScrollBag") {
