@@ -43,7 +43,7 @@ public class DragTienda : MonoBehaviour {
                                 
                                 // Movement above 1 pixel per frame sets StartDrag, separating a
                                 // scroll from a tap.
-                                if(Diferencia >1) {
+                                if(Mathf.Abs(Diferencia) >1) {
                                     StartDrag =true;
                                 }
                                 if(hit.transform.tag == "ScrollTienda") {
