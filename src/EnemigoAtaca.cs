@@ -16,7 +16,7 @@ public class EnemigoAtaca : MonoBehaviour
 		GameObject gameObject = GameObject.FindWithTag("Player");
 		// Starts the attack once this enemy is less than DistanciaAtaque in x from the
 		// Player-tagged object.
-		if ((bool)gameObject && base.transform.position.x - gameObject.transform.position.x < DistanciaAtaque)
+		if ((bool)gameObject && Mathf.Abs(base.transform.position.x - gameObject.transform.position.x) < DistanciaAtaque)
 		{
 			// Scale grows as z shrinks; for example z 4 gives scale 2 on x and z. A z of 0 makes
 			// it infinite.
