@@ -143,6 +143,7 @@ public class EquipManager : MonoBehaviour {
                     inviertePosicion(tempvec1, tempobj1, tempobj2); // tempvec1 --> lo usaremos para definir donde tiene que estar el pet cuando soltemos.
                 }
                 estado = false;  // ya no estamos moviendo el objeto
+            }
 
                 Vector3 PositionMouseRefx = Camera.main.WorldToScreenPoint(Refermx.transform.position);
                 Vector3 PositionMouseRefy = Camera.main.WorldToScreenPoint(Refermy.transform.position);
@@ -221,7 +222,6 @@ public class EquipManager : MonoBehaviour {
                     }//END IF WINDOWS
                 //END ruleta 
                 }
-            }
         if(Grabar == true){
 						// At tutorial step 29, pressing save also counts as pressing the tutorial
 						// button.
