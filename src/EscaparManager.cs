@@ -186,6 +186,7 @@ public class EscaparManager : MonoBehaviour
 				if(BotonActual >= Cadena.Length-1)
 				{
 					HuirExit = true;
+					SimonEscucha = false;
 				}
 				
 				BotonClick = string.Empty;

@@ -251,7 +251,7 @@ public class Issue8BattleTests
 		Assert.Equal(34, BattleManager.usuario.getCurrentPet().attacks[0].pp);
 		GameRun.Play("click Batalla/Escapar Escapar", "click Simon EscaparManager BotonBrillo=Batalla/BotonBrillo", "frames 200");
 		foreach (char drum in EscaparManager.Cadena) GameRun.Play("click Simon/SimBot" + drum + " BotonSimon");
-		GameRun.Play("frames 40");
+		GameRun.Play("click Simon/SimBot0 BotonSimon", "frames 40");	// a tap in the second before it flees is not heard
 		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
 		Assert.Empty(Engine.Exceptions);
 	}
