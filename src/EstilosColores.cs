@@ -96,9 +96,9 @@ public class EstilosColores : MonoBehaviour {
 		// A pet coming from the capture alert is stored in the player's pet list. Otherwise the
 		// equip list is updated and written out.
 		if(CabiarPetColor.VengoDesdeAlertaCaptura){
-			UsersManager.Player.Pets[EquipManager.PetEnInfo].ColorCazado = ColorActual;
+			if(ColorActual != -1) UsersManager.Player.Pets[EquipManager.PetEnInfo].ColorCazado = ColorActual;
 		}else{
-			EquipManager.misPets[EquipManager.PetEnInfo].ColorCazado = ColorActual;
+			if(ColorActual != -1) EquipManager.misPets[EquipManager.PetEnInfo].ColorCazado = ColorActual;
 			EquipManager.GrabarMisPets();
 		}
 

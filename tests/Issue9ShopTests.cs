@@ -234,7 +234,11 @@ public class Issue9ShopTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void PetColourPreviewsStylesAndKeepsThePaidOne() { GameRun.Run(typeof(Issue9ShopTests), nameof(PetColour)); }
+	[Fact] public void PetColourPreviewsStylesAndKeepsThePaidOne()
+	{
+		GameRun.Run(typeof(Issue9ShopTests), nameof(PetColour));
+		GameRun.Run(typeof(Issue9ShopTests), nameof(PetColourNoneChosen));
+	}
 	static void PetColour()
 	{
 		SavedGame(100, 20);
@@ -248,6 +252,19 @@ public class Issue9ShopTests
 		Assert.EndsWith(",3", PlayerPrefs.GetString(Configuration.KeyUserPets));
 		Assert.Equal(20 - Configuration.PrecioDiamantesCambiarColor, PlayerPrefs.GetInt(Configuration.KeyUserFichas));
 		Assert.Equal(Configuration.IntBiblioteca, JuegoManager.Pantalla);
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	// Accepted with no style tapped: the pet keeps its colour and nothing is paid.
+	static void PetColourNoneChosen()
+	{
+		SavedGame(100, 20);
+		GameRun.Play("click EquipoBotonMenu BotonesMenu", "frames 30", "click Equipo/Pet0 InfoVerFicha PosPet=0",
+			"click Biblioteca2PetSoloMio(Clone)/CambiarColor CabiarPetColor", "click ColoresPet/Aceptar EstilosColores",
+			"click AlertasEstasSeguro(Clone)/AlertRect/HubBotFonCoint BtnEstasSeguro");
+		Assert.Equal(0, UsersManager.Player.Pets[0].ColorCazado);
+		Assert.EndsWith(",0", PlayerPrefs.GetString(Configuration.KeyUserPets));
+		Assert.Equal(20, PlayerPrefs.GetInt(Configuration.KeyUserFichas));
 		Assert.Empty(Engine.Exceptions);
 	}
 }
