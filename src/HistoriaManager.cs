@@ -851,7 +851,7 @@ public class HistoriaManager : MonoBehaviour {
 		HistoriaNumero[594] = "2,Historia594,0,0,NADA,NADA,NADA,0";
 		HistoriaNumero[595] = "2,Historia595,0,2,NADA,NADA,NADA,0";
 		HistoriaNumero[596] = "2,Historia596,0,0,NADA,NADA,NADA,0";
-		HistoriaNumero[597] = "2,Historia597,0,1,NADA,NADA,NADA,0,TengoItem|328|Item|23|0|525|527";
+		HistoriaNumero[597] = "2,Historia597,0,1,NADA,NADA,NADA,0,TengoItem|328|Item|23|0|598|600";
 		HistoriaNumero[598] = "2,Historia598,0,0,NADA,NADA,NADA,0";
 		HistoriaNumero[599] = "2,Historia599,0,0,NADA,NADA,NADA,0";
 		HistoriaNumero[600] = "2,Historia600,0,1,NADA,NADA,NADA,0";
