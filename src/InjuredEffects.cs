@@ -36,9 +36,8 @@ public class InjuredEffects : MonoBehaviour {
         // Reads the enemy's current total PS before any texture swap; RecalcularNuevoPetEnemy
         // subtracts PSPetAntiguoEnemy from this value, so it must run earlier in the sequence.
         PsPetNuevoEnemy = BattleManager.Player2.getCurrentPet().TOTAL_PS;
-        // Despite the method name, the texture shown is taken from Button.EvoAntiguaEnemy, not
-        // from the enemy's current id_pet.
-        NumIdPetEnemy = Button.EvoAntiguaEnemy;
+        // The texture shown is taken from the enemy's current id_pet, which is the evolved form.
+        NumIdPetEnemy = BattleManager.Player2.getCurrentPet().id_pet;
         // This first assignment is overwritten on the next line; only the recoloured copy stays on
         // the material.
         gameObject.renderer.material.mainTexture = (Texture2D)Resources.Load("Pets/" + NumIdPetEnemy);
@@ -48,11 +47,11 @@ public class InjuredEffects : MonoBehaviour {
     }
     private void AntiguoPetEnemy()
     {
-        // Stores the enemy's current id_pet; AntiguoPetEnemy then shows that sprite, and nothing
-        // else in this class reads IdPetAnteriorEnemy.
+        // Stores the enemy's current id_pet; AntiguoPetEnemy then shows the pre-evolution sprite
+        // from Button.EvoAntiguaEnemy, and nothing else in this class reads IdPetAnteriorEnemy.
         IdPetAnteriorEnemy = BattleManager.Player2.getCurrentPet().id_pet;
-        gameObject.renderer.material.mainTexture = (Texture2D)Resources.Load("Pets/" + IdPetAnteriorEnemy);
-        gameObject.renderer.material.mainTexture = pet.CambiarColor((Texture2D)Resources.Load("Pets/" + IdPetAnteriorEnemy), BattleManager.Player2.getCurrentPet().ColorCazado,false);
+        gameObject.renderer.material.mainTexture = (Texture2D)Resources.Load("Pets/" + Button.EvoAntiguaEnemy);
+        gameObject.renderer.material.mainTexture = pet.CambiarColor((Texture2D)Resources.Load("Pets/" + Button.EvoAntiguaEnemy), BattleManager.Player2.getCurrentPet().ColorCazado,false);
     }
     private void EvolucionarPet()
     {
