@@ -61,12 +61,17 @@ public class IntercambioManager : MonoBehaviour
                 }
             }
         }
+        NumisPets = 0;
+        foreach (Transform hijo in Padre.transform)
+        {
+            GameObject.Destroy(hijo.gameObject);
+        }
         for (int i = 0; i < UsersManager.Player.Pets.Length; i++)
             {
                 // An id_pet of 0 marks an empty owned slot, so it is neither copied nor counted.
                 if (UsersManager.Player.Pets[i].id_pet != 0)
                 {
-                    misPets[i] = PetsManager.CopiaMascota(UsersManager.Player.Pets[i]);
+                    misPets[NumisPets] = PetsManager.CopiaMascota(UsersManager.Player.Pets[i]);
                     NumisPets++;
                 }
 
