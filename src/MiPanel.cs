@@ -67,6 +67,7 @@ public class MiPanel : MonoBehaviour
 					GameObject.Find("viewbattlescene.enemyimagen").animation.Play("OldPet");
 					GameObject.Find("viewbattlescene.enemyimagen").animation.wrapMode = WrapMode.Once;
 					SoundsManager.PlayEffect("Fxmp3/Evolucionar");
+					ActiveAnimation=false;
 				}
 				else if(gameObject.transform.name=="AlertZone")
 				{					

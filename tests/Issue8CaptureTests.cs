@@ -115,6 +115,24 @@ public class Issue8CaptureTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
+	// A wild pet one point short of its evolution's level knocks out the first pet: it levels up and evolves one step.
+	[Fact] public void AWildPetThatWinsLevelsUpAndEvolvesOnce() { GameRun.Run(typeof(Issue8CaptureTests), nameof(WildEvolves)); }
+	static void WildEvolves()
+	{
+		WildBattle(Weak + "#" + Young, null, 0);
+		pet wild = BattleManager.Player2.getCurrentPet();
+		int next = wild.evolution_to;
+		wild.SetLevel(wild.evolution_level - 1);
+		wild.exp = wild.getExpLevel(wild.evolution_level) - 1;
+		for (int i = 0; i < 30 && BattleManager.estado != "getexperienceenemy"; i++)
+			GameRun.Play(BattleManager.estado == "luchando" ? "click viewbattlescene.boton1 BotonesBatalla" : "frames 10");
+		// The first pet's death clip ends; the experience panel runs by itself, the level panel's clip passes it on.
+		GameRun.Play("click Batalla/PetPlayer1/viewbattlescene.currentpetimagen InjuredEffects", "event Batalla/PetPlayer1/viewbattlescene.currentpetimagen CalcularMuertePet",
+			"frames 90", "click NewLevelNueva(Clone)/AlertNivel Button", "event NewLevelNueva(Clone)/AlertNivel ExitPanelLevel", "frames 60");
+		Assert.Equal(next, wild.id_pet);
+		Assert.Empty(Engine.Exceptions);
+	}
+
 	[Fact] public void AfterALossThePlayerGoesToTheHospital() { GameRun.Run(typeof(Issue8CaptureTests), nameof(LossToHospital)); }
 	static void LossToHospital()
 	{
