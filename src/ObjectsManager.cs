@@ -742,9 +742,9 @@ public class ObjectsManager : MonoBehaviour {
 		// This only checks item ids 1 to 53. The lookup expects the children to be laid out as
 		// "ObjTienda<Num>/Object<i>/Cantidad".
 		for( int i = 1; i < 54; i++ ){
-			// This name has no "/" in it, but the lookup on the text line below uses slashes. A
+			// This name uses the same slash path as the lookup on the text line below. A
 			// row is updated only when both lookups find an object.
-			if(GameObject.Find("ObjTienda" + Num + "Object" + i) != null){
+			if(GameObject.Find("ObjTienda" + Num + "/Object" + i) != null){
 				// GetObject reads the catalogue's Quantity, not the player's.
 				if(GetObject(i).Quantity > 0)	// Miramos que si el objeto que tenemos es mayo a 0 para is2 ponerlo en la tienda,
 				{
