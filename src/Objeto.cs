@@ -157,7 +157,18 @@ public class Objeto : Behaviour
 
 	public void CargarDatos(int id_objeto)
 	{
-		ObjectsManager.GetObject(id_objeto);
+		Objeto objeto = ObjectsManager.GetObject(id_objeto);
+		this.Id = objeto.Id;
+		this.Categoria = objeto.Categoria;
+		this.Nombre = objeto.Nombre;
+		this.Descripcion = objeto.Descripcion;
+		this.Caracter1 = objeto.Caracter1;
+		this.Caracter2 = objeto.Caracter2;
+		this.Caracter3 = objeto.Caracter3;
+		this.Caracter4 = objeto.Caracter4;
+		this.Fichas = objeto.Fichas;
+		this.FichasDePago = objeto.FichasDePago;
+		this.RequiereItem = objeto.RequiereItem;
 	}
 
 	public void ObjetoDebug()
