@@ -198,13 +198,13 @@ public class Personaje : MonoBehaviour
 
 	
 	/// <summary>
-	/// Skins the "Personaje" prefab returned by Resources.Load directly. No instance is created
-	/// here, and the object is returned as is.
+	/// Skins a new instance of the "Personaje" prefab returned by Resources.Load, and returns that
+	/// instance.
 	/// </summary>
 	public GameObject GenerarCaraGameObject()
 	{
 		GameObject PrefabPersonaje = (GameObject) Resources.Load("Prefabs/PrefabsComunes/Personaje", typeof(GameObject));
-		Objeto = PrefabPersonaje;
+		Objeto = (GameObject) Instantiate(PrefabPersonaje);
 		
 		if(Sexo == 1)
 		{
@@ -246,11 +246,11 @@ public class Personaje : MonoBehaviour
 		
 		// Only the face, "Sexo" and hair get tinted in this method. The limbs keep their
 		// materials' current colour.
-		Objeto.transform.Find("Cara").renderer.material.color = PersonajesManager.ColoresPiel[ColorPiel];
+		Objeto.transform.Find(Sexo == 1 ? "Cara"+Cara.ToString("00") : "Cara").renderer.material.color = PersonajesManager.ColoresPiel[ColorPiel];
 		Objeto.transform.Find("Sexo").renderer.material.color = PersonajesManager.ColoresPiel[ColorPiel];
-		// When Sexo == 1, this Find("Pelo") runs after the child has been renamed to "Pelo"+code
-		// above.
-		Objeto.transform.Find("Pelo").renderer.material.color = PersonajesManager.ColoresPelos[ColorPelo];
+		// When Sexo == 1, the child has been renamed to "Pelo"+code above, so it is looked up by
+		// that name.
+		Objeto.transform.Find(Sexo == 1 ? "Pelo"+Pelo.ToString("00") : "Pelo").renderer.material.color = PersonajesManager.ColoresPelos[ColorPelo];
 		
 		return Objeto;
 	}
