@@ -679,7 +679,7 @@ public class ZonesManager : MonoBehaviour
     {
         int inicio = 1, total = 0, i;
         i = 1;
-        for (i = 1; i <= Zonas.Length; i++)
+        for (i = 1; i < Zonas.Length; i++)
         {
             if (victorias >= Zonas[i].Needed)
             {
@@ -737,12 +737,12 @@ public class ZonesManager : MonoBehaviour
 
 
     /// <summary>
-    /// The scan stops before the last slot. Returns null when no zone has this Id, and callers here
+    /// The scan covers every slot. Returns null when no zone has this Id, and callers here
     /// read .Id or .Needed directly from the result.
     /// </summary>
     public static Zona getZonaWithID(int id)
     {
-        for (int i = 0; i < Zonas.Length - 1; i++)
+        for (int i = 0; i < Zonas.Length; i++)
         {
             if (Zonas[i].Id == id)
             {
@@ -771,7 +771,7 @@ public class ZonesManager : MonoBehaviour
 
     public static int getZonaF(int id)
     {
-        for (int i = 0; i < Zonas.Length - 1; i++)
+        for (int i = 0; i < Zonas.Length; i++)
         {
             if (Zonas[i].Id == id)
             {
@@ -786,7 +786,7 @@ public class ZonesManager : MonoBehaviour
     /// </summary>
     public static int getZonaFSiguiente(int id)
     {
-        for (int i = 0; i < Zonas.Length - 1; i++)
+        for (int i = 0; i < Zonas.Length; i++)
         {
             if (Zonas[i].Id == id)
             {
@@ -806,7 +806,7 @@ public class ZonesManager : MonoBehaviour
     /// </summary>
     public static int getZonaFAnterior(int id)
     {
-        for (int i = 0; i < Zonas.Length - 1; i++)
+        for (int i = 0; i < Zonas.Length; i++)
         {
             if (Zonas[i].Id == id)
             {
@@ -938,7 +938,8 @@ public class ZonesManager : MonoBehaviour
         {
             UltimaZonaActiva++;
             UltimaZonaa = Zonas[UltimaZonaActiva].Id;
-            SiguienteZonaNiebla = getZonaWithIDSiguiente(UltimaZonaa).Id;
+            Zona Siguiente = getZonaWithIDSiguiente(UltimaZonaa);
+            if (Siguiente != null) SiguienteZonaNiebla = Siguiente.Id;
             PlayerPrefs.SetInt("AdventuresOfTerapets2UltimaZOna", UltimaZonaActiva);
         }
     }
@@ -1008,17 +1009,19 @@ public class ZonesManager : MonoBehaviour
     {
         // Also records the following zone, which is the one shown under fog.
         UltimaZonaa = MyId;
-        SiguienteZonaNiebla = getZonaWithIDSiguiente(UltimaZonaa).Id; 
+        Zona Siguiente = getZonaWithIDSiguiente(UltimaZonaa);
+        if (Siguiente != null) SiguienteZonaNiebla = Siguiente.Id;
     }
 
     //-- Metodo para mostrar botones de batalla en el mapa 
 
     public static void CalcularUltimaPantalla()
     {
-        int VictoriasSiguiente = getZonaWithIDSiguiente(UltimaZonaa).Needed;
+        Zona Siguiente = getZonaWithIDSiguiente(UltimaZonaa);
+        int VictoriasSiguiente = Siguiente != null ? Siguiente.Needed : 0;
         int VictoriasYo = UsersManager.Player.victorias;
 
-        int MinPetsSiguiente = getZonaWithIDSiguiente(UltimaZonaa).getMinimoPets();
+        int MinPetsSiguiente = Siguiente != null ? Siguiente.getMinimoPets() : 0;
         int PetsYo = UsersManager.Player.getnumberDistincPets();
 
         VictoriasPantallaFinal = false;
@@ -1049,7 +1052,8 @@ public class ZonesManager : MonoBehaviour
     /// </summary>
     public static int CalcularUltimaPantallaBatalla()
     {
-        int VictoriasSiguiente = getZonaWithIDSiguiente(UltimaZonaa).Needed;
+        Zona Siguiente = getZonaWithIDSiguiente(UltimaZonaa);
+        int VictoriasSiguiente = Siguiente != null ? Siguiente.Needed : 0;
         int VictoriasYo = UsersManager.Player.victorias;
         if (VictoriasYo == (VictoriasSiguiente - 1) ||
             VictoriasYo == JuegoManager.VictoriasUltimaPantalla)
@@ -1063,7 +1067,8 @@ public class ZonesManager : MonoBehaviour
     /// </summary>
     public static bool UltimaPantallaEnemigo()
     {
-        int VictoriasSiguiente = getZonaWithIDSiguiente(UltimaZonaa).Needed;
+        Zona Siguiente = getZonaWithIDSiguiente(UltimaZonaa);
+        int VictoriasSiguiente = Siguiente != null ? Siguiente.Needed : 0;
         int VictoriasYo = UsersManager.Player.victorias;
         if (VictoriasYo == (VictoriasSiguiente) ||
             VictoriasYo == JuegoManager.VictoriasUltimaPantalla - 1)

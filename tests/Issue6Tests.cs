@@ -66,6 +66,21 @@ public class Issue6Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
+	// A game saved on a map of the last zone, 30 (its first map, 897), goes on there.
+	[Fact] public void ContinueOnTheLastZone() { GameRun.Run(typeof(Issue6Tests), nameof(ContinueLastZone)); }
+	static void ContinueLastZone()
+	{
+		SavedGame();
+		string prefijo = Configuration.KeyUserPets.Substring("Mascotas".Length);
+		PlayerPrefs.SetInt(prefijo + "2MapaActual", 897);
+		PlayerPrefs.SetInt(prefijo + "2CeldaX", 7);
+		PlayerPrefs.SetInt(prefijo + "2CeldaY", 4);
+		GameRun.Start();
+		GameRun.Play("click JugarAventura BotonesMenu", "frames 10");
+		Assert.Equal(new[] { 897, 30 }, new[] { AventuraManager.MapaId, AventuraManager.ZonaActual });
+		Assert.Empty(Engine.Exceptions);
+	}
+
 	[Fact] public void MenuButtonsOpenTheirScreensAndTheHudShowsTheRecord() { GameRun.Run(typeof(Issue6Tests), nameof(MenuAndHud)); }
 	static void MenuAndHud()
 	{
