@@ -194,10 +194,10 @@ public class pet
 			this.attacks[loop] = new Attack();
 		}
 		
-		// Ataques holds "level,id" pairs separated by "@", as read by DameAtaqueLevel. An empty
-		// string still gives one empty item, and int.Parse throws on it. More than 25 pairs
+		// Ataques holds "level,id" pairs separated by "@", as read by DameAtaqueLevel. Empty
+		// items are skipped, so an empty string gives no attacks. More than 25 pairs
 		// overflow attackstotales.
-		string[] AtakesPets = Ataques.Split("@"[0]);
+		string[] AtakesPets = Ataques.Split(new char[] {'@'}, StringSplitOptions.RemoveEmptyEntries);
 		
 		int o=0;
 		for (int loopatk = 0; loopatk < AtakesPets.Length; loopatk++) {
@@ -1798,7 +1798,7 @@ public class pet
 			}else if (BattleManager.estado == "attacknow12"){
 				BattleManager.estado = "attacknow12Espera2";
 			}else if (BattleManager.estado == "attacknow22"){
-				BattleManager.estado = "attacknow12Espera2";
+				BattleManager.estado = "attacknow22Espera2";
 			}
 			string txtlog = IdiomaManager.GetText("NotCanAttack");
 			txtlog=txtlog.Replace("#PetName#",pet1.Name+"");
@@ -2027,7 +2027,7 @@ public class pet
 			}else if (BattleManager.estado == "attacknow12"){
 				BattleManager.estado = "attacknow12Espera2";
 			}else if (BattleManager.estado == "attacknow22"){
-				BattleManager.estado = "attacknow12Espera2";
+				BattleManager.estado = "attacknow22Espera2";
 			}
 			
 			
