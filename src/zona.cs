@@ -30,9 +30,9 @@ public class Zona: Behaviour {
 		Nombre = zone.Nombre;		
 		Needed = zone.Needed;
 		Fichas = zone.Fichas;
-		// This shares the source zone's array and then replaces every slot. As a result the source
-		// zone's pets are cleared as well.
-		Pets = zone.Pets;
+		// This gives the copy its own array and then fills every slot with an empty entry. The
+		// source zone's pets are left as they are.
+		Pets = new PetsZona[zone.Pets.Length];
 		for(int i=0; i<Pets.Length;i++){ 
 			Pets[i] = new PetsZona();
 		}
@@ -326,10 +326,10 @@ public class Zona: Behaviour {
 			for(int i=0; i<Pets.Length;i++){
 				if(Pets[i].id != 0){ // Si la posicion del array de mascotas no es 0 -> sacamos la mascota
 					
-					// This uses OR, so any hour at or above Hour_Min or at or below Hour_Max
-					// passes. A window that wraps past midnight, such as 22 to 4, keeps only the
+					// A window with Hour_Min below Hour_Max keeps only the hours between them. A
+					// window that wraps past midnight, such as 22 to 4, keeps only the
 					// hours 22-23 and 0-4. A map id of -666 skips both the hour and map checks.
-					if(hora >= Pets[i].Hour_Min || hora <= Pets[i].Hour_Max || Id_Map==-666){
+					if((Pets[i].Hour_Min < Pets[i].Hour_Max ? (hora >= Pets[i].Hour_Min && hora <= Pets[i].Hour_Max) : (hora >= Pets[i].Hour_Min || hora <= Pets[i].Hour_Max)) || Id_Map==-666){
 						if(Pets[i].Id_Map == 0 || Pets[i].Id_Map == Id_Map || Id_Map==-666){
 							if(tipozona == "explore")	{
 								if(!Pets[i].OnlyFight){
