@@ -138,7 +138,7 @@ public class PetsManager {
 	}
 
 	/// <summary>
-	/// Attack.affect_what as the library shows it, the same labels as the new-attack panel (Alert.7).
+	/// Attack.affect_what as the library shows it, the same labels as the new-attack panel (Alert.Rewards.cs).
 	/// </summary>
 	public static string What_Name(int idWhat) {
 		if (idWhat == 1)
