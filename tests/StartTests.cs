@@ -1,4 +1,4 @@
-// The start (issue: Main, JuegoManager.InicializarJuego and the host): a new player and a saved game.
+// The start (Main, JuegoManager.InicializarJuego and the host): a new player and a saved game.
 using UnityEngine;
 using Xunit;
 

@@ -1,9 +1,9 @@
-// Issue 8 (capture, progression, hospital): J12-J15 from the start, through the host's commands - the map's joystick,
+// Capture, progression, hospital: J12-J15 from the start, through the host's commands - the map's joystick,
 // taps on the battle's buttons, panels and notes, and the animation events the missing clips would fire.
 using UnityEngine;
 using Xunit;
 
-public class Issue8CaptureTests
+public class CaptureTests
 {
 	// Saved pets: id,level,name,PS,AT,DF,VE,AT_EXP,DF_EXP,exp,6 genes,TOTAL_PS,victorias,combates,sex,object,attacks,
 	// affinity,colour (the load works the stats out again from the level).
@@ -57,7 +57,7 @@ public class Issue8CaptureTests
 			Assert.Equal(saved.Split(',')[16], saved.Split(',')[3]);
 	}
 
-	[Fact] public void CapturingByTheRhythmGameAddsTheWildPetToTeamAndLibraryAndSaves() { GameRun.Run(typeof(Issue8CaptureTests), nameof(RhythmCapture)); }
+	[Fact] public void CapturingByTheRhythmGameAddsTheWildPetToTeamAndLibraryAndSaves() { GameRun.Run(typeof(CaptureTests), nameof(RhythmCapture)); }
 	static void RhythmCapture()
 	{
 		WildBattle(Young, AllOcarinas, 0);
@@ -87,7 +87,7 @@ public class Issue8CaptureTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void WinningLevelsUpLearnsAnAttackIntoTheChosenSlotEvolvesAndSaves() { GameRun.Run(typeof(Issue8CaptureTests), nameof(Progression)); }
+	[Fact] public void WinningLevelsUpLearnsAnAttackIntoTheChosenSlotEvolvesAndSaves() { GameRun.Run(typeof(CaptureTests), nameof(Progression)); }
 	static void Progression()
 	{
 		// Level 30, a few points short of level 32 (32^3 = 32768): the wild pet's 10 points give levels 31 (attack 8)
@@ -116,7 +116,7 @@ public class Issue8CaptureTests
 	}
 
 	// A wild pet one point short of its evolution's level knocks out the first pet: it levels up and evolves one step.
-	[Fact] public void AWildPetThatWinsLevelsUpAndEvolvesOnce() { GameRun.Run(typeof(Issue8CaptureTests), nameof(WildEvolves)); }
+	[Fact] public void AWildPetThatWinsLevelsUpAndEvolvesOnce() { GameRun.Run(typeof(CaptureTests), nameof(WildEvolves)); }
 	static void WildEvolves()
 	{
 		WildBattle(Weak + "#" + Young, null, 0);
@@ -133,7 +133,7 @@ public class Issue8CaptureTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void AfterALossThePlayerGoesToTheHospital() { GameRun.Run(typeof(Issue8CaptureTests), nameof(LossToHospital)); }
+	[Fact] public void AfterALossThePlayerGoesToTheHospital() { GameRun.Run(typeof(CaptureTests), nameof(LossToHospital)); }
 	static void LossToHospital()
 	{
 		WildBattle(Weak, null, 0);
@@ -147,8 +147,8 @@ public class Issue8CaptureTests
 
 	[Fact] public void CaptureForDiamondsOrTheDiamondOffer()
 	{
-		GameRun.Run(typeof(Issue8CaptureTests), nameof(CaptureTooFewDiamonds));
-		GameRun.Run(typeof(Issue8CaptureTests), nameof(CaptureForDiamonds));
+		GameRun.Run(typeof(CaptureTests), nameof(CaptureTooFewDiamonds));
+		GameRun.Run(typeof(CaptureTests), nameof(CaptureForDiamonds));
 	}
 	static void CaptureTooFewDiamonds()
 	{
@@ -173,8 +173,8 @@ public class Issue8CaptureTests
 
 	[Fact] public void CaptureNeedsItsObjectAndAFailedOneLetsTheEnemyAttack()
 	{
-		GameRun.Run(typeof(Issue8CaptureTests), nameof(CaptureWithoutTheObject));
-		GameRun.Run(typeof(Issue8CaptureTests), nameof(CaptureFails));
+		GameRun.Run(typeof(CaptureTests), nameof(CaptureWithoutTheObject));
+		GameRun.Run(typeof(CaptureTests), nameof(CaptureFails));
 	}
 	static void CaptureWithoutTheObject()
 	{
@@ -212,8 +212,8 @@ public class Issue8CaptureTests
 
 	[Fact] public void HealingNowAfterALossTakesDiamondsOrOffersThem()
 	{
-		GameRun.Run(typeof(Issue8CaptureTests), nameof(HealNow));
-		GameRun.Run(typeof(Issue8CaptureTests), nameof(HealNowTooFewDiamonds));
+		GameRun.Run(typeof(CaptureTests), nameof(HealNow));
+		GameRun.Run(typeof(CaptureTests), nameof(HealNowTooFewDiamonds));
 	}
 	static void HealNow()
 	{
@@ -237,7 +237,7 @@ public class Issue8CaptureTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void HospitalHealsForFreeAfterTheTimerThatBubblesShorten() { GameRun.Run(typeof(Issue8CaptureTests), nameof(FreeHeal)); }
+	[Fact] public void HospitalHealsForFreeAfterTheTimerThatBubblesShorten() { GameRun.Run(typeof(CaptureTests), nameof(FreeHeal)); }
 	static void FreeHeal()
 	{
 		GameRun.NewSave();
@@ -255,8 +255,8 @@ public class Issue8CaptureTests
 
 	[Fact] public void HospitalHealsAtOnceForDiamondsOrOffersThem()
 	{
-		GameRun.Run(typeof(Issue8CaptureTests), nameof(PaidHeal));
-		GameRun.Run(typeof(Issue8CaptureTests), nameof(PaidHealTooFewDiamonds));
+		GameRun.Run(typeof(CaptureTests), nameof(PaidHeal));
+		GameRun.Run(typeof(CaptureTests), nameof(PaidHealTooFewDiamonds));
 	}
 	static void HurtAtTheHospital(int diamonds)
 	{

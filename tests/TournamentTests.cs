@@ -1,12 +1,12 @@
-// Issue 16: Google Play Games sign-in and the online tournament (J32). Two runs of the program, each with its own save
+// Google Play Games sign-in and the online tournament (J32). Two runs of the program, each with its own save
 // and player, enter the Starter cup, meet through the server stand-in's relay and play the match to its end.
 using System;
 using UnityEngine;
 using Xunit;
 
-public class Issue16Tests
+public class TournamentTests
 {
-	static readonly Type T = typeof(Issue16Tests);
+	static readonly Type T = typeof(TournamentTests);
 
 	// A saved game whose one pet is `id` with `ps` life points and ten diamonds, started; the menu is open.
 	static void SavedGame(int id, int ps)

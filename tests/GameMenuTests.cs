@@ -1,4 +1,4 @@
-// Issue 6: new game, continue, menu and HUD, settings, reset, tutorial, daily gift, links, quit - each job from Main's
+// New game, continue, menu and HUD, settings, reset, tutorial, daily gift, links, quit - each job from Main's
 // start through the host's commands, then the rules they rest on (daily gift streak, tutorial start).
 using System;
 using System.IO;
@@ -6,7 +6,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-public class Issue6Tests
+public class GameMenuTests
 {
 	const string Pets = "17,5,Flamy,20,12,10,11,9,9,0,1,1,1,1,1,1,20,0,0,0,-1,1@2,0,0#20,8,Aquo,30,15,12,13,11,10,0,1,1,1,1,1,1,30,2,3,1,-1,1@2,0,0";
 
@@ -23,7 +23,7 @@ public class Issue6Tests
 		if (tutorialLeido) PlayerPrefs.SetInt("TutorialLeido", 1);
 	}
 
-	[Fact] public void NewGameStoryStarterPetAndMap() { GameRun.Run(typeof(Issue6Tests), nameof(NewGame)); }
+	[Fact] public void NewGameStoryStarterPetAndMap() { GameRun.Run(typeof(GameMenuTests), nameof(NewGame)); }
 	static void NewGame()
 	{
 		GameRun.NewSave();
@@ -42,7 +42,7 @@ public class Issue6Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void ContinueLoadsTheSavedGame() { GameRun.Run(typeof(Issue6Tests), nameof(Continue)); }
+	[Fact] public void ContinueLoadsTheSavedGame() { GameRun.Run(typeof(GameMenuTests), nameof(Continue)); }
 	static void Continue()
 	{
 		SavedGame();
@@ -67,7 +67,7 @@ public class Issue6Tests
 	}
 
 	// A game saved on a map of the last zone, 30 (its first map, 897), goes on there.
-	[Fact] public void ContinueOnTheLastZone() { GameRun.Run(typeof(Issue6Tests), nameof(ContinueLastZone)); }
+	[Fact] public void ContinueOnTheLastZone() { GameRun.Run(typeof(GameMenuTests), nameof(ContinueLastZone)); }
 	static void ContinueLastZone()
 	{
 		SavedGame();
@@ -81,7 +81,7 @@ public class Issue6Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void MenuButtonsOpenTheirScreensAndTheHudShowsTheRecord() { GameRun.Run(typeof(Issue6Tests), nameof(MenuAndHud)); }
+	[Fact] public void MenuButtonsOpenTheirScreensAndTheHudShowsTheRecord() { GameRun.Run(typeof(GameMenuTests), nameof(MenuAndHud)); }
 	static void MenuAndHud()
 	{
 		SavedGame();
@@ -105,7 +105,7 @@ public class Issue6Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void SettingsSaveSoundEffectsAndLanguage() { GameRun.Run(typeof(Issue6Tests), nameof(Settings)); }
+	[Fact] public void SettingsSaveSoundEffectsAndLanguage() { GameRun.Run(typeof(GameMenuTests), nameof(Settings)); }
 	static void Settings()
 	{
 		SavedGame();
@@ -146,7 +146,7 @@ public class Issue6Tests
 		Assert.Equal(new[] { salvar, idioma }, new[] { GameRun.Text("Configuration/Salvartxt"), GameRun.Text("Configuration/Txt_IDIOMA") });
 	}
 
-	[Fact] public void ResetWipesTheSaveKeepsDiamondsAndStartsANewGame() { GameRun.Run(typeof(Issue6Tests), nameof(Reset)); }
+	[Fact] public void ResetWipesTheSaveKeepsDiamondsAndStartsANewGame() { GameRun.Run(typeof(GameMenuTests), nameof(Reset)); }
 	static void Reset()
 	{
 		SavedGame();
@@ -165,7 +165,7 @@ public class Issue6Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void TutorialPagesAdvanceSkipAndEndReadOnce() { GameRun.Run(typeof(Issue6Tests), nameof(Tutorial)); }
+	[Fact] public void TutorialPagesAdvanceSkipAndEndReadOnce() { GameRun.Run(typeof(GameMenuTests), nameof(Tutorial)); }
 	static void Tutorial()
 	{
 		SavedGame(false);
@@ -183,7 +183,7 @@ public class Issue6Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void DailyGiftOnceADay() { GameRun.Run(typeof(Issue6Tests), nameof(GiftFirstStart)); GameRun.Run(typeof(Issue6Tests), nameof(GiftSecondStart)); }
+	[Fact] public void DailyGiftOnceADay() { GameRun.Run(typeof(GameMenuTests), nameof(GiftFirstStart)); GameRun.Run(typeof(GameMenuTests), nameof(GiftSecondStart)); }
 	static void GiftFirstStart()
 	{
 		SavedGame();
@@ -209,7 +209,7 @@ public class Issue6Tests
 		Assert.Equal(1, RegaloDiarioManager.CantidadRegaloDiario);
 	}
 
-	[Fact] public void ExternalLinksOpenTheirUrls() { GameRun.Run(typeof(Issue6Tests), nameof(Links)); }
+	[Fact] public void ExternalLinksOpenTheirUrls() { GameRun.Run(typeof(GameMenuTests), nameof(Links)); }
 	static void Links()
 	{
 		SavedGame();
@@ -232,7 +232,7 @@ public class Issue6Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void QuitEndsTheRunAndSavesTheStatistics() { GameRun.Run(typeof(Issue6Tests), nameof(Quit)); }
+	[Fact] public void QuitEndsTheRunAndSavesTheStatistics() { GameRun.Run(typeof(GameMenuTests), nameof(Quit)); }
 	static void Quit()
 	{
 		SavedGame();
@@ -248,7 +248,7 @@ public class Issue6Tests
 	}
 
 	// A gift the next day carries the streak on; two days missed start it again at day 1.
-	[Fact] public void DailyGiftStreakNextDayOrRestart() { GameRun.Run(typeof(Issue6Tests), nameof(GiftNextDay)); GameRun.Run(typeof(Issue6Tests), nameof(GiftAfterTwoDays)); }
+	[Fact] public void DailyGiftStreakNextDayOrRestart() { GameRun.Run(typeof(GameMenuTests), nameof(GiftNextDay)); GameRun.Run(typeof(GameMenuTests), nameof(GiftAfterTwoDays)); }
 	static void GiftAfter(int horas, int dia)
 	{
 		SavedGame();

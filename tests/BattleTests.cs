@@ -1,16 +1,16 @@
-// Issue 8, battles (J5-J11): from the start through the host's commands - the joystick on the map, taps on the
+// Battles (J5-J11): from the start through the host's commands - the joystick on the map, taps on the
 // battle's buttons and panels, and the animation events the missing clips would fire.
 using UnityEngine;
 using Xunit;
 
-public class Issue8BattleTests
+public class BattleTests
 {
 	// Saved pets: id,level,name,PS,AT,DF,VE,AT_EXP,DF_EXP,exp,6 genes,TOTAL_PS,victorias,combates,sex,object,attacks,
 	// affinity,colour. The load works the stats out again from level and genes (SetLevel), PS keeping its loss.
 	const string Strong = "17,20,Flamy,50,26,23,29,31,25,0,1,1,1,1,1,1,50,0,0,0,-1,1@2,0,-1";
 	const string Young = "17,5,Flamy,20,12,10,11,9,9,0,1,1,1,1,1,1,20,0,0,0,-1,1@270,0,-1";	// Spark, Materia Oscura
 	const string Weak = "17,1,Flamy,1,6,6,6,6,6,0,1,1,1,1,1,1,11,0,0,0,-1,1,0,-1";
-	// A new game's starter as its story saves it (Issue6Tests NewGame plays that story), with objects 341 and 342.
+	// A new game's starter as its story saves it (GameMenuTests NewGame plays that story), with objects 341 and 342.
 	const string Starter = "20,3,Hojarelito,15,8,9,8,9,8,27,0,10,25,4,19,5,15,0,0,2,0,70@229,0,-1";
 
 	static void Start(string pets, string objects = null)
@@ -80,7 +80,7 @@ public class Issue8BattleTests
 		for (int i = 0; i < 20 && JuegoManager.Pantalla == Configuration.IntHistoria; i++) GameRun.Play("click HistoriaPrefb/HitHistoria BoxCollider");
 	}
 
-	[Fact] public void SteppingOnGrassStartsAWildBattle() { GameRun.Run(typeof(Issue8BattleTests), nameof(Wild)); }
+	[Fact] public void SteppingOnGrassStartsAWildBattle() { GameRun.Run(typeof(BattleTests), nameof(Wild)); }
 	static void Wild()
 	{
 		Start(Young);
@@ -95,7 +95,7 @@ public class Issue8BattleTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void BeatingATrainerGivesAVictoryCoinsAndEndsTheTile() { GameRun.Run(typeof(Issue8BattleTests), nameof(Trainer)); }
+	[Fact] public void BeatingATrainerGivesAVictoryCoinsAndEndsTheTile() { GameRun.Run(typeof(BattleTests), nameof(Trainer)); }
 	static void Trainer()
 	{
 		Start(Strong);
@@ -114,7 +114,7 @@ public class Issue8BattleTests
 	}
 
 	// The loss counts one battle (the lost fight counted two) and the player steps back off the trainer's cell.
-	[Fact] public void LosingToATrainerCountsOneBattleAndStepsBack() { GameRun.Run(typeof(Issue8BattleTests), nameof(Loss)); }
+	[Fact] public void LosingToATrainerCountsOneBattleAndStepsBack() { GameRun.Run(typeof(BattleTests), nameof(Loss)); }
 	static void Loss()
 	{
 		Start(Weak);
@@ -130,7 +130,7 @@ public class Issue8BattleTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void BeatingTheBossOpensTheNextZoneAndPlaysItsStory() { GameRun.Run(typeof(Issue8BattleTests), nameof(Boss)); }
+	[Fact] public void BeatingTheBossOpensTheNextZoneAndPlaysItsStory() { GameRun.Run(typeof(BattleTests), nameof(Boss)); }
 	static void Boss()
 	{
 		Start(Starter, "341,1#342,1");
@@ -155,14 +155,14 @@ public class Issue8BattleTests
 		Assert.Equal(0, AventuraManager.TileActivo(13, 10, 1));
 		Assert.Equal(Configuration.IntHistoria, JuegoManager.Pantalla);	// the story after the win, lines 5-8
 		Story();
-		// Line 8 sets its mission: it stands in the way again, asking for the wrench (349; Issue7Tests Trade).
+		// Line 8 sets its mission: it stands in the way again, asking for the wrench (349; AdventureTests Trade).
 		Assert.Equal(2, AventuraManager.TileActivo(13, 10, 1));
 		Assert.False(AventuraManager.MiMapa.Tiles[10, 1].Caminable);
 		Assert.Equal(Configuration.IntZonaAventura, JuegoManager.Pantalla);
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void AnAttackDamagesSpendsPPGetsAnAnswerSetsAStateAndFaints() { GameRun.Run(typeof(Issue8BattleTests), nameof(Attack)); }
+	[Fact] public void AnAttackDamagesSpendsPPGetsAnAnswerSetsAStateAndFaints() { GameRun.Run(typeof(BattleTests), nameof(Attack)); }
 	static void Attack()
 	{
 		Start(Young);
@@ -184,7 +184,7 @@ public class Issue8BattleTests
 	}
 
 	// Megathunder (61) names an effect cell that its table leaves empty: the effect drawn at random stands.
-	[Fact] public void AnAttackWithoutItsOwnEffectStillPlays() { GameRun.Run(typeof(Issue8BattleTests), nameof(Megathunder)); }
+	[Fact] public void AnAttackWithoutItsOwnEffectStillPlays() { GameRun.Run(typeof(BattleTests), nameof(Megathunder)); }
 	static void Megathunder()
 	{
 		Start(Young.Replace("1@270", "61"));
@@ -196,7 +196,7 @@ public class Issue8BattleTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void SwitchingPetGivesTheEnemyAFreeAttackAndAFaintedPetCantBeChosen() { GameRun.Run(typeof(Issue8BattleTests), nameof(Switch)); }
+	[Fact] public void SwitchingPetGivesTheEnemyAFreeAttackAndAFaintedPetCantBeChosen() { GameRun.Run(typeof(BattleTests), nameof(Switch)); }
 	static void Switch()
 	{
 		Start(Young + "#17,5,Sparky,20,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1#17,5,Ashy,0,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1");
@@ -216,7 +216,7 @@ public class Issue8BattleTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void AnObjectFromTheBagActsOnTheChosenPetAndIsSpent() { GameRun.Run(typeof(Issue8BattleTests), nameof(Bag)); }
+	[Fact] public void AnObjectFromTheBagActsOnTheChosenPetAndIsSpent() { GameRun.Run(typeof(BattleTests), nameof(Bag)); }
 	static void Bag()
 	{
 		Start(Young + "#17,5,Sparky,5,1,1,1,1,1,0,1,1,1,1,1,1,20,0,0,0,-1,1,0,-1", "13,2");	// two Cherries (+30 PS)
@@ -234,7 +234,7 @@ public class Issue8BattleTests
 	}
 
 	// A wrong drum fails and the battle goes on (it was left stuck); the sequence repeated right flees.
-	[Fact] public void RepeatingTheDrumsRightFleesAndAWrongDrumFails() { GameRun.Run(typeof(Issue8BattleTests), nameof(Flee)); }
+	[Fact] public void RepeatingTheDrumsRightFleesAndAWrongDrumFails() { GameRun.Run(typeof(BattleTests), nameof(Flee)); }
 	static void Flee()
 	{
 		Start(Young);

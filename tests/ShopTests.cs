@@ -1,9 +1,9 @@
-// Issue 9, shop part: the shop (J21), the key shop (J22), the exchange (J23), the market (J27), customize (J28)
+// The shop (J21), the key shop (J22), the exchange (J23), the market (J27), customize (J28)
 // and a pet's colour (J29), each from the start through the host's commands.
 using UnityEngine;
 using Xunit;
 
-public class Issue9ShopTests
+public class ShopTests
 {
 	const string Flamy = "17,5,Flamy,20,12,10,11,9,9,0,1,1,1,1,1,1,20,0,0,0,-1,1@2,0,0";
 	const string Shop = "ScrollBarTienda/ScrollTienda0/Comprar";
@@ -33,7 +33,7 @@ public class Issue9ShopTests
 		GameRun.Play("click " + row + " PulsoObjeto ComprarTienda", "click " + BuyDialog + "/BotonComprar Button PagarConTeraCoins");
 	}
 
-	[Fact] public void ShopSellsAPetForDiamondsAndAnObjectForCoinsOnAnotherTab() { GameRun.Run(typeof(Issue9ShopTests), nameof(ShopBuy)); }
+	[Fact] public void ShopSellsAPetForDiamondsAndAnObjectForCoinsOnAnotherTab() { GameRun.Run(typeof(ShopTests), nameof(ShopBuy)); }
 	static void ShopBuy()
 	{
 		SavedGame(10000, 1000);
@@ -58,7 +58,7 @@ public class Issue9ShopTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void ShopCategoryTilesOpenTheirCategoryAndTooFewDiamondsOffersDiamonds() { GameRun.Run(typeof(Issue9ShopTests), nameof(ShopTilesAndShortfall)); }
+	[Fact] public void ShopCategoryTilesOpenTheirCategoryAndTooFewDiamondsOffersDiamonds() { GameRun.Run(typeof(ShopTests), nameof(ShopTilesAndShortfall)); }
 	static void ShopTilesAndShortfall()
 	{
 		SavedGame(10000, 5);
@@ -77,7 +77,7 @@ public class Issue9ShopTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void KeyShopOpensAndSellsAKeyObjectForDiamonds() { GameRun.Run(typeof(Issue9ShopTests), nameof(KeyShop)); }
+	[Fact] public void KeyShopOpensAndSellsAKeyObjectForDiamonds() { GameRun.Run(typeof(ShopTests), nameof(KeyShop)); }
 	static void KeyShop()
 	{
 		SavedGame(100, 100);
@@ -95,7 +95,7 @@ public class Issue9ShopTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void TooFewCoinsOffersTheExchangeAndTooFewDiamondsThenTheDiamondStore() { GameRun.Run(typeof(Issue9ShopTests), nameof(Exchange)); }
+	[Fact] public void TooFewCoinsOffersTheExchangeAndTooFewDiamondsThenTheDiamondStore() { GameRun.Run(typeof(ShopTests), nameof(Exchange)); }
 	static void Exchange()
 	{
 		SavedGame(100, 40);
@@ -114,7 +114,7 @@ public class Issue9ShopTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	// The market is reached from the adventure map, whose drawing is issue 7's: only what the market adds is checked.
+	// The market is reached from the adventure map, whose drawing AdventureTests checks: only what the market adds is checked.
 	static int EnterMarket()
 	{
 		GameRun.Play("click JugarAventura BotonesMenu", "frames 20");
@@ -134,7 +134,7 @@ public class Issue9ShopTests
 		}
 	}
 
-	[Fact] public void MarketBuysPetsForDiamondsAndCoinsAndSellsPetsAndObjects() { GameRun.Run(typeof(Issue9ShopTests), nameof(Market)); }
+	[Fact] public void MarketBuysPetsForDiamondsAndCoinsAndSellsPetsAndObjects() { GameRun.Run(typeof(ShopTests), nameof(Market)); }
 	static void Market()
 	{
 		SavedGame(100000, 1000, Flamy + "#" + Flamy.Replace("Flamy", "Second"), "7,1#8,1");
@@ -169,7 +169,7 @@ public class Issue9ShopTests
 	}
 
 	// Selling counts the rows left (Reposicionar1): with two pets one sells, the last one is refused.
-	[Fact] public void MarketSellsOneOfTwoPetsKeepsTheLastAndSendsShortDiamondsToTheStore() { GameRun.Run(typeof(Issue9ShopTests), nameof(MarketRules)); }
+	[Fact] public void MarketSellsOneOfTwoPetsKeepsTheLastAndSendsShortDiamondsToTheStore() { GameRun.Run(typeof(ShopTests), nameof(MarketRules)); }
 	static void MarketRules()
 	{
 		SavedGame(100000, 0, Flamy + "#" + Flamy.Replace("Flamy", "Second"));
@@ -190,7 +190,7 @@ public class Issue9ShopTests
 		Assert.Equal(before, Engine.Exceptions.Count);
 	}
 
-	[Fact] public void CustomizeSavesTheFirstLookForFree() { GameRun.Run(typeof(Issue9ShopTests), nameof(Customize)); GameRun.Run(typeof(Issue9ShopTests), nameof(CustomizedStart)); }
+	[Fact] public void CustomizeSavesTheFirstLookForFree() { GameRun.Run(typeof(ShopTests), nameof(Customize)); GameRun.Run(typeof(ShopTests), nameof(CustomizedStart)); }
 	static void Customize()
 	{
 		SavedGame(100, 50);
@@ -221,7 +221,7 @@ public class Issue9ShopTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void CustomizeChargesALaterSaveOnlyOnceConfirmed() { GameRun.Run(typeof(Issue9ShopTests), nameof(CustomizeAgain)); }
+	[Fact] public void CustomizeChargesALaterSaveOnlyOnceConfirmed() { GameRun.Run(typeof(ShopTests), nameof(CustomizeAgain)); }
 	static void CustomizeAgain()
 	{
 		SavedGame(100, 50, Flamy, "", Configuration.KeyPrimeraVEzCustomize);
@@ -236,8 +236,8 @@ public class Issue9ShopTests
 
 	[Fact] public void PetColourPreviewsStylesAndKeepsThePaidOne()
 	{
-		GameRun.Run(typeof(Issue9ShopTests), nameof(PetColour));
-		GameRun.Run(typeof(Issue9ShopTests), nameof(PetColourNoneChosen));
+		GameRun.Run(typeof(ShopTests), nameof(PetColour));
+		GameRun.Run(typeof(ShopTests), nameof(PetColourNoneChosen));
 	}
 	static void PetColour()
 	{

@@ -1,4 +1,4 @@
-// Issue 7: explore a zone (J4), story scenes (J16), trade with a story character (J17), fly to a zone (J26),
+// Explore a zone (J4), story scenes (J16), trade with a story character (J17), fly to a zone (J26),
 // rate the app (J37). Zone 1's map 13 (src/Zona1.cs) holds the story character, which stands before the stairs to
 // zone 2, the wrench it asks for, the chests and the key door.
 using System;
@@ -6,7 +6,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class Issue7Tests
+public class AdventureTests
 {
 	const string Pets = "17,5,Flamy,20,12,10,11,9,9,0,1,1,1,1,1,1,20,0,0,0,-1,1@2,0,0";
 
@@ -37,7 +37,7 @@ public class Issue7Tests
 		PlayerPrefs.SetInt(Configuration.KeyUserFichas, fichas);
 	}
 
-	[Fact] public void ExploringWalksOpensDoorsPicksUpAndSaves() { GameRun.Run(typeof(Issue7Tests), nameof(Explore)); }
+	[Fact] public void ExploringWalksOpensDoorsPicksUpAndSaves() { GameRun.Run(typeof(AdventureTests), nameof(Explore)); }
 	static void Explore()
 	{
 		SavedGame(5);
@@ -68,7 +68,7 @@ public class Issue7Tests
 		for (int i = 0; i < times; i++) GameRun.Play("frames 15", "click HistoriaPrefb/HitHistoria BoxCollider");   // typed out, then tapped
 	}
 
-	[Fact] public void StoryLinesAdvanceHandOutObjectsAndReturnToTheMap() { GameRun.Run(typeof(Issue7Tests), nameof(Story)); }
+	[Fact] public void StoryLinesAdvanceHandOutObjectsAndReturnToTheMap() { GameRun.Run(typeof(AdventureTests), nameof(Story)); }
 	static void Story()
 	{
 		SavedGame(5);
@@ -90,11 +90,11 @@ public class Issue7Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void TradeGivesTheAskedItemForTheRewardOrChangesNothing() { GameRun.Run(typeof(Issue7Tests), nameof(Trade)); }
+	[Fact] public void TradeGivesTheAskedItemForTheRewardOrChangesNothing() { GameRun.Run(typeof(AdventureTests), nameof(Trade)); }
 	static void Trade()
 	{
 		SavedGame(5);
-		AventuraManager.EliminarObjeto(10, 1, 13, 2);   // as the boss's win leaves it (Issue8BattleTests Boss): on its mission
+		AventuraManager.EliminarObjeto(10, 1, 13, 2);   // as the boss's win leaves it (BattleTests Boss): on its mission
 		GameRun.Start();
 		GameRun.Play("click JugarAventura BotonesMenu");
 		Walk("03 17 11 03 17 21");                     // map 13: the wrench at 8,2
@@ -125,7 +125,7 @@ public class Issue7Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void FlyingPaysDistanceTimesPriceOrShowsTheShortfall() { GameRun.Run(typeof(Issue7Tests), nameof(Fly)); }
+	[Fact] public void FlyingPaysDistanceTimesPriceOrShowsTheShortfall() { GameRun.Run(typeof(AdventureTests), nameof(Fly)); }
 	static void Fly()
 	{
 		SavedGame(15);
@@ -151,7 +151,7 @@ public class Issue7Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void RatePromptShowsOnZoneChangesUntilYes() { GameRun.Run(typeof(Issue7Tests), nameof(Rate)); }
+	[Fact] public void RatePromptShowsOnZoneChangesUntilYes() { GameRun.Run(typeof(AdventureTests), nameof(Rate)); }
 	static void Rate()
 	{
 		SavedGame(5);

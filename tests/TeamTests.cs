@@ -1,9 +1,9 @@
-// Issue 9 (team, pet sheet, backpack, library): J18, J19, J20 and J25 of shared/JOBS.md, played from Main through
+// Team, pet sheet, backpack, library: J18, J19, J20 and J25 of shared/JOBS.md, played from Main through
 // the host's commands.
 using UnityEngine;
 using Xunit;
 
-public class Issue9TeamTests
+public class TeamTests
 {
 	// Three pets (Flamy holds nothing, Leafy holds object 52) and a bag; the save opens the menu.
 	static void SavedTeam(string objetos)
@@ -25,7 +25,7 @@ public class Issue9TeamTests
 		return ids.Trim();
 	}
 
-	[Fact] public void DraggingReordersTheTeamSaveKeepsItCancelDiscardsIt() { GameRun.Run(typeof(Issue9TeamTests), nameof(ReorderTeam)); }
+	[Fact] public void DraggingReordersTheTeamSaveKeepsItCancelDiscardsIt() { GameRun.Run(typeof(TeamTests), nameof(ReorderTeam)); }
 	static void ReorderTeam()
 	{
 		SavedTeam("17,1");
@@ -41,7 +41,7 @@ public class Issue9TeamTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void PetSheetGivesAnObjectAndTakesTheHeldOneBack() { GameRun.Run(typeof(Issue9TeamTests), nameof(GiveAndTakeBack)); }
+	[Fact] public void PetSheetGivesAnObjectAndTakesTheHeldOneBack() { GameRun.Run(typeof(TeamTests), nameof(GiveAndTakeBack)); }
 	static void GiveAndTakeBack()
 	{
 		SavedTeam("42,1");
@@ -63,7 +63,7 @@ public class Issue9TeamTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void BackpackBrowsesTabsAndAStatObjectIsSpentOnAPet() { GameRun.Run(typeof(Issue9TeamTests), nameof(UseObject)); }
+	[Fact] public void BackpackBrowsesTabsAndAStatObjectIsSpentOnAPet() { GameRun.Run(typeof(TeamTests), nameof(UseObject)); }
 	static void UseObject()
 	{
 		SavedTeam("17,2#42,1#7,3");
@@ -88,7 +88,7 @@ public class Issue9TeamTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void MushroomRaisesTheLevelAndTeachesTheNewAttackInTheChosenSlot() { GameRun.Run(typeof(Issue9TeamTests), nameof(LevelUpAndAttack)); }
+	[Fact] public void MushroomRaisesTheLevelAndTeachesTheNewAttackInTheChosenSlot() { GameRun.Run(typeof(TeamTests), nameof(LevelUpAndAttack)); }
 	static void LevelUpAndAttack()
 	{
 		SavedTeam("23,1");
@@ -105,7 +105,7 @@ public class Issue9TeamTests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void LibraryPagesHideUnseenPetsAndOpensSpeciesAndZoneSheets() { GameRun.Run(typeof(Issue9TeamTests), nameof(Library)); }
+	[Fact] public void LibraryPagesHideUnseenPetsAndOpensSpeciesAndZoneSheets() { GameRun.Run(typeof(TeamTests), nameof(Library)); }
 	static void Library()
 	{
 		SavedTeam("17,1");

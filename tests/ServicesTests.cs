@@ -1,11 +1,11 @@
-// Issue 10: diamond purchases, the weekly event, multiplayer, achievements, sharing, the social offer, gift codes,
+// Diamond purchases, the weekly event, multiplayer, achievements, sharing, the social offer, gift codes,
 // server popups and ads (J24, J31, J32, J33, J35, J38, J40, J41, J42), from the start through the host's commands.
 using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class Issue10Tests
+public class ServicesTests
 {
 	const string Pets = "17,5,Flamy,20,12,10,11,9,9,0,1,1,1,1,1,1,20,0,0,0,-1,1@2,0,-1";	// an uncoloured pet (ColorCazado -1)
 	const string Rival = "SoyTuEnemigo|G:2|20,7,Rival,30,30,12,10,11,9,9,0,1,1,1,-1,-1,1@2@0@0@0|3,5,100,7,12,,Rival";
@@ -85,7 +85,7 @@ public class Issue10Tests
 		return Log("frames 120", "click Batalla/EscaparMultiPlayer Button EscaparMultiplayer", "frames 10");
 	}
 
-	[Fact] public void BuyingDiamondsAddsThePackOncePaid() { GameRun.Run(typeof(Issue10Tests), nameof(BuyDiamonds)); }
+	[Fact] public void BuyingDiamondsAddsThePackOncePaid() { GameRun.Run(typeof(ServicesTests), nameof(BuyDiamonds)); }
 	static void BuyDiamonds()
 	{
 		TapjoyAndroid.AddTapPointsForTest(15);			// earned on the offer wall before this session
@@ -105,7 +105,7 @@ public class Issue10Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void WeeklyEventGivesItsPrizeAfterTenWinsInARow() { GameRun.Run(typeof(Issue10Tests), nameof(WeeklyEvent)); }
+	[Fact] public void WeeklyEventGivesItsPrizeAfterTenWinsInARow() { GameRun.Run(typeof(ServicesTests), nameof(WeeklyEvent)); }
 	static void WeeklyEvent()
 	{
 		SavedGame(20, 50000);
@@ -146,8 +146,8 @@ public class Issue10Tests
 
 	[Fact] public void EventProgressCountsForItsDayOnly()
 	{
-		GameRun.Run(typeof(Issue10Tests), nameof(EventProgressOfToday));
-		GameRun.Run(typeof(Issue10Tests), nameof(EventProgressOfAnotherDay));
+		GameRun.Run(typeof(ServicesTests), nameof(EventProgressOfToday));
+		GameRun.Run(typeof(ServicesTests), nameof(EventProgressOfAnotherDay));
 	}
 	static void EventProgress(int dia)
 	{
@@ -174,7 +174,7 @@ public class Issue10Tests
 		Assert.Equal(0, EncryptedPlayerPrefs.GetInt("EventosVictoriasActuales", -1));
 	}
 
-	[Fact] public void MultiplayerCupChecksWinsAndPrice() { GameRun.Run(typeof(Issue10Tests), nameof(Multiplayer)); }
+	[Fact] public void MultiplayerCupChecksWinsAndPrice() { GameRun.Run(typeof(ServicesTests), nameof(Multiplayer)); }
 	static void Multiplayer()
 	{
 		SavedGame(0);
@@ -188,11 +188,11 @@ public class Issue10Tests
 		string log = Log("click FondoMenuMultiPlayer/ModosJuegoMultijugador/Torneo1Base/BotonDiamantes BotonesMenu Parametro1=2");
 		Assert.Contains("isSignedIn:False", log);								// Google Play Games: no account to sign in with
 		Assert.Equal(Configuration.IntMultiPlayer, JuegoManager.Pantalla);
-		Assert.Equal(33, UsersManager.Player.Fichas);							// nothing charged (the match, tests/Issue16Tests.cs)
+		Assert.Equal(33, UsersManager.Player.Fichas);							// nothing charged (the match, tests/TournamentTests.cs)
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void AchievementsAndLeaderboardsAskGooglePlayGames() { GameRun.Run(typeof(Issue10Tests), nameof(Achievements), "7"); }
+	[Fact] public void AchievementsAndLeaderboardsAskGooglePlayGames() { GameRun.Run(typeof(ServicesTests), nameof(Achievements), "7"); }
 	static void Achievements()
 	{
 		SavedGame(10);
@@ -207,7 +207,7 @@ public class Issue10Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void AchievementsFollowTheGameTable() { GameRun.Run(typeof(Issue10Tests), nameof(AchievementTable)); }
+	[Fact] public void AchievementsFollowTheGameTable() { GameRun.Run(typeof(ServicesTests), nameof(AchievementTable)); }
 	static void AchievementTable()
 	{
 		SavedGame(10);
@@ -222,7 +222,7 @@ public class Issue10Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void GiftCodeIsAppliedOnce() { GameRun.Run(typeof(Issue10Tests), nameof(GiftCode)); }
+	[Fact] public void GiftCodeIsAppliedOnce() { GameRun.Run(typeof(ServicesTests), nameof(GiftCode)); }
 	static void GiftCode()
 	{
 		SavedGame(10);
@@ -238,7 +238,7 @@ public class Issue10Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void SharePostsThroughTheSocialPlugInAndConnects() { GameRun.Run(typeof(Issue10Tests), nameof(Share)); }
+	[Fact] public void SharePostsThroughTheSocialPlugInAndConnects() { GameRun.Run(typeof(ServicesTests), nameof(Share)); }
 	static void Share()
 	{
 		NewGame();
@@ -262,10 +262,10 @@ public class Issue10Tests
 
 	[Fact] public void SocialOfferRewardsLikeFollowInviteOnce()
 	{
-		GameRun.Run(typeof(Issue10Tests), nameof(FirstVictory));
-		GameRun.Run(typeof(Issue10Tests), nameof(SocialOffer));
+		GameRun.Run(typeof(ServicesTests), nameof(FirstVictory));
+		GameRun.Run(typeof(ServicesTests), nameof(SocialOffer));
 	}
-	// A new game, then its first victory as a won battle leaves it on the player (Issue8BattleTests plays battles); the
+	// A new game, then its first victory as a won battle leaves it on the player (BattleTests plays battles); the
 	// host stops, which writes the save.
 	static void FirstVictory()
 	{
@@ -294,7 +294,7 @@ public class Issue10Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void ServerPopupIsAppliedAndBlocked() { GameRun.Run(typeof(Issue10Tests), nameof(ServerPopup)); }
+	[Fact] public void ServerPopupIsAppliedAndBlocked() { GameRun.Run(typeof(ServicesTests), nameof(ServerPopup)); }
 	static void ServerPopup()
 	{
 		SavedGame(10);
@@ -315,7 +315,7 @@ public class Issue10Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void ServerAnswersOfEachKind() { GameRun.Run(typeof(Issue10Tests), nameof(ServerAnswers)); }
+	[Fact] public void ServerAnswersOfEachKind() { GameRun.Run(typeof(ServicesTests), nameof(ServerAnswers)); }
 	static void ServerAnswers()
 	{
 		SavedGame(10);
@@ -346,7 +346,7 @@ public class Issue10Tests
 		Assert.Empty(Engine.Exceptions);
 	}
 
-	[Fact] public void AdIsShownAfterALostBattleExceptToPayingPlayers() { GameRun.Run(typeof(Issue10Tests), nameof(Ads)); }
+	[Fact] public void AdIsShownAfterALostBattleExceptToPayingPlayers() { GameRun.Run(typeof(ServicesTests), nameof(Ads)); }
 	static void Ads()
 	{
 		SavedGame(10);
