@@ -43,15 +43,20 @@ public class GameMenuTests
 	}
 
 	[Fact] public void ContinueLoadsTheSavedGame() { GameRun.Run(typeof(GameMenuTests), nameof(Continue)); }
-	static void Continue()
+	// The saved game, standing where Character.SavePosition saved it: a map and its cell.
+	static void SavedAt(int mapa, int x, int y)
 	{
 		SavedGame();
 		string prefijo = Configuration.KeyUserPets.Substring("Mascotas".Length);
-		// As Character.SavePosition saves it when the player goes through map 1's door: map 13, its door cell 0,4.
-		PlayerPrefs.SetInt(prefijo + "2MapaActual", 13);
-		PlayerPrefs.SetInt(prefijo + "2CeldaX", 0);
-		PlayerPrefs.SetInt(prefijo + "2CeldaY", 4);
+		PlayerPrefs.SetInt(prefijo + "2MapaActual", mapa);
+		PlayerPrefs.SetInt(prefijo + "2CeldaX", x);
+		PlayerPrefs.SetInt(prefijo + "2CeldaY", y);
 		GameRun.Start();
+	}
+
+	static void Continue()
+	{
+		SavedAt(13, 0, 4);	// through map 1's door: map 13, its door cell 0,4
 		GameRun.Play("frames 20");
 		User u = UsersManager.Player;
 		Assert.Equal(2, u.getnumberTotalPets());
@@ -70,12 +75,7 @@ public class GameMenuTests
 	[Fact] public void ContinueOnTheLastZone() { GameRun.Run(typeof(GameMenuTests), nameof(ContinueLastZone)); }
 	static void ContinueLastZone()
 	{
-		SavedGame();
-		string prefijo = Configuration.KeyUserPets.Substring("Mascotas".Length);
-		PlayerPrefs.SetInt(prefijo + "2MapaActual", 897);
-		PlayerPrefs.SetInt(prefijo + "2CeldaX", 7);
-		PlayerPrefs.SetInt(prefijo + "2CeldaY", 4);
-		GameRun.Start();
+		SavedAt(897, 7, 4);
 		GameRun.Play("click JugarAventura BotonesMenu", "frames 10");
 		Assert.Equal(new[] { 897, 30 }, new[] { AventuraManager.MapaId, AventuraManager.ZonaActual });
 		Assert.Empty(Engine.Exceptions);
