@@ -136,12 +136,9 @@ public partial class Alert : MonoBehaviour
                 //transparencia
 
                 Color color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
-                // Every part of a filled slot is set to opaque white, except that the picture of a
-                // pet with less than 1 PS stays grey.
+                // The other parts of a filled slot are set to opaque white; the picture keeps the
+                // tint set above, grey for a pet with less than 1 PS.
                 transform.transform.Find("FondoCara").renderer.material.color = color;
-
-                color = UsersManager.Player.Pets[i].PS < 1 ? new Color(0.2235294f, 0.2235294f, 0.2235294f, 1.0f) : new Color(1.0f, 1.0f, 1.0f, 1.0f);
-                transform.transform.Find("PetBatalla").renderer.material.color = color;
 
 
                 color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
