@@ -41,11 +41,17 @@ public class CaptureTests
 		GameRun.Play("click AlertChooseCapture(Clone)/AlertRectCoins/" + how);
 	}
 
+	// The player's pet attacks, and the turns play, until the battle reaches that state.
+	static void FightUntil(string estado)
+	{
+		for (int i = 0; i < 100 && BattleManager.estado != estado; i++)
+			GameRun.Play(BattleManager.estado == "luchando" ? "click viewbattlescene.boton1 BotonesBatalla" : "frames 10");
+	}
+
 	// The lost battle: the player's pet attacks until the wild one has knocked it out.
 	static void LoseBattle()
 	{
-		for (int i = 0; i < 100 && BattleManager.estado != "finalizado"; i++)
-			GameRun.Play(BattleManager.estado == "luchando" ? "click viewbattlescene.boton1 BotonesBatalla" : "frames 10");
+		FightUntil("finalizado");
 		GameRun.Play("click AlertAfterCombatLose/PadreYouWin/yOUwIN AnimacionVacia", "event AlertAfterCombatLose/PadreYouWin/yOUwIN ActivarPulsado");
 	}
 
@@ -124,8 +130,7 @@ public class CaptureTests
 		int next = wild.evolution_to;
 		wild.SetLevel(wild.evolution_level - 1);
 		wild.exp = wild.getExpLevel(wild.evolution_level) - 1;
-		for (int i = 0; i < 30 && BattleManager.estado != "getexperienceenemy"; i++)
-			GameRun.Play(BattleManager.estado == "luchando" ? "click viewbattlescene.boton1 BotonesBatalla" : "frames 10");
+		FightUntil("getexperienceenemy");
 		// The first pet's death clip ends; the experience panel runs by itself, the level panel's clip passes it on.
 		GameRun.Play("click Batalla/PetPlayer1/viewbattlescene.currentpetimagen InjuredEffects", "event Batalla/PetPlayer1/viewbattlescene.currentpetimagen CalcularMuertePet",
 			"frames 90", "click NewLevelNueva(Clone)/AlertNivel Button", "event NewLevelNueva(Clone)/AlertNivel ExitPanelLevel", "frames 60");
