@@ -597,7 +597,7 @@ public class ConfigurationHistoria
         // The seventh field holds 346.
         Configuration.Historias[535] = "2,Historia535,0,1,NADA,NADA,346,0";
         Configuration.Historias[534] = "2,Historia534,0,2,NADA,NADA,NADA,0";
-        Configuration.Historias[535] = "2,Historia535,0,1,NADA,NADA,NADA,0";
+        Configuration.Historias[535] = "2,Historia535,0,1,NADA,NADA,346,0";
         Configuration.Historias[536] = "2,Historia536,0,2,NADA,NADA,NADA,0";
         Configuration.Historias[537] = "2,Historia537,0,1,NADA,NADA,NADA,0";
         Configuration.Historias[538] = "2,Historia538,0,0,NADA,NADA,NADA,0";

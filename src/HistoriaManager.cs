@@ -789,7 +789,7 @@ public class HistoriaManager : MonoBehaviour {
 		HistoriaNumero[534] = "2,Historia534,0,0,NADA,NADA,NADA,0";
 		HistoriaNumero[535] = "2,Historia535,0,1,NADA,NADA,346,0";
 		HistoriaNumero[534] = "2,Historia534,0,2,NADA,NADA,NADA,0";
-		HistoriaNumero[535] = "2,Historia535,0,1,NADA,NADA,NADA,0";
+		HistoriaNumero[535] = "2,Historia535,0,1,NADA,NADA,346,0";
 		HistoriaNumero[536] = "2,Historia536,0,2,NADA,NADA,NADA,0";
 		HistoriaNumero[537] = "2,Historia537,0,1,NADA,NADA,NADA,0";
 		HistoriaNumero[538] = "2,Historia538,0,0,NADA,NADA,NADA,0";
