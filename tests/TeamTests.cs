@@ -38,6 +38,8 @@ public class TeamTests
 		Assert.Equal(Configuration.IntMenu, JuegoManager.Pantalla);
 		Assert.Equal("35 20 17", SavedIds());
 		Assert.Equal("Flamy", UsersManager.Player.Pets[2].Name);
+		GameRun.Play("attach NombrePet3 GetNamePet PosPet=3");	// a label of the third slot follows the team
+		Assert.Equal("Flamy", GameRun.Text("NombrePet3"));
 		Assert.Empty(Engine.Exceptions);
 	}
 
