@@ -297,9 +297,7 @@ public class MultiPlayerManager : MonoBehaviour
 		Debug.Log ("LOAD DATA" + bytes);
 		string savedString = System.Text.Encoding.UTF8.GetString (bytes);
         	
-		// string.Format with no arguments turns "{{" into "{" and throws FormatException on a lone
-		// brace, so received text with braces changes or fails here.
-		var str = string.Format (savedString);
+		var str = savedString;
 		LoadDataNormal (str);
 	}
 	
