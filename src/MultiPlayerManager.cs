@@ -17,8 +17,7 @@ public class MultiPlayerManager : MonoBehaviour
 	/// </summary>
 	public static MultiPlayerLevel UltimoIdLevel;
 	/// <summary>
-	/// Holds the last received message until the queued action processes it; a second message
-	/// arriving first overwrites it.
+	/// The last received message; the queued action processes the message it was queued for.
 	/// </summary>
 	public static byte[] UltimoMensaje;
 	/// <summary>
@@ -502,7 +501,7 @@ public class MultiPlayerManager : MonoBehaviour
 	{
 		Debug.Log ("onRealTimeMessageReceivedEvent");
 		UltimoMensaje = message;
-		Prime31.AbstractManager.getThreadingCallbackHelper ().addActionToQueue (ProcesarUltimosBytes);
+		Prime31.AbstractManager.getThreadingCallbackHelper ().addActionToQueue (() => LoadData (message));
 		
 	}
 	
