@@ -494,7 +494,7 @@ public class BattleManager
 				UnityEngine.Debug.Log("estado"+estado);
 				PetQueLucha3 = i;
 				estado = NextEstado;
-				luchar (i);
+				luchar (PetQueLucha1);
 				setblankbuttons ();
 			}
 		}
