@@ -22,7 +22,8 @@ public class GuiText : MonoBehaviour
 
 	private void GetLenguage()
 	{
-		// Idioma is never assigned here, so it stays 0 and the Spanish text is always used.
+		// Idioma follows the chosen language (0 es, 1 en, 2 fr).
+		Idioma = IdiomaManager.GetNumberIdioma(IdiomaManager.GetIdioma());
 		if (Idioma == 0)
 		{
 			gameObject.GetComponent<TextMesh>().text = (string)IdiomaManager.ArrayManager["IdiomaEs"];

@@ -121,6 +121,8 @@ public class GameMenuTests
 		Assert.True(GameObject.Find("Configuration") == null);
 		Assert.Equal(Configuration.IntMenu, JuegoManager.Pantalla);
 		Textos("Victoires = 7", "Enregistrer", "Langue");
+		GameRun.Play("attach NombreIdioma GuiText");	// a label naming the chosen language
+		Assert.Equal("Français", GameRun.Text("NombreIdioma"));
 		Guardar("IdiomaMas");	// fr -> es
 		Assert.Equal("es", PlayerPrefs.GetString("Idioma"));
 		Textos("Victorias = 7", "Guardar", "Idioma");
