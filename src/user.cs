@@ -959,9 +959,8 @@ public class User{
 	}
 	
 	/// <summary>
-	/// Id_Object is an array index. When the count reaches 0, every slot with zero quantity is
-	/// removed, survivors keep their order and are packed to the front, and empty items fill the
-	/// rest.
+	/// Id_Object is an array index. When the count reaches 0, that slot is removed, the others
+	/// keep their order and are packed to the front, and empty items fill the rest.
 	/// </summary>
 	public void RestarObject(int Id_Object){	
 		Debug.Log("RestarObject **** ID ******* "+Id_Object);
@@ -976,7 +975,7 @@ public class User{
 				Objeto[] tmp = new Objeto[Objetos.Length];
 				int contador=0;
 				for (int i=0;i<Objetos.Length;i++){
-					if(Objetos[i].Quantity!=0){					
+					if(i!=Id_Object){					
 						tmp[contador]=Objetos[i];
 						contador++;
 					}

@@ -137,7 +137,7 @@ public class ShopTests
 	[Fact] public void MarketBuysPetsForDiamondsAndCoinsAndSellsPetsAndObjects() { GameRun.Run(typeof(ShopTests), nameof(Market)); }
 	static void Market()
 	{
-		SavedGame(100000, 1000, Flamy + "#" + Flamy.Replace("Flamy", "Second"), "7,1#8,1");
+		SavedGame(100000, 1000, Flamy + "#" + Flamy.Replace("Flamy", "Second"), "7,0#8,1#9,1");	// 7 used up in a battle
 		int before = EnterMarket();
 		Assert.Equal(Configuration.IntMercado, JuegoManager.Pantalla);
 		PetsMercado[] offers = (PetsMercado[])MercadoManager.ListadoPets.Clone();   // 0-2 for diamonds, 3-9 for coins
@@ -154,7 +154,7 @@ public class ShopTests
 		Deal(1);                                                  // Second
 		Deal(1);                                                  // then the pet bought first
 		GameRun.Play("click VenderObjetos MercadoBotones");
-		coins += int.Parse(ObjectsManager.GetObject(7).Fichas) + int.Parse(ObjectsManager.GetObject(8).Fichas);
+		coins += int.Parse(ObjectsManager.GetObject(8).Fichas) + int.Parse(ObjectsManager.GetObject(9).Fichas);
 		Deal(0);
 		Deal(0);
 
@@ -164,7 +164,7 @@ public class ShopTests
 		Assert.StartsWith(offers[0].id_pet + ",", saved[1]);
 		Assert.Equal(coins, PlayerPrefs.GetInt(Configuration.KeyUserDinero));
 		Assert.Equal(1000 - offers[0].Precio, PlayerPrefs.GetInt(Configuration.KeyUserFichas));
-		Assert.Equal("", PlayerPrefs.GetString(Configuration.KeyUserObjetos));
+		Assert.Equal("7,0", PlayerPrefs.GetString(Configuration.KeyUserObjetos));
 		Assert.Equal(before, Engine.Exceptions.Count);
 	}
 
