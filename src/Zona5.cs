@@ -60,9 +60,9 @@ public partial class Zona5 : MonoBehaviour {
 					int y 					   = int.Parse(vectorDatosTile[1].ToString());
 					int idTile				   = int.Parse(vectorDatosTile[2].ToString());
 					bool puedoAndar;
-					// The comparison is case-sensitive. Only the exact text "false" marks a tile
-					// as not walkable; any other text makes it walkable.
-					if (vectorDatosTile[3]=="false"){
+					// The zone text writes the flag capitalised ("False"), so the comparison
+					// ignores case; any other text makes the tile walkable.
+					if (vectorDatosTile[3].ToLower()=="false"){
 						puedoAndar      					= false;
 					}else{
 						puedoAndar      					= true;
