@@ -296,8 +296,7 @@ public class MultiPlayerManager : MonoBehaviour
 		Debug.Log ("LOAD DATA" + bytes);
 		string savedString = System.Text.Encoding.UTF8.GetString (bytes);
         	
-		var str = savedString;
-		LoadDataNormal (str);
+		LoadDataNormal (savedString);
 	}
 	
 	
